@@ -86,5 +86,13 @@ namespace DataStructure
         /// </summary>
         MT80 = 5,
     }
-#endregion 
+#endregion
+
+    /// <summary>
+    /// A tracker shown on the map. The map interface takes it as a parameter only; no member is
+    /// read yet.
+    /// </summary>
+    public class ClsDeviceInfo
+    {
+    }
 }

@@ -177,5 +177,34 @@ namespace GPSLog.SerialPort
 		public bool EVENT_RES5;
 		public bool EVENT_RES6;
 	}
+
+	/// <summary>
+	/// One event's configuration: what the device allows (ROM_OPTION_EVENT), what is set
+	/// (PC_OPTION_EVENT) and the SMS header text.
+	/// </summary>
+	public struct EVENTCFG
+	{
+		public EVENTPARA ROM_OPTION_EVENT;
+		public EVENTPARA PC_OPTION_EVENT;
+		public string SMS_HEADER;
+	}
+
+	/// <summary>
+	/// Which parts of an event row are shown, and which are shown but disabled.
+	/// </summary>
+	public struct AuthEventStatus
+	{
+		public bool isShowSMSHeader;
+		public bool isShowSMS;
+		public bool isDisableSMS;
+		public bool isShowCall;
+		public bool isDisableCall;
+		public bool isShowGPRS;
+		public bool isDisableGPRS;
+		public bool isShowPhoto;
+		public bool isDisablePhoto;
+		public bool isShowBuzzer;
+		public bool isDisableBuzzer;
+	}
 	#endregion
 }

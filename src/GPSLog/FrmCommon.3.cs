@@ -73,7 +73,7 @@ namespace GPSLog
             this.colFreezeFrame.Name = "colFreezeFrame";
             this.colFreezeFrame.ReadOnly = true;
             this.colFreezeFrame.Width = 400;
-            this.toolStrip2.BackgroundImage = Resources.Button_GPSLOG_BG;
+            this.toolStrip2.BackgroundImage = Properties.Resources.Button_GPSLOG_BG;
             this.toolStrip2.Items.AddRange(new ToolStripItem[] { this.btnReadOBDProblem, this.proReadingFault, this.lblSearchFault, this.cmbFaultSearchIMEI, this.lblFromFault, this.lblToFault, this.butFaultSearch, this.btnFaultExportToKML, this.btnFaultExportToExcel, this.butFaultExportToCSV });
             this.toolStrip2.Location = new Point(0, 0);
             this.toolStrip2.Name = "toolStrip2";
@@ -160,7 +160,7 @@ namespace GPSLog
             this.skinEngine1.SerialNumber = "";
             this.skinEngine1.SkinFile = null;
             this.panTop.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            this.panTop.BackgroundImage = Resources.Banner;
+            this.panTop.BackgroundImage = Properties.Resources.Banner;
             this.panTop.Controls.Add(this.pctFault);
             this.panTop.Controls.Add(this.pctOBD);
             this.panTop.Controls.Add(this.pctGPSLog);
@@ -179,7 +179,7 @@ namespace GPSLog
             this.panTop.MouseDown += new MouseEventHandler(this.panTop_MouseDown);
             this.panTop.MouseMove += new MouseEventHandler(this.panTop_MouseMove);
             this.panTop.MouseUp += new MouseEventHandler(this.panTop_MouseUp);
-            this.pctFault.BackgroundImage = Resources.Banner_MenuBG;
+            this.pctFault.BackgroundImage = Properties.Resources.Banner_MenuBG;
             this.pctFault.Image = (Image)resources.GetObject("pctFault.Image");
             this.pctFault.Location = new Point(0x23c, 0x15);
             this.pctFault.Name = "pctFault";
@@ -189,7 +189,7 @@ namespace GPSLog
             this.pctFault.Click += new EventHandler(this.pctFault_Click);
             this.pctFault.MouseEnter += new EventHandler(this.pctFault_MouseEnter);
             this.pctFault.MouseLeave += new EventHandler(this.pctFault_MouseLeave);
-            this.pctOBD.BackgroundImage = Resources.Banner_MenuBG;
+            this.pctOBD.BackgroundImage = Properties.Resources.Banner_MenuBG;
             this.pctOBD.Image = (Image)resources.GetObject("pctOBD.Image");
             this.pctOBD.Location = new Point(0x1e2, 0x15);
             this.pctOBD.Name = "pctOBD";
@@ -199,7 +199,7 @@ namespace GPSLog
             this.pctOBD.Click += new EventHandler(this.pctOBD_Click);
             this.pctOBD.MouseEnter += new EventHandler(this.pctOBD_MouseEnter);
             this.pctOBD.MouseLeave += new EventHandler(this.pctOBD_MouseLeave);
-            this.pctGPSLog.BackgroundImage = Resources.Banner_MenuBG;
+            this.pctGPSLog.BackgroundImage = Properties.Resources.Banner_MenuBG;
             this.pctGPSLog.Image = (Image)resources.GetObject("pctGPSLog.Image");
             this.pctGPSLog.Location = new Point(0x18f, 20);
             this.pctGPSLog.Name = "pctGPSLog";
@@ -209,7 +209,7 @@ namespace GPSLog
             this.pctGPSLog.Click += new EventHandler(this.pctGPSLog_Click);
             this.pctGPSLog.MouseEnter += new EventHandler(this.pctGPSLog_MouseEnter);
             this.pctGPSLog.MouseLeave += new EventHandler(this.pctGPSLog_MouseLeave);
-            this.pctDevice.BackgroundImage = Resources.Banner_MenuBG;
+            this.pctDevice.BackgroundImage = Properties.Resources.Banner_MenuBG;
             this.pctDevice.Image = (Image)resources.GetObject("pctDevice.Image");
             this.pctDevice.Location = new Point(0x20, 0x15);
             this.pctDevice.Name = "pctDevice";
@@ -219,7 +219,7 @@ namespace GPSLog
             this.pctDevice.Click += new EventHandler(this.pctDevice_Click);
             this.pctDevice.MouseEnter += new EventHandler(this.pctDevice_MouseEnter);
             this.pctDevice.MouseLeave += new EventHandler(this.pctDevice_MouseLeave);
-            this.pctAuthorize.BackgroundImage = Resources.Banner_MenuBG;
+            this.pctAuthorize.BackgroundImage = Properties.Resources.Banner_MenuBG;
             this.pctAuthorize.Image = (Image)resources.GetObject("pctAuthorize.Image");
             this.pctAuthorize.Location = new Point(0x12e, 0x15);
             this.pctAuthorize.Name = "pctAuthorize";
@@ -229,7 +229,7 @@ namespace GPSLog
             this.pctAuthorize.Click += new EventHandler(this.pctAuthorize_Click);
             this.pctAuthorize.MouseEnter += new EventHandler(this.pctAuthorize_MouseEnter);
             this.pctAuthorize.MouseLeave += new EventHandler(this.pctAuthorize_MouseLeave);
-            this.pctTracking.BackgroundImage = Resources.Banner_MenuBG;
+            this.pctTracking.BackgroundImage = Properties.Resources.Banner_MenuBG;
             this.pctTracking.Image = (Image)resources.GetObject("pctTracking.Image");
             this.pctTracking.Location = new Point(0x7a, 0x15);
             this.pctTracking.Name = "pctTracking";
@@ -239,8 +239,8 @@ namespace GPSLog
             this.pctTracking.Click += new EventHandler(this.pctTracking_Click);
             this.pctTracking.MouseEnter += new EventHandler(this.pctTracking_MouseEnter);
             this.pctTracking.MouseLeave += new EventHandler(this.pctTracking_MouseLeave);
-            this.pctGeoFence.BackgroundImage = Resources.Banner_MenuBG;
-            this.pctGeoFence.Image = Resources.GeoFence_EN;
+            this.pctGeoFence.BackgroundImage = Properties.Resources.Banner_MenuBG;
+            this.pctGeoFence.Image = Properties.Resources.GeoFence_EN;
             this.pctGeoFence.Location = new Point(0xd4, 0x15);
             this.pctGeoFence.Name = "pctGeoFence";
             this.pctGeoFence.Size = new Size(70, 0x4a);
@@ -249,7 +249,7 @@ namespace GPSLog
             this.pctGeoFence.Click += new EventHandler(this.pctGeoFence_Click);
             this.pctGeoFence.MouseEnter += new EventHandler(this.pctGeoFence_MouseEnter);
             this.pctGeoFence.MouseLeave += new EventHandler(this.pctGeoFence_MouseLeave);
-            this.pctClose.Image = Resources.Close;
+            this.pctClose.Image = Properties.Resources.Close;
             this.pctClose.Location = new Point(0xad, 0);
             this.pctClose.Name = "pctClose";
             this.pctClose.Size = new Size(0x1b, 0x1b);
@@ -258,7 +258,7 @@ namespace GPSLog
             this.pctClose.Click += new EventHandler(this.pctClose_Click);
             this.pctClose.MouseEnter += new EventHandler(this.pctClose_MouseEnter);
             this.pctClose.MouseLeave += new EventHandler(this.pctClose_MouseLeave);
-            this.pctMax.Image = Resources.Max;
+            this.pctMax.Image = Properties.Resources.Max;
             this.pctMax.Location = new Point(0x91, 0);
             this.pctMax.Name = "pctMax";
             this.pctMax.Size = new Size(0x1b, 0x1b);
@@ -267,7 +267,7 @@ namespace GPSLog
             this.pctMax.Click += new EventHandler(this.pctMax_Click);
             this.pctMax.MouseEnter += new EventHandler(this.pctMax_MouseEnter);
             this.pctMax.MouseLeave += new EventHandler(this.pctMax_MouseLeave);
-            this.pctMin.Image = Resources.Mini;
+            this.pctMin.Image = Properties.Resources.Mini;
             this.pctMin.Location = new Point(0x75, 0);
             this.pctMin.Name = "pctMin";
             this.pctMin.Size = new Size(0x1b, 0x1b);
@@ -276,7 +276,7 @@ namespace GPSLog
             this.pctMin.Click += new EventHandler(this.pctMin_Click);
             this.pctMin.MouseEnter += new EventHandler(this.pctMin_MouseEnter);
             this.pctMin.MouseLeave += new EventHandler(this.pctMin_MouseLeave);
-            this.pctLogoImage.Image = Resources.Banner_LOGO_EN;
+            this.pctLogoImage.Image = Properties.Resources.Banner_LOGO_EN;
             this.pctLogoImage.Location = new Point(0x1c, 0x1a);
             this.pctLogoImage.Name = "pctLogoImage";
             this.pctLogoImage.Size = new Size(0xac, 0x4a);
@@ -348,7 +348,7 @@ namespace GPSLog
             this.pnlTopContainer.Name = "pnlTopContainer";
             this.pnlTopContainer.Size = new Size(0x4ac, 100);
             this.pnlTopContainer.TabIndex = 15;
-            this.pnlCenter.BackgroundImage = Resources.Banner;
+            this.pnlCenter.BackgroundImage = Properties.Resources.Banner;
             this.pnlCenter.Dock = DockStyle.Fill;
             this.pnlCenter.Location = new Point(0x3e9, 0);
             this.pnlCenter.Name = "pnlCenter";
@@ -356,7 +356,7 @@ namespace GPSLog
             this.pnlCenter.TabIndex = 4;
             this.pnlCenter.Click += new EventHandler(this.pnlCenter_Click);
             this.pnlCenter.MouseDoubleClick += new MouseEventHandler(this.pnlCenter_MouseDoubleClick);
-            this.pnlLog.BackgroundImage = Resources.Banner;
+            this.pnlLog.BackgroundImage = Properties.Resources.Banner;
             this.pnlLog.Controls.Add(this.pctClose);
             this.pnlLog.Controls.Add(this.pctLogoImage);
             this.pnlLog.Controls.Add(this.pctMax);

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using GPSLog.SerialPort;
 using System.Data;
-using GPSLog.Controls;
 using GPSLog.Resources;
 using System.Text.RegularExpressions;
 using System.Media;
@@ -173,7 +172,7 @@ namespace GPSLog
                 }
                 // maxBufferSize is passed along with the list. How the list is split or limited is
                 // left to addCommandListToBuffer.
-                Program.g_ClsGPSLogCOM.addCommandListToBuffer(buffer_commandlist, EnumReadWrite.Write, this.maxBufferSize);
+                Program.g_ClsGPSLogCOM.addCommandListToBuffer(buffer_commandlist, EnumReadWrite.Write, FrmCommon.maxBufferSize);
             }
             else
             {

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Net.Sockets;
-using GpsDevicLib.Command;
-using GpsDevicLib.util;
 using System.Data.SqlTypes;
 using System.Security.Cryptography;
 using GPSLog.SerialPort;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using GPSLog.ModelDB;
 using GPSLog.OperateDB;
 using GPSLog.Resources;
 using GPSLog.SerialPort;

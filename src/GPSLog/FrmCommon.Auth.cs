@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using GPSLog.LanguageResource;
 using GPSLog.SerialPort;
 
 namespace GPSLog

@@ -1,15 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DeviceManager.Properties;
-using GPSLog.CommonCode;
-using GPSLog.CustomizedControl;
-using GPSLog.DataArea;
-using GPSLog.model;
-using GPSLog.protocol;
-using IMap.FormBase;
-using IMap.Frame;
-using IMap.ToolKits;
 
 namespace GPSLog
 {

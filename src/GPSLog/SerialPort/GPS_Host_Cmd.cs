@@ -114,6 +114,7 @@ namespace GPSLog.SerialPort
         //
         READ_EEP2_ALLID = 0x3B,
         READ_EEP2_IDLIST = 0x3C,
+        READ_ALL = 0x3D,
         //
         //  ID 为 0x2800 的配置
         //

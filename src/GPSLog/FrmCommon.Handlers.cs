@@ -1,0 +1,296 @@
+using System;
+using System.Windows.Forms;
+
+namespace GPSLog
+{
+    /// <summary>
+    /// Handlers the designer wires whose jobs are still to be written, grouped by the issue that
+    /// owns them.
+    /// </summary>
+    public partial class FrmCommon : Form
+    {
+        #region issue 3: connecting
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void radAutoCheckDevice_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void txtIMEI_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void txtIMEI_Leave(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region issue 4: synchronize, Device and Tracking writes
+        private void btnSyncParam_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnWriteName_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnWriteQuick_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnWriteLog_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnWriteMonitor_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnWriteStoneAndTimePoint_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void txtFirtInterval_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void txtFirtInterval_KeyUp(object sender, KeyEventArgs e)
+        {
+        }
+
+        private void txtFirtInterval_Leave(object sender, EventArgs e)
+        {
+        }
+
+        private void txtSecondInterval_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void txtSecondInterval_KeyUp(object sender, KeyEventArgs e)
+        {
+        }
+
+        private void txtSecondInterval_Leave(object sender, EventArgs e)
+        {
+        }
+
+        private void txtLastMaintiamStone_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void txtLastMaintiamStone_KeyUp(object sender, KeyEventArgs e)
+        {
+        }
+
+        private void cmbIPDomain_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void cmbGprsMode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkEngineOffIntervalDisable_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkAGPSOff_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region issue 5: Authorize and GeoFence
+        private void btnWriteAuth_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnWriteGeoFence_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void chkAllCheckSMS1_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkAllCheckSMS2_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkAllCheckSMS3_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkAllCheckCall1_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkAllCheckCall2_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkAllCheckCall3_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkAllCheckGPRS_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkAllCheckPhoto_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkAllCheckBuzzer_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void tabpanAuth_MouseClick(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void tabpanAuth_MouseHover(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region issue 6: OBD
+        private void btnWriteOBDAlarm_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnWriteOBDDiagnostic_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnWriteVIN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void gboxDiagnostic_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void grv_DoubleClick(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region issue 7: device memory, factory, protocol, settings files
+        private void btnClearFlash_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnClearSMS_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnClearBuffer_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnClearFault_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnFactory_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnSwitchProtocol_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnSaveSettings_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnLoadSettings_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region issue 8: GPS log
+        private void butReadData_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void cmbSearchIMEI_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void butSearch_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnLastPage_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnNextPage_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void grvTrip_DoubleClick(object sender, EventArgs e)
+        {
+        }
+
+        private void butExportToCSV_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void butExportToExcel_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void butExportToKML_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region issue 9: faults
+        private void btnReadOBDProblem_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void cmbFaultSearchIMEI_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void butFaultSearch_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void grvFault_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+        }
+
+        private void btnFaultExportToKML_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnFaultExportToExcel_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void butFaultExportToCSV_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region issue 10: auto upgrade
+        private void radAutoUpdate_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void radNoNeedAutoUpdate_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void btnUpgrade_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+    }
+}

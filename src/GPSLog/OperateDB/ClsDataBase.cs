@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using Mono.Data.Sqlite;
+using DataStructure;
+
+namespace GPSLog.OperateDB
+{
+    /// <summary>
+    /// The local database: one SQLite file holding the GPS log, the speed log and the OBD fault
+    /// records read from trackers. The schema is created on first use.
+    /// </summary>
+    public class ClsDataBase
+    {
+        private string m_connectionString;
+        private object m_lockobj = new object();
+
+        private const string SCHEMA =
+            "CREATE TABLE IF NOT EXISTS GPSLog (ID INTEGER PRIMARY KEY AUTOINCREMENT, IMEI TEXT, SN TEXT, TrackerID TEXT, GPSTime TEXT, " +
+            "Latitude REAL, Longitude REAL, Speed INTEGER, Altitude INTEGER, Direction INTEGER, Alarm INTEGER, State TEXT, " +
+            "Odometers INTEGER, Battery INTEGER, Voltage REAL, EngineRPM INTEGER, CoolantTemperature INTEGER, FuelConsumption INTEGER, " +
+            "IntakeAirTemperature INTEGER, FuelPressure INTEGER, AirPressure INTEGER, InAirPressure INTEGER, AirFlow INTEGER, " +
+            "ThrottlePosition INTEGER, SingleOdometers INTEGER, FuelLeft INTEGER, Identifications INTEGER);" +
+            "CREATE INDEX IF NOT EXISTS IX_GPSLog ON GPSLog (IMEI, GPSTime);" +
+            "CREATE TABLE IF NOT EXISTS SpeedLog (ID INTEGER PRIMARY KEY AUTOINCREMENT, IMEI TEXT, CarNumber TEXT, VIN TEXT, DriverName TEXT, " +
+            "DriverLicense TEXT, GPSTime TEXT, Latitude REAL, Longitude REAL, Speed INTEGER, PulseSpeed INTEGER, Altitude INTEGER, " +
+            "Direction INTEGER, Odometers INTEGER, Satellites INTEGER, InputOutput TEXT, AD1 INTEGER, AD2 INTEGER, AD3 INTEGER, EventID INTEGER);" +
+            "CREATE TABLE IF NOT EXISTS OBDProblem (ID INTEGER PRIMARY KEY AUTOINCREMENT, IMEI TEXT, GPSTime TEXT, RecordTime TEXT, " +
+            "Latitude REAL, Longitude REAL, ProblemID TEXT, FreezeFrame BLOB);";
+
+        public ClsDataBase(string filename)
+        {
+            m_connectionString = "Data Source=" + filename + ";Version=3;";
+            using (SqliteConnection conn = open())
+            using (SqliteCommand cmd = new SqliteCommand(SCHEMA, conn))
+            {
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        private SqliteConnection open()
+        {
+            SqliteConnection conn = new SqliteConnection(m_connectionString);
+            conn.Open();
+            return conn;
+        }
+
+        /// <summary>
+        /// Runs one INSERT a record in a single transaction; values go in as parameters.
+        /// </summary>
+        private void insertAll<T>(string sql, IEnumerable<T> records, Func<T, object[]> values)
+        {
+            lock (m_lockobj)
+            {
+                using (SqliteConnection conn = open())
+                using (SqliteTransaction trans = conn.BeginTransaction())
+                using (SqliteCommand cmd = new SqliteCommand(sql, conn, trans))
+                {
+                    foreach (T record in records)
+                    {
+                        cmd.Parameters.Clear();
+                        object[] vals = values(record);
+                        for (int i = 0; i < vals.Length; i++)
+                            cmd.Parameters.Add(new SqliteParameter("@p" + i, vals[i] ?? DBNull.Value));
+                        cmd.ExecuteNonQuery();
+                    }
+                    trans.Commit();
+                }
+            }
+        }
+
+        private static string placeholders(int count)
+        {
+            string[] names = new string[count];
+            for (int i = 0; i < count; i++)
+                names[i] = "@p" + i;
+            return string.Join(",", names);
+        }
+
+        private static string timeText(DateTime time)
+        {
+            return time.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public void saveDataBatch(List<ClsLocationInfo> linfolist)
+        {
+            insertAll("INSERT INTO GPSLog (IMEI, SN, TrackerID, GPSTime, Latitude, Longitude, Speed, Altitude, Direction, Alarm, State, " +
+                "Odometers, Battery, Voltage, EngineRPM, CoolantTemperature, FuelConsumption, IntakeAirTemperature, FuelPressure, AirPressure, " +
+                "InAirPressure, AirFlow, ThrottlePosition, SingleOdometers, FuelLeft, Identifications) VALUES (" + placeholders(26) + ")",
+                linfolist, delegate (ClsLocationInfo l)
+                {
+                    ClsOBDInfo o = l.OBDInfo;
+                    ClsDeviceState s = l.DeviceState;
+                    return new object[] { l.IMEIID, l.SNID, l.TrackerID, timeText(l.GpsInfo.GPSTime), l.GpsInfo.Latitude, l.GpsInfo.Longitude,
+                        l.GpsInfo.Speed, l.GpsInfo.Alititude, l.GpsInfo.Direction, s == null ? 0 : s.Alarm, s == null ? null : s.TrackerState,
+                        l.Odometers, l.Battery, s == null ? 0 : s.Voltage1,
+                        o == null ? null : (object)o.Engine_RPM, o == null ? null : (object)o.Coolant_Temperature, o == null ? null : (object)o.Fuel_Consumption,
+                        o == null ? null : (object)o.Intake_Air_Temperature, o == null ? null : (object)o.Fuel_Pressure, o == null ? null : (object)o.Air_Pressure,
+                        o == null ? null : (object)o.InAir_Pressure, o == null ? null : (object)o.Air_Flow, o == null ? null : (object)o.Throttle_Position,
+                        o == null ? null : (object)o.Single_Odometers, o == null ? null : (object)o.Fuel_Left, o == null ? null : (object)o.Identifications };
+                });
+        }
+
+        public void saveSpeedLogBatch(List<ClsSpeedLog> speedloglist)
+        {
+            insertAll("INSERT INTO SpeedLog (IMEI, CarNumber, VIN, DriverName, DriverLicense, GPSTime, Latitude, Longitude, Speed, PulseSpeed, " +
+                "Altitude, Direction, Odometers, Satellites, InputOutput, AD1, AD2, AD3, EventID) VALUES (" + placeholders(19) + ")",
+                speedloglist, delegate (ClsSpeedLog s)
+                {
+                    return new object[] { s.IMEI, s.CarNumber, s.VIN, s.DriverName, s.DriverLicense, timeText(s.Time), s.Latitude, s.Longitude,
+                        s.Speed, s.isPulseSpeed ? 1 : 0, s.Altitude, s.Direction, s.Odometers, s.SatilliteNumber, s.InputOutput, s.AD1, s.AD2, s.AD3, s.EventID };
+                });
+        }
+
+        public void saveOBDProblemData(ClsOBDProblemInfo problem)
+        {
+            problem.RecordTime = DateTime.Now;
+            insertAll("INSERT INTO OBDProblem (IMEI, GPSTime, RecordTime, Latitude, Longitude, ProblemID, FreezeFrame) VALUES (" + placeholders(7) + ")",
+                new ClsOBDProblemInfo[] { problem }, delegate (ClsOBDProblemInfo p)
+                {
+                    return new object[] { p.IMEI, timeText(p.GPSTime), timeText(p.RecordTime), p.Latitude, p.Longitude, p.ProblemID, p.FreezeFrame };
+                });
+        }
+    }
+}
