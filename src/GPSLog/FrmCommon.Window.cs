@@ -10,7 +10,9 @@ namespace GPSLog
     /// </summary>
     public partial class FrmCommon : Form
     {
-        private Point m_dragStart;
+        // Where the cursor and the window were when a title-bar drag began, in screen coordinates.
+        private Point m_dragCursor;
+        private Point m_dragLocation;
         private bool m_dragging = false;
 
         public FrmCommon()
@@ -74,14 +76,15 @@ namespace GPSLog
             if (e.Button == MouseButtons.Left && WindowState == FormWindowState.Normal)
             {
                 m_dragging = true;
-                m_dragStart = e.Location;
+                m_dragCursor = Cursor.Position;
+                m_dragLocation = Location;
             }
         }
 
         private void panTop_MouseMove(object sender, MouseEventArgs e)
         {
             if (m_dragging)
-                Location = new Point(Location.X + e.X - m_dragStart.X, Location.Y + e.Y - m_dragStart.Y);
+                Location = new Point(m_dragLocation.X + Cursor.Position.X - m_dragCursor.X, m_dragLocation.Y + Cursor.Position.Y - m_dragCursor.Y);
         }
 
         private void panTop_MouseUp(object sender, MouseEventArgs e)
@@ -144,11 +147,12 @@ namespace GPSLog
         }
 
         /// <summary>
-        /// A picture button under the mouse gets a frame.
+        /// A picture button under the mouse is shaded. (Its border style is left alone: changing it
+        /// makes a new window handle, which sends the mouse events again.)
         /// </summary>
         private void pictureButtonHover(object sender, bool hover)
         {
-            ((PictureBox)sender).BorderStyle = hover ? BorderStyle.FixedSingle : BorderStyle.None;
+            ((PictureBox)sender).BackColor = hover ? SystemColors.ControlDark : Color.Empty;
         }
 
         private void pctClose_MouseEnter(object sender, EventArgs e) { pictureButtonHover(sender, true); }

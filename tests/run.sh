@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Builds the program and the tests, runs the tests under a virtual display and prints
+# "N passed, N failed". Exits non-zero when a test fails.
+set -uo pipefail
+cd "$(dirname "$0")/.."
+dotnet build tests/GPSLog.Tests/GPSLog.Tests.csproj -nologo -v q || exit 1
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+out=tests/GPSLog.Tests/bin/Debug/net48
+xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" "$out/GPSLog.Tests.dll" -noshadow -parallel none | tee /tmp/gpslog-tests.log
+totals=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" /tmp/gpslog-tests.log | tail -1)
+[ -n "$totals" ] || { echo "0 passed, 1 failed"; exit 1; }
+total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$totals")
+errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$totals")
+failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$totals")
+skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$totals")
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
+[ "$failed" -eq 0 ] && [ "$errors" -eq 0 ] && [ "$total" -gt 0 ]
