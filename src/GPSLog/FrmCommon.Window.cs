@@ -14,6 +14,8 @@ namespace GPSLog
         private Point m_dragCursor;
         private Point m_dragLocation;
         private bool m_dragging = false;
+        // The window's bounds before it was maximised; empty while it is not maximised.
+        private Rectangle m_restoreBounds = Rectangle.Empty;
 
         public FrmCommon()
         {
@@ -73,7 +75,7 @@ namespace GPSLog
         #region title bar
         private void panTop_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left && WindowState == FormWindowState.Normal)
+            if (e.Button == MouseButtons.Left && m_restoreBounds.IsEmpty)
             {
                 m_dragging = true;
                 m_dragCursor = Cursor.Position;
@@ -92,9 +94,22 @@ namespace GPSLog
             m_dragging = false;
         }
 
+        /// <summary>
+        /// The borderless window is maximised to the screen's working area (so the task bar stays
+        /// visible) and restored to where it was.
+        /// </summary>
         private void toggleMaximize()
         {
-            WindowState = WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+            if (m_restoreBounds.IsEmpty)
+            {
+                m_restoreBounds = Bounds;
+                Bounds = Screen.FromControl(this).WorkingArea;
+            }
+            else
+            {
+                Bounds = m_restoreBounds;
+                m_restoreBounds = Rectangle.Empty;
+            }
         }
 
         private void panTop_MouseDoubleClick(object sender, MouseEventArgs e)
