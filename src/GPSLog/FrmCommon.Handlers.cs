@@ -9,24 +9,6 @@ namespace GPSLog
     /// </summary>
     public partial class FrmCommon : Form
     {
-        #region issue 3: connecting
-        private void btnSave_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void radAutoCheckDevice_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void txtIMEI_Enter(object sender, EventArgs e)
-        {
-        }
-
-        private void txtIMEI_Leave(object sender, EventArgs e)
-        {
-        }
-        #endregion
-
         #region issue 4: synchronize, Device and Tracking writes
         private void btnSyncParam_Click(object sender, EventArgs e)
         {

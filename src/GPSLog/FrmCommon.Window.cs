@@ -28,10 +28,14 @@ namespace GPSLog
             notifyIcon1.Text = Program.g_strTitleName;
             lblver.Text = "V" + Application.ProductVersion;
             selectTab(pagMain);
+            if (Program.g_ClsGPSLogCOM != null)
+                startConnecting();
         }
 
         private void FrmCommon_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (timConnect != null)
+                timConnect.Stop();
             if (Program.g_ClsGPSLogCOM != null)
                 Program.g_ClsGPSLogCOM.CloseCOMPort();
             notifyIcon1.Visible = false;
