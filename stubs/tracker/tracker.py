@@ -97,7 +97,15 @@ class Tracker:
         events = [0x4001, 0x4002, 0x4003, 0x4009, 0x4011, 0x4012, 0x4013, 0x4014, 0x4015, 0x4016, 0x4017]
         for i, eid in enumerate(events):
             values[eid] = event_cfg(sms=1 if i % 2 == 0 else 0, header=b"Alarm %d" % (i + 1))
+        self.device_defaults(values)
+        self.tracking_defaults(values)
         self.ids = {k: [0, bytearray(v)] for k, v in values.items()}
+
+    def device_defaults(self, values):
+        """Factory values of the Device tab's settings: settings memory, and values by EEP2 ID."""
+
+    def tracking_defaults(self, values):
+        """Factory values of the Tracking tab's SMS and maintenance settings."""
 
     def gps_record(self, i, size):
         t = int((datetime.datetime(2026, 12, 1, 8, 0) + datetime.timedelta(minutes=i) - EPOCH).total_seconds())

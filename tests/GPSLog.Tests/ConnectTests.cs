@@ -1,12 +1,7 @@
 using System;
-using System.Configuration.MyConfig;
-using System.Diagnostics;
-using System.IO;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
-using Galvovo.SerialPort;
 using GPSLog.SerialPort;
 using Xunit;
 
@@ -14,24 +9,6 @@ namespace GPSLog.Tests
 {
     public class ConnectTests
     {
-        static T find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        static bool waitFor(Func<bool> condition, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                if (condition())
-                    return true;
-                Thread.Sleep(50);
-            }
-            return false;
-        }
-
         /// <summary>
         /// A device-info reply in the layout the tracker stand-in states.
         /// </summary>
@@ -64,9 +41,9 @@ namespace GPSLog.Tests
                     deviceInfoResponsed(form, deviceInfo(3, 0, "358899050000001"));
                     Assert.Equal(EnumDeviceTypeForMM.T1, Program.g_devicetype);
                     Assert.Equal(EnumEEPType.EEP, Program.g_deviceEEPtype);
-                    Assert.Equal("358899050000001", find<TextBox>(form, "txtIMEI").Text);
-                    Assert.Equal("V9.9", find<Label>(form, "lblFirmwareVer").Text);
-                    Assert.True(find<TableLayoutPanel>(form, "tabpanAuth").RowCount > 10);
+                    Assert.Equal("358899050000001", Ui.Find<TextBox>(form, "txtIMEI").Text);
+                    Assert.Equal("V9.9", Ui.Find<Label>(form, "lblFirmwareVer").Text);
+                    Assert.True(Ui.Find<TableLayoutPanel>(form, "tabpanAuth").RowCount > 10);
                     Assert.Empty(com.Sent);
                 }
             }
@@ -90,7 +67,7 @@ namespace GPSLog.Tests
                     Assert.Equal(EnumDeviceTypeForMM.T333, Program.g_devicetype);
                     Assert.Equal(EnumEEPType.EEP2ID, Program.g_deviceEEPtype);
                     // The rows wait for the ID list: first the EEP version read (offset 698, 1 byte).
-                    Assert.Empty(find<TableLayoutPanel>(form, "tabpanAuth").Controls);
+                    Assert.Empty(Ui.Find<TableLayoutPanel>(form, "tabpanAuth").Controls);
                     Assert.Equal(new byte[] { 0xAB, 0xAB, 0x00, 0x05, 0x95, 0x02, 0xBA, 0x00, 0x01, 0xD6, 0x6A }, com.Sent[0]);
                 }
             }
@@ -104,43 +81,13 @@ namespace GPSLog.Tests
         [Fact]
         public void ConnectsToTheTrackerStandInOnAPtyAndNoticesWhenItIsGone()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "stubs")))
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            string port = "/dev/ttyUSB9";
-            Process tracker = Process.Start(new ProcessStartInfo("bash", Path.Combine(root, "stubs/tracker/start.sh") + " " + port + " --model T1 --imei 358899050000003")
-                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            tracker.ErrorDataReceived += (sender, e) => { };
-            tracker.BeginErrorReadLine();
-            string settings = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            Program.g_Config = new ClsConfig(settings);
-            Program.g_Config.Write("COM/Mode", "Manual");
-            Program.g_Config.Write("COM/Port", port);
-            ClsComSettings comSettings = new ClsComSettings();
-            comSettings.PortName = port;
-            Program.g_ClsGPSLogCOM = new ClsGPSLogCOM(comSettings);
-            try
+            using (StandIn standIn = new StandIn("/dev/ttyUSB9", "--model T1 --imei 358899050000003"))
             {
-                Assert.True(waitFor(() => File.Exists(port), 10));
-                using (FrmCommon form = new FrmCommon())
-                {
-                    form.Show();
-                    Assert.True(waitFor(() => find<TextBox>(form, "txtIMEI").Text == "358899050000003", 15));
-                    Assert.Equal("Device Info - T1", find<GroupBox>(form, "gboxDeviceInfo").Text);
+                Assert.True(standIn.Connected("358899050000003"));
+                Assert.Equal("Device Info - T1", Ui.Find<GroupBox>(standIn.Form, "gboxDeviceInfo").Text);
 
-                    tracker.Kill();
-                    Assert.True(waitFor(() => find<GroupBox>(form, "gboxDeviceInfo").Text == "Device Info", 15));
-                    form.Close();
-                }
-            }
-            finally
-            {
-                if (!tracker.HasExited)
-                    tracker.Kill();
-                Program.g_ClsGPSLogCOM.CloseCOMPort();
-                Program.g_ClsGPSLogCOM = null;
-                Program.g_Config = null;
-                File.Delete(settings);
+                standIn.Tracker.Kill();
+                Assert.True(Ui.WaitFor(() => Ui.Find<GroupBox>(standIn.Form, "gboxDeviceInfo").Text == "Device Info", 15));
             }
         }
     }

@@ -1,26 +1,9 @@
-using System.Collections.Generic;
-using Galvovo.SerialPort;
 using GPSLog.SerialPort;
 using Security;
 using Xunit;
 
 namespace GPSLog.Tests
 {
-    /// <summary>
-    /// ClsGPSLogCOM with its port output caught instead of written.
-    /// </summary>
-    class CapturingCOM : ClsGPSLogCOM
-    {
-        public List<byte[]> Sent = new List<byte[]>();
-
-        public CapturingCOM() : base(new ClsComSettings()) { }
-
-        public override void COMPortOutput(byte[] byt)
-        {
-            Sent.Add(byt);
-        }
-    }
-
     public class ProtocolTests
     {
         [Fact]

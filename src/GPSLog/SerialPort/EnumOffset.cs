@@ -68,6 +68,31 @@ namespace GPSLog.SerialPort
         OFFSET_TRACKERNAME = 2825,
 
         /// <summary>
+        /// Single fields inside the blocks above, for fixed-address models; the block reads of a
+        /// Sync cover them. Two-byte and four-byte values are little-endian.
+        /// </summary>
+        OFFSET_SLEEP_MODE = 641,
+        OFFSET_LED_OFF = 642,
+        OFFSET_BUZZER_OFF = 643,
+        OFFSET_3D_WAKEUP = 644,
+        OFFSET_GPRS_BUTTON_OFF = 645,
+        OFFSET_GPSLOG_BUTTON_OFF = 646,
+        OFFSET_RFID_OUT1 = 647,
+        OFFSET_AGPS_OFF = 648,
+        OFFSET_LOG_INTERVAL = 649,
+        OFFSET_SPEEDOMETER = 656,
+        OFFSET_VEHICLE_COEFFICIENT = 657,
+        OFFSET_ENGINE_CHECK = 659,
+        OFFSET_SMS_TIMEZONE = 776,
+        OFFSET_SMS_REPORT_TIMES = 778,
+        OFFSET_SMS_INTERVAL = 800,
+        OFFSET_VEHICLE_TYPE = 2841,
+        /// <summary>
+        /// The maintenance notice block (96 bytes), above the OBD authorisation tables.
+        /// </summary>
+        OFFSET_MAINTENANCE = 4400,
+
+        /// <summary>
         /// The OBD area starts at 4096, above every offset used for the main map.
         /// </summary>
         OFFSET_OBD = 4096,
