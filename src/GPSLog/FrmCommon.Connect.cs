@@ -37,6 +37,7 @@ namespace GPSLog
             com.EvnShowAuth += new DeleShowAuth(showAuth);
             com.EvnDymanicAddEvent += new DeleDymanicAddEvent(dymanicAddEvent);
             com.EvnReadDataResponsed += new DeleReadDataResponsed(readDataResponsed);
+            com.EvnWriteDataResponsed += new DeleWriteDataResponsed(writeDataResponsed);
 
             fillPortList();
             if (Program.g_Config != null && Program.g_Config.Read("COM/Mode", "Auto") == "Manual")
@@ -209,6 +210,8 @@ namespace GPSLog
             if (cmdleft == 0)
             {
                 Program.g_ClsGPSLogCOM.isSendingData = false;
+                _readingdata = false;
+                isSysByUser = false;
                 if (m_readingIdList)
                 {
                     m_readingIdList = false;

@@ -9,6 +9,10 @@ namespace GPSLog
     /// </summary>
     public partial class FrmCommon : Form
     {
+        private void loadDeviceChoices()
+        {
+        }
+
         private void readDeviceTab(ushort offset, byte[] data)
         {
         }

@@ -9,6 +9,10 @@ namespace GPSLog
     /// </summary>
     public partial class FrmCommon : Form
     {
+        private void loadTrackingChoices()
+        {
+        }
+
         private void readTrackingTab(ushort offset, byte[] data)
         {
         }

@@ -27,6 +27,9 @@ namespace GPSLog
             this.Text = Program.g_strTitleName;
             notifyIcon1.Text = Program.g_strTitleName;
             lblver.Text = "V" + Application.ProductVersion;
+            loadGPRSChoices();
+            loadDeviceChoices();
+            loadTrackingChoices();
             selectTab(pagMain);
             if (Program.g_ClsGPSLogCOM != null)
                 startConnecting();
