@@ -74,8 +74,8 @@ namespace GPSLog
         }
 
         /// <summary>
-        /// The server host must be an IPv4 address or a domain name; a "scheme:" prefix is
-        /// dropped first, as the write does.
+        /// The server host must be an IPv4 address or a host name; a "scheme:" prefix is dropped
+        /// first, as the write does.
         /// </summary>
         private bool ValidateIPDomain()
         {
@@ -89,7 +89,10 @@ namespace GPSLog
                         return false;
                 return true;
             }
-            return Regex.IsMatch(host, @"^([A-Za-z0-9]([A-Za-z0-9-]*[A-Za-z0-9])?\.)+[A-Za-z]{2,}$");
+            // A host name: dot-separated labels of letters, digits and inner hyphens, the last one
+            // with a letter (so a short or broken IP address is not taken for a name).
+            return Regex.IsMatch(host, @"^([A-Za-z0-9]([A-Za-z0-9-]*[A-Za-z0-9])?\.)*[A-Za-z0-9-]*[A-Za-z][A-Za-z0-9-]*$")
+                && !host.StartsWith("-") && !host.EndsWith("-");
         }
 
         #region Authorize tab rows
