@@ -9,60 +9,6 @@ namespace GPSLog
     /// </summary>
     public partial class FrmCommon : Form
     {
-        #region issue 5: Authorize and GeoFence
-        private void btnWriteAuth_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnWriteGeoFence_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void chkAllCheckSMS1_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void chkAllCheckSMS2_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void chkAllCheckSMS3_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void chkAllCheckCall1_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void chkAllCheckCall2_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void chkAllCheckCall3_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void chkAllCheckGPRS_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void chkAllCheckPhoto_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void chkAllCheckBuzzer_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void tabpanAuth_MouseClick(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void tabpanAuth_MouseHover(object sender, EventArgs e)
-        {
-        }
-        #endregion
-
         #region issue 6: OBD
         private void btnWriteOBDAlarm_Click(object sender, EventArgs e)
         {

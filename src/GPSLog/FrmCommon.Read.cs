@@ -30,6 +30,7 @@ namespace GPSLog
             readGPRSTracking(offset, data);
             readDeviceTab(offset, data);
             readTrackingTab(offset, data);
+            readAuthorize(offset, data);
         }
 
         /// <summary>
@@ -141,11 +142,21 @@ namespace GPSLog
             else
             {
                 com.addCommandToBuffer((uint)EnumOffset.OFFSET_GPRS, new byte[0], 256, EnumReadWrite.Read, EnumCommandType.READ_ALL_GPRS_SETTINGS);
-                com.addCommandToBuffer((uint)EnumOffset.OFFSET_LISTENING_PHONE_PART, new byte[0], 32, EnumReadWrite.Read, EnumCommandType.READ_SMS_LISTENING_PHONE_SETTINGS);
+                com.addCommandToBuffer((uint)EnumOffset.OFFSET_GEOFENCE, new byte[0], 128, EnumReadWrite.Read, EnumCommandType.READ_ALL_GEOFENCE_SETTINGS);
+                com.addCommandToBuffer((uint)EnumOffset.OFFSET_AUTH, new byte[0], 96, EnumReadWrite.Read, EnumCommandType.READ_SMS_AUTH_SETTINGS);
+                com.addCommandToBuffer((uint)EnumOffset.OFFSET_LISTENING_PHONE_PART, new byte[0], 80, EnumReadWrite.Read, EnumCommandType.READ_SMS_LISTENING_PHONE_SETTINGS);
                 com.addCommandToBuffer((uint)EnumOffset.OFFSET_MAIN, new byte[0], 128, EnumReadWrite.Read, EnumCommandType.READ_ALL_MAIN_SETTINGS);
                 com.addCommandToBuffer((uint)EnumOffset.OFFSET_SMS, new byte[0], 48, EnumReadWrite.Read, EnumCommandType.READ_ALL_SMS_SETTINGS);
                 com.addCommandToBuffer((uint)EnumOffset.OFFSET_TRACKERNAME, new byte[0], 17, EnumReadWrite.Read, EnumCommandType.READ_EXT_TRACKER_NAME);
                 com.addCommandToBuffer((uint)EnumOffset.OFFSET_MAINTENANCE, new byte[0], 96, EnumReadWrite.Read, EnumCommandType.READ_ALL_MAIN_SETTINGS);
+                com.addCommandToBuffer((uint)EnumOffset.OFFSET_GPRS_AUTH, new byte[0], 16, EnumReadWrite.Read, EnumCommandType.READ_GPRS_AUTH_SETTINGS);
+                com.addCommandToBuffer((uint)EnumOffset.OFFSET_PHOTO_AUTH, new byte[0], 16, EnumReadWrite.Read, EnumCommandType.READ_PHOTO_AUTH_SETTINGS);
+                if (isOBDModel())
+                {
+                    com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_GPRS_AUTH, new byte[0], 16, EnumReadWrite.Read, EnumCommandType.READ_OBD_GPRS_AUTH);
+                    com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_SMS_AUTH, new byte[0], 96, EnumReadWrite.Read, EnumCommandType.READ_OBD_SMS_AUTH);
+                    com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_BUZZER_AUTH, new byte[0], 32, EnumReadWrite.Read, EnumCommandType.READ_OBD_BUZZER_AUTH);
+                }
             }
             com.sendCommandInBuffer();
         }

@@ -295,22 +295,38 @@ namespace GPSLog
         }
 
         /// <summary>
-        /// Adds a row for one geo-fence below the event rows: its number, centre and radius, with
-        /// the SMS and GPRS boxes usable as the fence allows.
+        /// Shows one geo-fence (addGeoFence calls it for fences that are set) in a row below the
+        /// event rows: its number, centre and radius, with SMS and GPRS boxes. A fence read again
+        /// updates its row.
         /// </summary>
         private void autoAddGeoFence(TableLayoutPanel panel, ClsGeoFence fence, int geoindex)
         {
-            int row = newAuthRow();
-            Label label = new Label();
+            string tag = "GeoFence" + geoindex;
+            Label label = null;
+            foreach (Control control in panel.Controls)
+                if (tag.Equals(control.Tag) && control is Label)
+                    label = (Label)control;
+            if (label == null)
+            {
+                int row = newAuthRow();
+                label = new Label();
+                label.Tag = tag;
+                label.AutoSize = false;
+                label.Dock = DockStyle.Fill;
+                label.TextAlign = ContentAlignment.MiddleLeft;
+                panel.Controls.Add(label, 0, row);
+                for (int i = 0; i < 3; i++)
+                {
+                    CheckBox sms = newAuthCheckBox("chkGeoFenceSMS" + (i + 1) + "_" + geoindex, 0, true);
+                    sms.Tag = tag;
+                    panel.Controls.Add(sms, i + 1, row);
+                }
+                CheckBox gprs = newAuthCheckBox("chkGeoFenceGPRS" + geoindex, 0, true);
+                gprs.Tag = tag;
+                panel.Controls.Add(gprs, 4, row);
+            }
             label.Text = "GeoFence " + (geoindex + 1) + " (" + fence.Latitude.ToString("0.000000") + ", " +
                 fence.Longitude.ToString("0.000000") + ", " + fence.Radius + "m)";
-            label.AutoSize = false;
-            label.Dock = DockStyle.Fill;
-            label.TextAlign = ContentAlignment.MiddleLeft;
-            panel.Controls.Add(label, 0, row);
-            for (int i = 0; i < 3; i++)
-                panel.Controls.Add(newAuthCheckBox("chkGeoFenceSMS" + (i + 1) + "_" + geoindex, 0, fence.inSetSMS), i + 1, row);
-            panel.Controls.Add(newAuthCheckBox("chkGeoFenceGPRS" + geoindex, 0, fence.inSetGPRS), 4, row);
         }
         #endregion
     }

@@ -30,6 +30,7 @@ namespace GPSLog
             loadGPRSChoices();
             loadDeviceChoices();
             loadTrackingChoices();
+            buildGeoFenceEditors();
             selectTab(pagMain);
             if (Program.g_ClsGPSLogCOM != null)
                 startConnecting();

@@ -148,6 +148,41 @@ namespace GPSLog
             return authToBytes(auth, 32);
         }
 
+        /// <summary>
+        /// The reverse of the packing: sets the table's flags from firstBit on from the bits of
+        /// data (bit n of the block in byte n / 8 at bit n % 8).
+        /// </summary>
+        public static void bytesToAuth(byte[] data, ClsEventAuth auth, int firstBit)
+        {
+            for (int bit = 0; bit < data.Length * 8; bit++)
+                auth[firstBit + bit] = (data[bit / 8] & (1 << (bit % 8))) != 0;
+        }
+
+        /// <summary>
+        /// The reverse of bytesToEventCFG, into a record of the given length (the SMS header is cut
+        /// to fit and ends with a zero byte when there is room).
+        /// </summary>
+        public static byte[] EventCFGToBytes(EVENTCFG cfg, int length)
+        {
+            byte[] data = new byte[Math.Max(length, 8)];
+            eventParaToBytes(cfg.ROM_OPTION_EVENT, data, 0);
+            eventParaToBytes(cfg.PC_OPTION_EVENT, data, 4);
+            byte[] header = Encoding.ASCII.GetBytes(cfg.SMS_HEADER ?? "");
+            Array.Copy(header, 0, data, 8, Math.Min(header.Length, data.Length - 8));
+            return data;
+        }
+
+        private static void eventParaToBytes(EVENTPARA para, byte[] data, int start)
+        {
+            int flags = (para.EVENT_GPRS ? 0x01 : 0) | (para.EVENT_CAMERA ? 0x02 : 0) | (para.EVENT_ALARM_BP ? 0x04 : 0)
+                | (para.EVENT_RES1 ? 0x08 : 0) | (para.EVENT_RES2 ? 0x10 : 0) | (para.EVENT_RES3 ? 0x20 : 0)
+                | (para.EVENT_RES4 ? 0x40 : 0) | (para.EVENT_RES5 ? 0x80 : 0) | (para.EVENT_RES6 ? 0x100 : 0);
+            data[start] = para.EVENT_SMS;
+            data[start + 1] = para.EVENT_CALL;
+            data[start + 2] = (byte)flags;
+            data[start + 3] = (byte)(flags >> 8);
+        }
+
         private static byte[] authToBytes(ClsEventAuth auth, int length)
         {
             byte[] bytes = new byte[length];

@@ -90,10 +90,17 @@ class Tracker:
         self.put(135, b"localhost", 32)
         self.put(167, b"5000", 5)
         self.put(2825, b"Tracker", 16)
+        fence = struct.pack("<iiIBB", 114057000, 22543000, 200, 0x03, 1).ljust(16, b"\0")
+        self.put(256, fence, 16)                         # geo-fence 1 of 8
+        self.put(384, b"\x01", 16)                       # phone 1 SMS flags: SOS
+        self.put(544, b"13800000001", 16)                # authorised phone 1
+        self.put(816, b"\x03", 16)                       # GPRS flags: SOS, input 2
         values = {0x2800: b"\x01", 0x2801: b"internet".ljust(32, b"\0"), 0x2802: bytes(32), 0x2803: bytes(32),
                   0x2804: struct.pack("<H", 3), 0x2805: struct.pack("<H", 60), 0x2807: b"localhost".ljust(32, b"\0"),
                   0x2808: b"5000\0", 0x2809: bytes(32), 0x280A: bytes(5), 0x280B: struct.pack("<i", 0), 0x280C: b"\x00",
                   0x3000: self.imei.encode().ljust(16, b"\0"), 0x3021: struct.pack(">I", 256)}
+        for i in range(8):
+            values[0x3200 + i] = fence if i == 0 else bytes(16)
         events = [0x4001, 0x4002, 0x4003, 0x4009, 0x4011, 0x4012, 0x4013, 0x4014, 0x4015, 0x4016, 0x4017]
         for i, eid in enumerate(events):
             values[eid] = event_cfg(sms=1 if i % 2 == 0 else 0, header=b"Alarm %d" % (i + 1))

@@ -12,7 +12,7 @@ namespace GPSLog.Tests
         /// Runs the action while any message box it opens is closed at once; returns how many
         /// were shown.
         /// </summary>
-        static int closingMessageBoxes(Form main, Action action)
+        internal static int closingMessageBoxes(Form main, Action action)
         {
             int shown = 0;
             Timer timer = new Timer();

@@ -88,6 +88,12 @@ namespace GPSLog.SerialPort
         OFFSET_SMS_INTERVAL = 800,
         OFFSET_VEHICLE_TYPE = 2841,
         /// <summary>
+        /// The three authorised phone numbers (16 bytes each), after the monitor numbers. The SMS
+        /// flags of phone 1-3 (16 bytes each) start at OFFSET_AUTH, their call flags follow; the
+        /// OBD halves of both are at OFFSET_OBD_SMS_AUTH in the same order.
+        /// </summary>
+        OFFSET_AUTH_PHONES = 544,
+        /// <summary>
         /// The maintenance notice block (96 bytes), above the OBD authorisation tables.
         /// </summary>
         OFFSET_MAINTENANCE = 4400,

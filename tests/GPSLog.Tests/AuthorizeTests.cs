@@ -1,0 +1,109 @@
+using System.Windows.Forms;
+using GPSLog.SerialPort;
+using Xunit;
+
+namespace GPSLog.Tests
+{
+    public class AuthorizeTests
+    {
+        [Fact]
+        public void AuthTablePacksEachFlagToItsBitAndBack()
+        {
+            ClsEventAuth auth = new ClsEventAuth();
+            auth.SOS_Enable = true;
+            auth.In3_Enable = true;
+            auth.Stealing = true;
+            auth.Engine_Over_Max_RPM = true;
+            byte[] bytes = Program.AuthToOBD32Bytes(auth);
+            Assert.Equal(new byte[] { 0x05, 0x00, 0x00, 0x00, 0x00, 0x20 }, new byte[] { bytes[0], bytes[1], bytes[2], bytes[3], bytes[4], bytes[5] });
+            Assert.Equal(0x04, bytes[16]);
+            Assert.Equal(16, Program.AuthTo16Bytes(auth).Length);
+
+            ClsEventAuth back = new ClsEventAuth();
+            Program.bytesToAuth(bytes, back, 0);
+            Assert.True(back.SOS_Enable && back.In3_Enable && back.Stealing && back.Engine_Over_Max_RPM);
+            Assert.False(back.In2_Enable || back.Arm);
+        }
+
+        [Fact]
+        public void EventConfigurationPacksToTheRecordItIsReadFrom()
+        {
+            EVENTCFG cfg = new EVENTCFG();
+            cfg.ROM_OPTION_EVENT.EVENT_SMS = 7;
+            cfg.PC_OPTION_EVENT.EVENT_SMS = 5;
+            cfg.PC_OPTION_EVENT.EVENT_CALL = 2;
+            cfg.PC_OPTION_EVENT.EVENT_ALARM_BP = true;
+            cfg.SMS_HEADER = "Help me";
+            EVENTCFG back = Program.bytesToEventCFG(Program.EventCFGToBytes(cfg, 24));
+            Assert.Equal(7, back.ROM_OPTION_EVENT.EVENT_SMS);
+            Assert.Equal(5, back.PC_OPTION_EVENT.EVENT_SMS);
+            Assert.Equal(2, back.PC_OPTION_EVENT.EVENT_CALL);
+            Assert.True(back.PC_OPTION_EVENT.EVENT_ALARM_BP);
+            Assert.False(back.PC_OPTION_EVENT.EVENT_GPRS);
+            Assert.Equal("Help me", back.SMS_HEADER);
+        }
+
+        [Theory]
+        [InlineData("T1", "/dev/ttyUSB14", "write offset 560 = 31 33 39")]
+        [InlineData("T333", "/dev/ttyUSB15", "write ID 4002 = 07 07 01 00 01")]
+        public void WriteAuthReachesTheTrackerAndSyncShowsItBack(string model, string port, string written)
+        {
+            using (StandIn standIn = new StandIn(port, "--model " + model + " --imei 358899050000014"))
+            {
+                Assert.True(standIn.Connected("358899050000014"));
+                FrmCommon form = standIn.Form;
+                CheckBox sms1 = Ui.Find<CheckBox>(form, "chkAllCheckSMS1");
+                sms1.Checked = true;
+                Ui.Find<TextBox>(form, "txtAuthPhone2").Text = "13900000002";
+                Ui.Click(Ui.Find<Button>(form, "btnWriteAuth"));
+                Assert.True(standIn.Idle());
+                Assert.Contains(written, standIn.Log);
+
+                sms1.Checked = false;
+                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
+                Assert.True(standIn.Idle());
+                // The second event row's phone-1 SMS box is set again by the read.
+                Assert.True(Ui.WaitFor(() => ((CheckBox)Ui.Find<TableLayoutPanel>(form, "tabpanAuth").Controls.Find("chkSMS1_1", true)[0]).Checked, 5));
+                if (model == "T1")
+                    Assert.Equal("13900000002", Ui.Find<TextBox>(form, "txtAuthPhone2").Text);
+            }
+        }
+
+        [Theory]
+        [InlineData("T1", "/dev/ttyUSB16", "write offset 272 = b0 4a 2c 06 20 6d 5d 01 2c 01 00 00 02 00")]
+        [InlineData("T333", "/dev/ttyUSB17", "write ID 3201 = b0 4a 2c 06 20 6d 5d 01 2c 01 00 00 02 00")]
+        public void WriteGeoFenceReachesTheTrackerAndSyncShowsItBack(string model, string port, string written)
+        {
+            using (StandIn standIn = new StandIn(port, "--model " + model + " --imei 358899050000016"))
+            {
+                Assert.True(standIn.Connected("358899050000016"));
+                FrmCommon form = standIn.Form;
+                TextBox[] lat = (TextBox[])typeof(FrmCommon).GetField("m_txtFenceLat", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                TextBox[] lon = (TextBox[])typeof(FrmCommon).GetField("m_txtFenceLon", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                NumericUpDown[] radius = (NumericUpDown[])typeof(FrmCommon).GetField("m_numFenceRadius", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                CheckBox[] outAlarm = (CheckBox[])typeof(FrmCommon).GetField("m_chkFenceOut", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                lat[1].Text = "22.9";
+                lon[1].Text = "103.566";
+                radius[1].Value = 300;
+                outAlarm[1].Checked = true;
+                // An out-of-range fence is refused with a message and nothing is written.
+                lat[2].Text = "95";
+                lon[2].Text = "10";
+                int boxes = SyncTests.closingMessageBoxes(form, () => Ui.Click(Ui.Find<Button>(form, "btnWriteGeoFence")));
+                Assert.Equal(1, boxes);
+                Assert.Equal(0, Program.g_ClsGPSLogCOM.getCommandListCount());
+                lat[2].Text = "";
+                lon[2].Text = "";
+                Ui.Click(Ui.Find<Button>(form, "btnWriteGeoFence"));
+                Assert.True(standIn.Idle());
+                Assert.Contains(written, standIn.Log);
+
+                lat[1].Text = "";
+                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
+                Assert.True(standIn.Idle());
+                Assert.True(Ui.WaitFor(() => lat[1].Text == "22.900000", 5));
+                Assert.Equal(300, radius[1].Value);
+            }
+        }
+    }
+}
