@@ -102,7 +102,18 @@ class Tracker:
         self.ids = {k: [0, bytearray(v)] for k, v in values.items()}
 
     def device_defaults(self, values):
-        """Factory values of the Device tab's settings: settings memory, and values by EEP2 ID."""
+        """Factory values of the Device tab's settings: settings memory, and values by EEP2 ID.
+        Normal sleep, LED and buzzer off, AGPS off, 3D wake-up on, both buttons working (their
+        "disabled" flags 0), RFID output 1 and engine check on, a 10 s log interval, speed from
+        the sensor with coefficient 3600, inputs 2 and 3 triggered high, vehicle type 1 (truck)."""
+        for offset, value in ((641, 1), (642, 1), (643, 1), (644, 1), (645, 0), (646, 0), (647, 1), (648, 1),
+                              (656, 1), (659, 1), (729, 1), (730, 1), (2841, 1)):
+            self.put(offset, bytes([value]), 1)
+        self.put(649, struct.pack("<H", 10), 2)
+        self.put(657, struct.pack("<H", 3600), 2)
+        values.update({0x3002: b"Tracker".ljust(16, b"\0"), 0x3008: struct.pack("<H", 10), 0x3010: b"\x01",
+                       0x3011: b"\x01", 0x3012: b"\x01", 0x3016: b"\x01", 0x3030: b"\x00", 0x3031: b"\x00",
+                       0x3034: b"\x01", 0x5000: b"\x01", 0x500D: b"\x01"})
 
     def tracking_defaults(self, values):
         """Factory values of the Tracking tab's SMS and maintenance settings."""
