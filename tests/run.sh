@@ -8,8 +8,10 @@ dotnet build tests/GPSLog.Tests/GPSLog.Tests.csproj -nologo -v q || exit 1
 gcc -shared -fPIC -o stubs/tracker/ptyfix.so stubs/tracker/ptyfix.c -ldl || exit 1
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 out=tests/GPSLog.Tests/bin/Debug/net48
-LD_PRELOAD=$PWD/stubs/tracker/ptyfix.so xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" "$out/GPSLog.Tests.dll" -noshadow -parallel none | tee /tmp/gpslog-tests.log
-totals=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" /tmp/gpslog-tests.log | tail -1)
+log=$(mktemp)
+LD_PRELOAD=$PWD/stubs/tracker/ptyfix.so xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" "$out/GPSLog.Tests.dll" -noshadow -parallel none | tee "$log"
+totals=$(grep -a -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$log" | tail -1)
+rm -f "$log"
 [ -n "$totals" ] || { echo "0 passed, 1 failed"; exit 1; }
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$totals")
 errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$totals")
