@@ -132,19 +132,5 @@ namespace GPSLog
         {
         }
         #endregion
-
-        #region issue 10: auto upgrade
-        private void radAutoUpdate_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void radNoNeedAutoUpdate_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void btnUpgrade_Click(object sender, EventArgs e)
-        {
-        }
-        #endregion
     }
 }
