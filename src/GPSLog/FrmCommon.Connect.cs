@@ -191,6 +191,7 @@ namespace GPSLog
         private void modelControlsLoaded()
         {
             loadPartialControl();
+            loadTrackingControls();
             disableSMSHeaderByDeviceType(Program.g_devicetype);
             if (!tabMain.TabPages.Contains(tabMain.SelectedTab))
                 selectTab(pagMain);
@@ -212,7 +213,9 @@ namespace GPSLog
                 Program.g_ClsGPSLogCOM.isSendingData = false;
                 _readingdata = false;
                 isSysByUser = false;
-                if (m_readingIdList)
+                // A status posted before the ID-list reads were queued can arrive after them, so
+                // the queue itself must be empty.
+                if (m_readingIdList && Program.g_ClsGPSLogCOM.getCommandListCount() == 0)
                 {
                     m_readingIdList = false;
                     modelControlsLoaded();

@@ -105,7 +105,32 @@ class Tracker:
         """Factory values of the Device tab's settings: settings memory, and values by EEP2 ID."""
 
     def tracking_defaults(self, values):
-        """Factory values of the Tracking tab's SMS and maintenance settings."""
+        """Factory values of the Tracking tab's SMS and maintenance settings.
+
+        SMS: monitor numbers (512, 528, 16 bytes each, no ID), password (768 / 0x3017, 8 bytes),
+        time zone in minutes (776 / 0x7000, Int16), report times (778, 0 = no limit, no ID),
+        track number (784 / 0x3018, 16 bytes), report interval in minutes (800 / 0x3019, 2 bytes).
+        Maintenance block (4400, 96 bytes; layout in GPSLog's FrmCommon.Tracking.cs): mileage part
+        (bytes 0-43 / 0x5009): last odometer, first interval, cycle, 8 points (UInt32 km); time
+        part (bytes 44-83 / 0x500A): last date, month cycle, 8 dates (UInt32, dates in seconds
+        since 2000-01-01).
+        """
+        self.put(512, b"13800138000", 16)
+        self.put(528, b"13900139000", 16)
+        self.put(768, b"0000", 8)
+        self.put(776, struct.pack("<h", 480), 2)
+        self.put(778, b"\x03", 1)
+        self.put(784, b"13700137000", 16)
+        self.put(800, struct.pack("<H", 30), 2)
+        last, first, cycle, months = 12000, 5000, 10000, 6
+        day = datetime.datetime(2026, 6, 1)
+        mileage = struct.pack("<3I", last, first, cycle) + struct.pack("<8I", *[last + first + n * cycle for n in range(8)])
+        dates = [int((datetime.datetime(day.year + (day.month - 1 + n * months) // 12, (day.month - 1 + n * months) % 12 + 1, 1)
+                      - EPOCH).total_seconds()) for n in range(9)]
+        timing = struct.pack("<2I", dates[0], months) + struct.pack("<8I", *dates[1:])
+        self.put(4400, mileage + timing, 96)
+        values.update({0x3017: b"0000".ljust(8, b"\0"), 0x3018: b"13700137000".ljust(16, b"\0"),
+                       0x3019: struct.pack("<H", 30), 0x7000: struct.pack("<h", 480), 0x5009: mileage, 0x500A: timing})
 
     def gps_record(self, i, size):
         t = int((datetime.datetime(2026, 12, 1, 8, 0) + datetime.timedelta(minutes=i) - EPOCH).total_seconds())
