@@ -275,6 +275,13 @@ namespace GPSLog
                 m_chkFenceOut[i].Text = WinFormResource.OutAlarm;
                 m_chkFenceSMS[i].Text = WinFormResource.SMS;
                 m_chkFenceIn[i].AutoSize = m_chkFenceOut[i].AutoSize = m_chkFenceSMS[i].AutoSize = true;
+                // Names are the keys of a settings file.
+                m_txtFenceLat[i].Name = "txtFenceLat" + (i + 1);
+                m_txtFenceLon[i].Name = "txtFenceLon" + (i + 1);
+                m_numFenceRadius[i].Name = "numFenceRadius" + (i + 1);
+                m_chkFenceIn[i].Name = "chkFenceIn" + (i + 1);
+                m_chkFenceOut[i].Name = "chkFenceOut" + (i + 1);
+                m_chkFenceSMS[i].Name = "chkFenceSMS" + (i + 1);
                 foreach (Control control in new Control[] { fenceLabel(WinFormResource.Latitude), m_txtFenceLat[i], fenceLabel(WinFormResource.Longitude),
                     m_txtFenceLon[i], fenceLabel(WinFormResource.RadiusMeters), m_numFenceRadius[i], m_chkFenceIn[i], m_chkFenceOut[i], m_chkFenceSMS[i] })
                     flow.Controls.Add(control);

@@ -38,6 +38,9 @@ namespace GPSLog
             com.EvnDymanicAddEvent += new DeleDymanicAddEvent(dymanicAddEvent);
             com.EvnReadDataResponsed += new DeleReadDataResponsed(readDataResponsed);
             com.EvnWriteDataResponsed += new DeleWriteDataResponsed(writeDataResponsed);
+            com.EvnDeleteDataResponsed += new DeleDeleteDataResponsed(deleteDataResponsed);
+            com.EvnClearLog += new DeleClearLog(clearLogResponsed);
+            com.EvnSwitchProtocol += new DeleSwitchProtocol(switchProtocolResponsed);
 
             fillPortList();
             if (Program.g_Config != null && Program.g_Config.Read("COM/Mode", "Auto") == "Manual")
@@ -139,6 +142,7 @@ namespace GPSLog
             lblFirmwareVer.Text = Program.bytesToStringEndWith0(data, 19, 16);
             proPower.Value = Math.Min((int)data[35], 100);
             lblPowerLeft.Text = data[35] + "%";
+            showMemoryUsage(data);
             gboxDeviceInfo.Text = "Device Info - " + model;
 
             bool newModel = !m_modelBuilt || model != Program.g_devicetype || eeptype != Program.g_deviceEEPtype;

@@ -31,40 +31,6 @@ namespace GPSLog
         }
         #endregion
 
-        #region issue 7: device memory, factory, protocol, settings files
-        private void btnClearFlash_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnClearSMS_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnClearBuffer_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnClearFault_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnFactory_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnSwitchProtocol_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnSaveSettings_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnLoadSettings_Click(object sender, EventArgs e)
-        {
-        }
-        #endregion
-
         #region issue 8: GPS log
         private void butReadData_Click(object sender, EventArgs e)
         {
