@@ -73,12 +73,16 @@ namespace GPSLog.Tests
         public readonly FrmCommon Form;
         private readonly StringBuilder m_log = new StringBuilder();
         private readonly string m_settings = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+        private readonly string m_port;
 
         public StandIn(string port, string arguments)
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "stubs")))
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
+            // A link left by a killed stand-in may point at a pty that is now another's.
+            File.Delete(port);
+            m_port = port;
             Tracker = Process.Start(new ProcessStartInfo("bash", Path.Combine(root, "stubs/tracker/start.sh") + " " + port + " " + arguments)
                 { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             Tracker.ErrorDataReceived += (sender, e) => { lock (m_log) m_log.AppendLine(e.Data); };
@@ -123,6 +127,7 @@ namespace GPSLog.Tests
             Form.Dispose();
             if (!Tracker.HasExited)
                 Tracker.Kill();
+            File.Delete(m_port);
             Program.g_ClsGPSLogCOM.CloseCOMPort();
             Program.g_ClsGPSLogCOM = null;
             Program.g_Config = null;
