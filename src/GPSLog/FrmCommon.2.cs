@@ -1529,7 +1529,6 @@ namespace GPSLog
             this.btnWriteVIN.TabIndex = 28;
             this.btnWriteVIN.Text = "Write";
             this.btnWriteVIN.UseVisualStyleBackColor = true;
-            this.btnWriteVIN.Visible = false;
             this.btnWriteVIN.Click += new System.EventHandler(this.btnWriteVIN_Click);
             //
             // lblVIN

@@ -9,28 +9,6 @@ namespace GPSLog
     /// </summary>
     public partial class FrmCommon : Form
     {
-        #region issue 6: OBD
-        private void btnWriteOBDAlarm_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnWriteOBDDiagnostic_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnWriteVIN_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void gboxDiagnostic_Enter(object sender, EventArgs e)
-        {
-        }
-
-        private void grv_DoubleClick(object sender, EventArgs e)
-        {
-        }
-        #endregion
-
         #region issue 7: device memory, factory, protocol, settings files
         private void btnClearFlash_Click(object sender, EventArgs e)
         {

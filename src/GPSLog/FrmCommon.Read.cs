@@ -31,6 +31,7 @@ namespace GPSLog
             readDeviceTab(offset, data);
             readTrackingTab(offset, data);
             readAuthorize(offset, data);
+            readOBDTab(offset, data);
         }
 
         /// <summary>
@@ -156,6 +157,11 @@ namespace GPSLog
                     com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_GPRS_AUTH, new byte[0], 16, EnumReadWrite.Read, EnumCommandType.READ_OBD_GPRS_AUTH);
                     com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_SMS_AUTH, new byte[0], 96, EnumReadWrite.Read, EnumCommandType.READ_OBD_SMS_AUTH);
                     com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_BUZZER_AUTH, new byte[0], 32, EnumReadWrite.Read, EnumCommandType.READ_OBD_BUZZER_AUTH);
+                    com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_VIN, new byte[0], 17, EnumReadWrite.Read, EnumCommandType.READ_OBD_VIN);
+                    com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_ALARM, new byte[0], 13, EnumReadWrite.Read, EnumCommandType.READ_OBD_SETTINGS_PART1);
+                    com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_DIAGNOSTIC, new byte[0], 39, EnumReadWrite.Read, EnumCommandType.READ_OBD_SETTINGS_PART2);
+                    com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_MAX_SPEED, new byte[0], 64, EnumReadWrite.Read, EnumCommandType.READ_EXT_LOG);
+                    com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_MAX_ALTITUDE, new byte[0], 64, EnumReadWrite.Read, EnumCommandType.READ_EXT_LOG);
                 }
             }
             com.sendCommandInBuffer();

@@ -20,6 +20,8 @@ Fixed-address reads and writes use the settings memory (offset, length); EEP2ID 
 answer the EEP version (offset 698), the all-ID header (8192), the ID list packs (8193) and
 ID value reads, and take ID value writes. Log reads (0x96 GPS log, 0x81 speed log, 0xE0 OBD
 faults) answer: device seq, PC seq, records left (4 bytes), record count (2 bytes), records.
+TC68CN and TC68EN also hold the OBD tab's values and the max-speed and max-altitude frames in
+the OBD area (obd_defaults states where).
 """
 import argparse, struct, sys, time, datetime
 
@@ -106,6 +108,7 @@ class Tracker:
             values[eid] = event_cfg(sms=1 if i % 2 == 0 else 0, header=b"Alarm %d" % (i + 1))
         self.device_defaults(values)
         self.tracking_defaults(values)
+        self.obd_defaults(values)
         self.ids = {k: [0, bytearray(v)] for k, v in values.items()}
 
     def device_defaults(self, values):
@@ -124,6 +127,47 @@ class Tracker:
 
     def tracking_defaults(self, values):
         """Factory values of the Tracking tab's SMS and maintenance settings."""
+
+    def obd_defaults(self, values):
+        """Factory values of the OBD tab (TC68CN, TC68EN), at the offsets GPSLog's FrmCommon.OBD.cs
+        states and by their EEP2 IDs: VIN at 4096; alarm values at 4113: slow down 6, hard
+        acceleration 8, max RPM 4500, coolant 105, parking with engine on 600 s, fatigue driving
+        240 min, rest 20 min, low fuel 15 %, displacement 1.8 (18); self diagnostic on at 4560,
+        then each limit high before low; the max-speed frame at 4304 and the max-altitude frame at
+        4496 (64-byte OBD log records)."""
+        if self.name not in ("TC68CN", "TC68EN"):
+            return
+        fields = [(4096, 0x5003, "17s", b"LFV2A21K8C4012345"), (4113, 0x500F, "B", 6), (4114, 0x5010, "B", 8),
+                  (4115, 0x5011, "<H", 4500), (4117, 0x5012, "B", 105), (4118, 0x5013, "<H", 600),
+                  (4120, 0x5007, "<H", 240), (4122, 0x5008, "<H", 20), (4124, None, "B", 15), (4125, 0x5037, "B", 18),
+                  (4560, 0x500E, "B", 1)]
+        # (ID of the high limit, format, high, low): load, fuel trims, fuel pressure (0.1 kPa), intake
+        # pressure, RPM, ignition advance, intake temperature, air flow, throttle, fuel left, vapor
+        # pressure, barometric pressure, voltage (0.1 V).
+        limits = [(0x5014, "B", 90, 10), (0x5018, "b", 25, -25), (0x501A, "b", 20, -20), (0x501C, "b", 25, -25),
+                  (0x501E, "b", 20, -20), (0x5020, "<H", 6000, 2500), (0x5022, "B", 105, 20), (0x5024, "<H", 6000, 600),
+                  (0x5026, "B", 40, 0), (0x5028, "B", 60, 0), (0x502A, "B", 150, 2), (0x502C, "B", 90, 0),
+                  (0x502E, "B", 100, 10), (0x5030, "<h", 2000, -2000), (0x5032, "B", 105, 80), (0x5034, "B", 148, 115)]
+        offset = 4561
+        for eid, fmt, high, low in limits:
+            size = struct.calcsize(fmt)
+            fields += [(offset, eid, fmt, high), (offset + size, eid + 1, fmt, low)]
+            offset += 2 * size
+        for offset, eid, fmt, value in fields:
+            self.put(offset, struct.pack(fmt, value), struct.calcsize(fmt))
+            if eid:
+                values[eid] = struct.pack(fmt, value)
+        self.put(4304, self.obd_frame(datetime.datetime(2026, 11, 30, 8, 15), 22561234, 114071234, 132, 45, 3600, 72), 64)
+        self.put(4496, self.obd_frame(datetime.datetime(2026, 11, 30, 10, 40), 22600000, 114200000, 48, 612, 2200, 45), 64)
+
+    def obd_frame(self, when, lat, lon, speed, altitude, rpm, load):
+        """A 64-byte OBD log record (the layout GPSLog's frameCells states), as a max-speed or
+        max-altitude frame: heading 90, odometer 152340 m, external power 13.8 V, coolant 92,
+        fuel consumption 85, intake 35, fuel pressure 380, air pressure 101, intake pressure 98,
+        air flow 45, throttle 64, trip odometer 4520, fuel left 55."""
+        t = int((when - EPOCH).total_seconds())
+        return (struct.pack("<iiiHHhIBBBBH", t, lon, lat, speed, 90, altitude, 152340, 0, 0, 0, 90, 138) + bytes(5)
+                + struct.pack("<HBBHBHBBBBIB", rpm, load, 92, 85, 35, 380, 101, 98, 45, 64, 4520, 55)).ljust(64, b"\0")
 
     def gps_record(self, i, size):
         t = int((datetime.datetime(2026, 12, 1, 8, 0) + datetime.timedelta(minutes=i) - EPOCH).total_seconds())

@@ -109,6 +109,18 @@ namespace GPSLog.SerialPort
 
         OFFSET_OBD_BUZZER_AUTH = 4272,
 
+        /// <summary>
+        /// The OBD tab's blocks in the free parts of the OBD area (FrmCommon.OBD.cs states each
+        /// field): the VIN (17 ASCII bytes) and the alarm values (13 bytes) in 4096-4127, the
+        /// max-speed frame (64 bytes) in 4304-4399, the max-altitude frame (64 bytes) and the
+        /// self diagnostic settings (39 bytes) in 4496-4607. A frame is a 64-byte OBD log record.
+        /// </summary>
+        OFFSET_OBD_VIN = 4096,
+        OFFSET_OBD_ALARM = 4113,
+        OFFSET_OBD_MAX_SPEED = 4304,
+        OFFSET_OBD_MAX_ALTITUDE = 4496,
+        OFFSET_OBD_DIAGNOSTIC = 4560,
+
         OFFSET_OBD_STRING = 4608,
 
         OFFSET_OBD_CN_STRING = 5088,
