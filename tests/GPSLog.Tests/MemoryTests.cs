@@ -50,7 +50,7 @@ namespace GPSLog.Tests
                 ComboBox host = Ui.Find<ComboBox>(form, "cmbIPDomain");
                 CheckBox ledOff = Ui.Find<CheckBox>(form, "chkLEDOff");
                 RadioButton deepSleep = Ui.Find<RadioButton>(form, "radDeepSleep");
-                DateTimePicker date = Ui.Find<DateTimePicker>(form, "dateMainTime1");
+                DateTimePicker date = Ui.Find<DateTimePicker>(form, "dateLastMaintiam");
                 CheckBox row = Ui.Find<CheckBox>(form, "chkSMS2_3");
                 TextBox fenceLat = Ui.Find<TextBox>(form, "txtFenceLat2");
                 apn.Text = "apn.saved";
