@@ -41,6 +41,7 @@ namespace GPSLog
             com.EvnDeleteDataResponsed += new DeleDeleteDataResponsed(deleteDataResponsed);
             com.EvnClearLog += new DeleClearLog(clearLogResponsed);
             com.EvnSwitchProtocol += new DeleSwitchProtocol(switchProtocolResponsed);
+            hookFaultEvents(com);
 
             fillPortList();
             if (Program.g_Config != null && Program.g_Config.Read("COM/Mode", "Auto") == "Manual")

@@ -46,35 +46,5 @@ namespace GPSLog
         {
         }
         #endregion
-
-        #region issue 9: faults
-        private void btnReadOBDProblem_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void cmbFaultSearchIMEI_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void butFaultSearch_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void grvFault_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
-        {
-        }
-
-        private void btnFaultExportToKML_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnFaultExportToExcel_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void butFaultExportToCSV_Click(object sender, EventArgs e)
-        {
-        }
-        #endregion
     }
 }

@@ -32,6 +32,7 @@ namespace GPSLog
             loadTrackingChoices();
             buildGeoFenceEditors();
             loadOBDTab();
+            loadFaultChoices();
             selectTab(pagMain);
             startUpgradeCheck();
             if (Program.g_ClsGPSLogCOM != null)

@@ -205,8 +205,15 @@ class Tracker:
         return struct.pack("<IiiHHHIBBHHHBB", t, 114057000 + i, 22543000 + i, 50 + i % 10, 20, 90, 500 + i, 7, 0, 0, 0, 0, 0, 0)
 
     def fault_record(self, i):
+        """Fault record i: time 2026-12-02 10:00 plus i hours, lon, lat, fault code (bytes 01 03 for i = 1,
+        shown "0301"), then the 498-byte freeze frame: the twelve OBD values in the 64-byte GPS log
+        record's layout (from its byte 33) at its start, zeros after. Record i: RPM 800 + 100 i, load
+        30 + i, coolant 80 + i, fuel consumption 60 + i, intake 30, fuel pressure 300 + i, air pressure
+        101, intake pressure 98, air flow 40 + i, throttle 20 + i, trip odometer 1000 + 10 i, fuel left 50 - i (0 at least)."""
         t = int((datetime.datetime(2026, 12, 2, 10, 0) + datetime.timedelta(hours=i) - EPOCH).total_seconds())
-        return struct.pack("<iii", t, 114057000 + i, 22543000 + i) + struct.pack("<H", 0x0300 + i) + bytes([i & 0xFF]) * 498
+        frame = struct.pack("<HBBHBHBBBBIB", 800 + 100 * i, 30 + i, 80 + i, 60 + i, 30, 300 + i, 101, 98, 40 + i, 20 + i,
+                            1000 + 10 * i, max(0, 50 - i))
+        return struct.pack("<iii", t, 114057000 + i, 22543000 + i) + struct.pack("<H", 0x0300 + i) + frame.ljust(498, b"\0")
 
     def used(self, count, capacity):
         return min(100, count * 100 // capacity)

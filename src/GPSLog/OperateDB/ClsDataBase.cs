@@ -120,5 +120,57 @@ namespace GPSLog.OperateDB
                     return new object[] { p.IMEI, timeText(p.GPSTime), timeText(p.RecordTime), p.Latitude, p.Longitude, p.ProblemID, p.FreezeFrame };
                 });
         }
+
+        #region fault records (issue 9)
+        /// <summary>
+        /// The rows an OBDProblem query gives; the values go in as @p0, @p1, ...
+        /// </summary>
+        private List<object[]> queryFaults(string sql, params object[] values)
+        {
+            List<object[]> rows = new List<object[]>();
+            lock (m_lockobj)
+            {
+                using (SqliteConnection conn = open())
+                using (SqliteCommand cmd = new SqliteCommand(sql, conn))
+                {
+                    for (int i = 0; i < values.Length; i++)
+                        cmd.Parameters.Add(new SqliteParameter("@p" + i, values[i]));
+                    using (SqliteDataReader reader = cmd.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            object[] row = new object[reader.FieldCount];
+                            reader.GetValues(row);
+                            rows.Add(row);
+                        }
+                    }
+                }
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// Every IMEI with fault records, sorted.
+        /// </summary>
+        public List<string> getFaultIMEIs()
+        {
+            List<string> imeis = new List<string>();
+            foreach (object[] row in queryFaults("SELECT DISTINCT IMEI FROM OBDProblem WHERE IMEI <> '' ORDER BY IMEI"))
+                imeis.Add((string)row[0]);
+            return imeis;
+        }
+
+        /// <summary>
+        /// The fault records of an IMEI whose time lies from <paramref name="from"/> to
+        /// <paramref name="to"/>, both included, oldest first: GPSTime (text), IMEI, Latitude,
+        /// Longitude, ProblemID, FreezeFrame (the raw bytes). The coordinates are cast because
+        /// Mono.Data.Sqlite reads a column declared REAL as a float.
+        /// </summary>
+        public List<object[]> getFaults(string imei, DateTime from, DateTime to)
+        {
+            return queryFaults("SELECT GPSTime, IMEI, CAST(Latitude AS REAL), CAST(Longitude AS REAL), ProblemID, FreezeFrame FROM OBDProblem " +
+                "WHERE IMEI = @p0 AND GPSTime >= @p1 AND GPSTime <= @p2 ORDER BY GPSTime, ID", imei, timeText(from), timeText(to));
+        }
+        #endregion
     }
 }

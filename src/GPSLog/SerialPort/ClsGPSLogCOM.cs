@@ -3022,8 +3022,11 @@ namespace GPSLog.SerialPort
                                                             }
                                                             else
                                                             {
+                                                                // The records just stored count, so a resumed read
+                                                                // goes on from the index reported next.
                                                                 m_readingobdproblemnow = false;
                                                                 m_bolpause = false;
+                                                                m_uintProgramIndex += loglength;
                                                                 if (m_delOBDFaultPaused != null)
                                                                     m_delOBDFaultPaused();
                                                             }
