@@ -31,6 +31,7 @@ namespace GPSLog
         private uint m_faultIndex = 0;
         private string m_faultIMEI = "";
         private List<object[]> m_faultRows = new List<object[]>();
+        private string m_faultSearchIMEI = "";
         private Label lblFreezeFrame;
 
         /// <summary>
@@ -181,6 +182,7 @@ namespace GPSLog
             string imei = cmbFaultSearchIMEI.Text;
             if (imei == "")
                 return;
+            m_faultSearchIMEI = imei;
             m_faultRows = Program.g_DataBase.getFaults(imei, dtpFaultAfter.Value, dtpFaultBefore.Value);
             grvFault.Rows.Clear();
             foreach (object[] row in m_faultRows)
@@ -247,7 +249,7 @@ namespace GPSLog
         /// The exports' columns: the grid's time, IMEI, latitude, longitude and fault code, then
         /// the freeze frame's values one a column.
         /// </summary>
-        internal string[] faultExportHeaders()
+        private string[] faultExportHeaders()
         {
             List<string> headers = new List<string> { colGPSTimeFault.HeaderText, colIMEIFault.HeaderText, colLatitudeFault.HeaderText,
                 colLongitudeFault.HeaderText, colPID.HeaderText };
@@ -256,28 +258,80 @@ namespace GPSLog
         }
 
         /// <summary>
-        /// Every record of the last search, in the columns of faultExportHeaders.
+        /// Every record of the last search, in the columns of faultExportHeaders; the freeze-frame
+        /// values as long, which the exports write as numbers.
         /// </summary>
-        internal List<object[]> faultExportRows()
+        private List<object[]> faultExportRows()
         {
             return m_faultRows.ConvertAll(delegate (object[] row)
             {
                 List<object> values = new List<object> { row[FAULT_TIME], row[FAULT_IMEI], row[FAULT_LAT], row[FAULT_LON], row[FAULT_CODE] };
-                values.AddRange(parseFreezeFrame((byte[])row[FAULT_FRAME]));
+                foreach (object value in parseFreezeFrame((byte[])row[FAULT_FRAME]))
+                    values.Add(Convert.ToInt64(value));
                 return values.ToArray();
             });
         }
 
+        internal void faultExportCSV(string path)
+        {
+            ClsFaultExport.writeCSV(path, faultExportHeaders(), faultExportRows());
+        }
+
+        internal void faultExportExcel(string path)
+        {
+            ClsFaultExport.writeExcelXml(path, pagFault.Text, faultExportHeaders(), faultExportRows());
+        }
+
+        /// <summary>
+        /// A placemark a record, named by its fault code; no path, as faults make no route.
+        /// </summary>
+        internal void faultExportKML(string path)
+        {
+            ClsFaultExport.writeKML(path, pagFault.Text + " " + m_faultSearchIMEI, faultExportHeaders(), faultExportRows(),
+                FAULT_CODE, FAULT_LAT, FAULT_LON, false);
+        }
+
+        /// <summary>
+        /// Asks for the file and writes the last search's records to it with
+        /// <paramref name="write"/>. (Moves onto the GPS log's exportSearchResult once merged.)
+        /// </summary>
+        private void exportFaults(string filter, string extension, Action<string> write)
+        {
+            if (m_faultRows.Count == 0)
+                return;
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = filter;
+                dialog.DefaultExt = extension;
+                dialog.FileName = m_faultSearchIMEI + "." + extension;
+                Program.g_bolHasModalForm = true;
+                try
+                {
+                    if (dialog.ShowDialog(this) != DialogResult.OK)
+                        return;
+                }
+                finally
+                {
+                    Program.g_bolHasModalForm = false;
+                }
+                write(dialog.FileName);
+                showInfo(string.Format(WinFormResource.FaultExportDone, m_faultRows.Count, dialog.FileName));
+            }
+        }
+
         private void btnFaultExportToKML_Click(object sender, EventArgs e)
         {
+            exportFaults(WinFormResource.FaultFilterKML, "kml", faultExportKML);
         }
 
         private void btnFaultExportToExcel_Click(object sender, EventArgs e)
         {
+            exportFaults(WinFormResource.FaultFilterExcelXml, "xml", faultExportExcel);
         }
 
         private void butFaultExportToCSV_Click(object sender, EventArgs e)
         {
+            exportFaults(WinFormResource.FaultFilterCSV, "csv", faultExportCSV);
         }
         #endregion
     }
