@@ -35,8 +35,8 @@ namespace GPSLog
         private Label lblFreezeFrame;
 
         /// <summary>
-        /// Puts the time pickers into the toolbar after their labels and readies the freeze-frame
-        /// panel (plnmsg), which a click on it hides.
+        /// Puts the time pickers into the toolbar after their labels, readies the freeze-frame
+        /// panel (plnmsg), which a click on it hides, and lists the IMEIs with faults.
         /// </summary>
         private void loadFaultChoices()
         {
@@ -55,6 +55,10 @@ namespace GPSLog
             plnmsg.BackColor = SystemColors.Info;
             plnmsg.BorderStyle = BorderStyle.FixedSingle;
             plnmsg.Click += new EventHandler(freezeFrame_Click);
+            // Mono raises no Click for a toolbar combo box; its list is filled here and on opening.
+            cmbFaultSearchIMEI.DropDown += new EventHandler(cmbFaultSearchIMEI_Click);
+            if (Program.g_DataBase != null)
+                cmbFaultSearchIMEI_Click(cmbFaultSearchIMEI, EventArgs.Empty);
         }
 
         private void hookFaultEvents(ClsGPSLogCOM com)
