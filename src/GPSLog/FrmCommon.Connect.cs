@@ -38,6 +38,7 @@ namespace GPSLog
             com.EvnDymanicAddEvent += new DeleDymanicAddEvent(dymanicAddEvent);
             com.EvnReadDataResponsed += new DeleReadDataResponsed(readDataResponsed);
             com.EvnWriteDataResponsed += new DeleWriteDataResponsed(writeDataResponsed);
+            hookGPSLogEvents(com);
 
             fillPortList();
             if (Program.g_Config != null && Program.g_Config.Read("COM/Mode", "Auto") == "Manual")

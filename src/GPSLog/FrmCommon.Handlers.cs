@@ -65,44 +65,6 @@ namespace GPSLog
         }
         #endregion
 
-        #region issue 8: GPS log
-        private void butReadData_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void cmbSearchIMEI_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void butSearch_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnLastPage_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void btnNextPage_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void grvTrip_DoubleClick(object sender, EventArgs e)
-        {
-        }
-
-        private void butExportToCSV_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void butExportToExcel_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void butExportToKML_Click(object sender, EventArgs e)
-        {
-        }
-        #endregion
-
         #region issue 9: faults
         private void btnReadOBDProblem_Click(object sender, EventArgs e)
         {

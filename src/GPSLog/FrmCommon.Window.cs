@@ -31,6 +31,7 @@ namespace GPSLog
             loadDeviceChoices();
             loadTrackingChoices();
             buildGeoFenceEditors();
+            loadGPSLogChoices();
             selectTab(pagMain);
             if (Program.g_ClsGPSLogCOM != null)
                 startConnecting();

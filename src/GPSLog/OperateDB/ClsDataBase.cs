@@ -111,6 +111,80 @@ namespace GPSLog.OperateDB
                 });
         }
 
+        /// <summary>
+        /// The columns of a search result, in the order of the GPS Log tab's grid: time, IMEI,
+        /// latitude, longitude, speed, altitude, direction, event code, odometer, the twelve OBD
+        /// values, external power and the row ID. The speed log has no OBD values or power.
+        /// </summary>
+        private const string GPSLOG_COLUMNS = "GPSTime, IMEI, Latitude, Longitude, Speed, Altitude, Direction, Alarm, Odometers, " +
+            "EngineRPM, Identifications, CoolantTemperature, FuelConsumption, IntakeAirTemperature, FuelPressure, AirPressure, " +
+            "InAirPressure, AirFlow, ThrottlePosition, SingleOdometers, FuelLeft, Voltage, ID";
+        private const string SPEEDLOG_COLUMNS = "GPSTime, IMEI, Latitude, Longitude, Speed, Altitude, Direction, EventID, Odometers, " +
+            "NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, ID";
+
+        private List<object[]> query(string sql, params object[] values)
+        {
+            List<object[]> rows = new List<object[]>();
+            lock (m_lockobj)
+            {
+                using (SqliteConnection conn = open())
+                using (SqliteCommand cmd = new SqliteCommand(sql, conn))
+                {
+                    for (int i = 0; i < values.Length; i++)
+                        cmd.Parameters.Add(new SqliteParameter("@p" + i, values[i]));
+                    using (SqliteDataReader reader = cmd.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            object[] row = new object[reader.FieldCount];
+                            reader.GetValues(row);
+                            rows.Add(row);
+                        }
+                    }
+                }
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// Every IMEI with records in the GPS log or the speed log, sorted.
+        /// </summary>
+        public List<string> getIMEIs()
+        {
+            List<string> imeis = new List<string>();
+            foreach (object[] row in query("SELECT IMEI FROM GPSLog UNION SELECT IMEI FROM SpeedLog ORDER BY 1"))
+                if (row[0] is string && (string)row[0] != "")
+                    imeis.Add((string)row[0]);
+            return imeis;
+        }
+
+        /// <summary>
+        /// The first and last record time of an IMEI over both logs; null when it has none.
+        /// </summary>
+        public DateTime[] getTimeRange(string imei)
+        {
+            object[] row = query("SELECT MIN(t), MAX(t) FROM (SELECT GPSTime AS t FROM GPSLog WHERE IMEI = @p0 " +
+                "UNION ALL SELECT GPSTime FROM SpeedLog WHERE IMEI = @p0)", imei)[0];
+            if (row[0] is DBNull)
+                return null;
+            return new DateTime[] { parseTime((string)row[0]), parseTime((string)row[1]) };
+        }
+
+        /// <summary>
+        /// The records of an IMEI from the GPS log (or the speed log) whose time lies from
+        /// <paramref name="from"/> to <paramref name="to"/>, both included, oldest first.
+        /// </summary>
+        public List<object[]> getRecords(bool speedLog, string imei, DateTime from, DateTime to)
+        {
+            return query("SELECT " + (speedLog ? SPEEDLOG_COLUMNS + " FROM SpeedLog" : GPSLOG_COLUMNS + " FROM GPSLog") +
+                " WHERE IMEI = @p0 AND GPSTime >= @p1 AND GPSTime <= @p2 ORDER BY GPSTime, ID", imei, timeText(from), timeText(to));
+        }
+
+        public static DateTime parseTime(string text)
+        {
+            return DateTime.ParseExact(text, "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         public void saveOBDProblemData(ClsOBDProblemInfo problem)
         {
             problem.RecordTime = DateTime.Now;

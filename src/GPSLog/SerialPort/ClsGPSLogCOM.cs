@@ -2885,9 +2885,11 @@ namespace GPSLog.SerialPort
                                                                 {
                                                                     // On pause the rest of the batch is saved and the
                                                                     // whole command queue is dropped. A resumed download
-                                                                    // has to enqueue a new ReadLogData command.
+                                                                    // has to enqueue a new ReadLogData command from the
+                                                                    // index reported next, which counts this batch.
                                                                     m_readingcommonlognow = false;
                                                                     m_bolpause = false;
+                                                                    m_uintIndex += loglength;
                                                                     asyncSaveDataBatch();
                                                                     m_CommandList.Clear();
                                                                     if (m_delPaused != null)
@@ -2962,6 +2964,8 @@ namespace GPSLog.SerialPort
                                                             {
                                                                 m_readingspeedlognow = false;
                                                                 m_bolpause = false;
+                                                                m_uintSpeedLogIndex += loglength;
+                                                                asyncSaveSpeedLogData();
                                                                 if (m_delSpeedLogPaused != null)
                                                                     m_delSpeedLogPaused();
                                                             }
@@ -2973,6 +2977,7 @@ namespace GPSLog.SerialPort
                                                         {
                                                             m_readed += 1;
                                                             Debug.WriteLine("total read:" + m_readed.ToString());
+                                                            asyncSaveSpeedLogData();
                                                             continueSendCommand(true);
                                                             m_bolpause = true;
                                                             if (m_delSpeedLogCompleted != null)
