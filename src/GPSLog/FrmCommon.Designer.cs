@@ -1057,9 +1057,6 @@ namespace GPSLog
         {
             if (disposing && (components != null))
             {
-                // Mono's ContextMenuStrip does not join the container it is given, and one never
-                // disposed keeps the form alive.
-                contextMenuStrip1.Dispose();
                 components.Dispose();
             }
             base.Dispose(disposing);

@@ -53,59 +53,42 @@ namespace GPSLog
         /// </summary>
         private void loadGPSLogChoices()
         {
-            if (Environment.GetEnvironmentVariable("STOP") == "0") return;
             Controls.Remove(dtpAfter);
-            if (Environment.GetEnvironmentVariable("STOP") == "1") return;
             Controls.Remove(dtpBefore);
-            if (Environment.GetEnvironmentVariable("STOP") == "2") return;
             toolStrip1.Items.Insert(toolStrip1.Items.IndexOf(lblFrom) + 1, new ToolStripControlHost(dtpAfter));
-            if (Environment.GetEnvironmentVariable("STOP") == "3") return;
             toolStrip1.Items.Insert(toolStrip1.Items.IndexOf(lblTo) + 1, new ToolStripControlHost(dtpBefore));
-            if (Environment.GetEnvironmentVariable("STOP") == "4") return;
             dtpAfter.ParentChanged += new EventHandler(picker_ParentChanged);
-            if (Environment.GetEnvironmentVariable("STOP") == "5") return;
             dtpBefore.ParentChanged += new EventHandler(picker_ParentChanged);
-            if (Environment.GetEnvironmentVariable("STOP") == "6") return;
             dtpAfter.Value = DateTime.Today;
-            if (Environment.GetEnvironmentVariable("STOP") == "7") return;
             dtpBefore.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
-            if (Environment.GetEnvironmentVariable("STOP") == "8") return;
             cmbSearchType.Items.AddRange(new object[] { WinFormResource.SearchTypeGPSLog, WinFormResource.SearchTypeSpeedLog, WinFormResource.SearchTypeTrips });
-            if (Environment.GetEnvironmentVariable("STOP") == "9") return;
             cmbSearchType.SelectedIndex = 0;
-            if (Environment.GetEnvironmentVariable("STOP") == "10") return;
             cmbSearchIMEI.SelectedIndexChanged += new EventHandler(cmbSearchIMEI_SelectedIndexChanged);
-            if (Environment.GetEnvironmentVariable("STOP") == "11") return;
             // Mono draws no text on a button lower than 23 pixels.
-            if (Environment.GetEnvironmentVariable("STOP") == "12") return;
             btnLastPage.Height = btnNextPage.Height = 23;
-            if (Environment.GetEnvironmentVariable("STOP") == "13") return;
             panel13.Height = 24;
-            if (Environment.GetEnvironmentVariable("STOP") == "14") return;
             grvDataInfo.AllowUserToAddRows = false;
-            if (Environment.GetEnvironmentVariable("STOP") == "15") return;
             grvTrip.Bounds = grvDataInfo.Bounds;
-            if (Environment.GetEnvironmentVariable("STOP") == "16") return;
             grvTrip.Anchor = grvDataInfo.Anchor;
-            if (Environment.GetEnvironmentVariable("STOP") == "17") return;
             if (Program.g_DataBase != null)
-            if (Environment.GetEnvironmentVariable("STOP") == "18") return;
                 cmbSearchIMEI_Click(cmbSearchIMEI, EventArgs.Empty);
         }
 
         /// <summary>
         /// Under Mono a picker the toolbar first lays out when the tab is shown draws no text
-        /// until its format is set again.
+        /// until its format is set again (once).
         /// </summary>
         private void picker_ParentChanged(object sender, EventArgs e)
         {
             DateTimePicker picker = (DateTimePicker)sender;
-            if (picker.Parent != null && IsHandleCreated)
-                BeginInvoke(new MethodInvoker(delegate
-                {
-                    picker.Format = DateTimePickerFormat.Long;
-                    picker.Format = DateTimePickerFormat.Custom;
-                }));
+            if (picker.Parent == null || !IsHandleCreated)
+                return;
+            picker.ParentChanged -= new EventHandler(picker_ParentChanged);
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                picker.Format = DateTimePickerFormat.Long;
+                picker.Format = DateTimePickerFormat.Custom;
+            }));
         }
 
         private void hookGPSLogEvents(ClsGPSLogCOM com)

@@ -28,6 +28,10 @@ namespace GPSLog.Tests
             {
                 Program.g_DataBase = null;
                 File.Delete(file);
+                // The grids' drawing objects are finalized now rather than on the finalizer
+                // thread while a later test's form loads its icon (libgdiplus crashes then).
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             }
         }
 
