@@ -42,6 +42,7 @@ namespace GPSLog
             com.EvnClearLog += new DeleClearLog(clearLogResponsed);
             com.EvnSwitchProtocol += new DeleSwitchProtocol(switchProtocolResponsed);
             hookFaultEvents(com);
+            hookGPSLogEvents(com);
 
             fillPortList();
             if (Program.g_Config != null && Program.g_Config.Read("COM/Mode", "Auto") == "Manual")

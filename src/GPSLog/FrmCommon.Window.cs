@@ -33,6 +33,7 @@ namespace GPSLog
             buildGeoFenceEditors();
             loadOBDTab();
             loadFaultChoices();
+            loadGPSLogChoices();
             selectTab(pagMain);
             startUpgradeCheck();
             if (Program.g_ClsGPSLogCOM != null)
