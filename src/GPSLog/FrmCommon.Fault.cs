@@ -170,11 +170,7 @@ namespace GPSLog
         /// </summary>
         private void cmbFaultSearchIMEI_Click(object sender, EventArgs e)
         {
-            string chosen = cmbFaultSearchIMEI.Text;
-            cmbFaultSearchIMEI.Items.Clear();
-            cmbFaultSearchIMEI.Items.AddRange(Program.g_DataBase.getFaultIMEIs().ToArray());
-            if (cmbFaultSearchIMEI.Items.Contains(chosen))
-                cmbFaultSearchIMEI.SelectedItem = chosen;
+            listIMEIs(cmbFaultSearchIMEI, Program.g_DataBase.getFaultIMEIs());
         }
 
         /// <summary>
@@ -278,12 +274,12 @@ namespace GPSLog
 
         internal void faultExportCSV(string path)
         {
-            ClsFaultExport.writeCSV(path, faultExportHeaders(), faultExportRows());
+            ClsExport.writeCSV(path, faultExportHeaders(), faultExportRows());
         }
 
         internal void faultExportExcel(string path)
         {
-            ClsFaultExport.writeExcelXml(path, pagFault.Text, faultExportHeaders(), faultExportRows());
+            ClsExport.writeExcelXml(path, pagFault.Text, faultExportHeaders(), faultExportRows());
         }
 
         /// <summary>
@@ -291,51 +287,23 @@ namespace GPSLog
         /// </summary>
         internal void faultExportKML(string path)
         {
-            ClsFaultExport.writeKML(path, pagFault.Text + " " + m_faultSearchIMEI, faultExportHeaders(), faultExportRows(),
+            ClsExport.writeKML(path, pagFault.Text + " " + m_faultSearchIMEI, faultExportHeaders(), faultExportRows(),
                 FAULT_CODE, FAULT_LAT, FAULT_LON, false);
-        }
-
-        /// <summary>
-        /// Asks for the file and writes the last search's records to it with
-        /// <paramref name="write"/>. (Moves onto the GPS log's exportSearchResult once merged.)
-        /// </summary>
-        private void exportFaults(string filter, string extension, Action<string> write)
-        {
-            if (m_faultRows.Count == 0)
-                return;
-            using (SaveFileDialog dialog = new SaveFileDialog())
-            {
-                dialog.Filter = filter;
-                dialog.DefaultExt = extension;
-                dialog.FileName = m_faultSearchIMEI + "." + extension;
-                Program.g_bolHasModalForm = true;
-                try
-                {
-                    if (dialog.ShowDialog(this) != DialogResult.OK)
-                        return;
-                }
-                finally
-                {
-                    Program.g_bolHasModalForm = false;
-                }
-                write(dialog.FileName);
-                showInfo(string.Format(WinFormResource.FaultExportDone, m_faultRows.Count, dialog.FileName));
-            }
         }
 
         private void btnFaultExportToKML_Click(object sender, EventArgs e)
         {
-            exportFaults(WinFormResource.FaultFilterKML, "kml", faultExportKML);
+            exportSearchResult(m_faultRows.Count, m_faultSearchIMEI, WinFormResource.FilterKML, "kml", faultExportKML);
         }
 
         private void btnFaultExportToExcel_Click(object sender, EventArgs e)
         {
-            exportFaults(WinFormResource.FaultFilterExcelXml, "xml", faultExportExcel);
+            exportSearchResult(m_faultRows.Count, m_faultSearchIMEI, WinFormResource.FilterExcelXml, "xml", faultExportExcel);
         }
 
         private void butFaultExportToCSV_Click(object sender, EventArgs e)
         {
-            exportFaults(WinFormResource.FaultFilterCSV, "csv", faultExportCSV);
+            exportSearchResult(m_faultRows.Count, m_faultSearchIMEI, WinFormResource.FilterCSV, "csv", faultExportCSV);
         }
         #endregion
     }

@@ -264,11 +264,16 @@ namespace GPSLog
         /// </summary>
         private void cmbSearchIMEI_Click(object sender, EventArgs e)
         {
-            string chosen = cmbSearchIMEI.Text;
-            cmbSearchIMEI.Items.Clear();
-            cmbSearchIMEI.Items.AddRange(Program.g_DataBase.getIMEIs().ToArray());
-            if (cmbSearchIMEI.Items.Contains(chosen))
-                cmbSearchIMEI.SelectedItem = chosen;
+            listIMEIs(cmbSearchIMEI, Program.g_DataBase.getIMEIs());
+        }
+
+        private static void listIMEIs(ToolStripComboBox combo, List<string> imeis)
+        {
+            string chosen = combo.Text;
+            combo.Items.Clear();
+            combo.Items.AddRange(imeis.ToArray());
+            if (combo.Items.Contains(chosen))
+                combo.SelectedItem = chosen;
         }
 
         /// <summary>
@@ -500,11 +505,12 @@ namespace GPSLog
         }
 
         /// <summary>
-        /// Asks for the file and writes the search result to it with <paramref name="write"/>.
+        /// Asks for the file (<paramref name="name"/> and the extension by default) and writes the
+        /// <paramref name="count"/> records of a search result to it with <paramref name="write"/>.
         /// </summary>
-        private void exportSearchResult(string filter, string extension, Action<string> write)
+        private void exportSearchResult(int count, string name, string filter, string extension, Action<string> write)
         {
-            if (m_searchRows.Count == 0)
+            if (count == 0)
             {
                 Program.MessageBoxShow(GPSLog.Resources.Message.NothingToExport, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -513,7 +519,7 @@ namespace GPSLog
             {
                 dialog.Filter = filter;
                 dialog.DefaultExt = extension;
-                dialog.FileName = m_searchIMEI + "." + extension;
+                dialog.FileName = name + "." + extension;
                 Program.g_bolHasModalForm = true;
                 try
                 {
@@ -527,7 +533,7 @@ namespace GPSLog
                 try
                 {
                     write(dialog.FileName);
-                    showInfo(string.Format(WinFormResource.ExportDone, m_searchRows.Count, dialog.FileName));
+                    showInfo(string.Format(WinFormResource.ExportDone, count, dialog.FileName));
                 }
                 catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                 {
@@ -538,17 +544,17 @@ namespace GPSLog
 
         private void butExportToCSV_Click(object sender, EventArgs e)
         {
-            exportSearchResult(WinFormResource.FilterCSV, "csv", exportCSV);
+            exportSearchResult(m_searchRows.Count, m_searchIMEI, WinFormResource.FilterCSV, "csv", exportCSV);
         }
 
         private void butExportToExcel_Click(object sender, EventArgs e)
         {
-            exportSearchResult(WinFormResource.FilterExcelXml, "xml", exportExcel);
+            exportSearchResult(m_searchRows.Count, m_searchIMEI, WinFormResource.FilterExcelXml, "xml", exportExcel);
         }
 
         private void butExportToKML_Click(object sender, EventArgs e)
         {
-            exportSearchResult(WinFormResource.FilterKML, "kml", exportKML);
+            exportSearchResult(m_searchRows.Count, m_searchIMEI, WinFormResource.FilterKML, "kml", exportKML);
         }
         #endregion
     }

@@ -197,39 +197,12 @@ namespace GPSLog.OperateDB
 
         #region fault records (issue 9)
         /// <summary>
-        /// The rows an OBDProblem query gives; the values go in as @p0, @p1, ...
-        /// </summary>
-        private List<object[]> queryFaults(string sql, params object[] values)
-        {
-            List<object[]> rows = new List<object[]>();
-            lock (m_lockobj)
-            {
-                using (SqliteConnection conn = open())
-                using (SqliteCommand cmd = new SqliteCommand(sql, conn))
-                {
-                    for (int i = 0; i < values.Length; i++)
-                        cmd.Parameters.Add(new SqliteParameter("@p" + i, values[i]));
-                    using (SqliteDataReader reader = cmd.ExecuteReader())
-                    {
-                        while (reader.Read())
-                        {
-                            object[] row = new object[reader.FieldCount];
-                            reader.GetValues(row);
-                            rows.Add(row);
-                        }
-                    }
-                }
-            }
-            return rows;
-        }
-
-        /// <summary>
         /// Every IMEI with fault records, sorted.
         /// </summary>
         public List<string> getFaultIMEIs()
         {
             List<string> imeis = new List<string>();
-            foreach (object[] row in queryFaults("SELECT DISTINCT IMEI FROM OBDProblem WHERE IMEI <> '' ORDER BY IMEI"))
+            foreach (object[] row in query("SELECT DISTINCT IMEI FROM OBDProblem WHERE IMEI <> '' ORDER BY IMEI"))
                 imeis.Add((string)row[0]);
             return imeis;
         }
@@ -242,7 +215,7 @@ namespace GPSLog.OperateDB
         /// </summary>
         public List<object[]> getFaults(string imei, DateTime from, DateTime to)
         {
-            return queryFaults("SELECT GPSTime, IMEI, CAST(Latitude AS REAL), CAST(Longitude AS REAL), ProblemID, FreezeFrame FROM OBDProblem " +
+            return query("SELECT GPSTime, IMEI, CAST(Latitude AS REAL), CAST(Longitude AS REAL), ProblemID, FreezeFrame FROM OBDProblem " +
                 "WHERE IMEI = @p0 AND GPSTime >= @p1 AND GPSTime <= @p2 ORDER BY GPSTime, ID", imei, timeText(from), timeText(to));
         }
         #endregion
