@@ -133,6 +133,23 @@ namespace GPSLog.Tests
         }
 
         [Fact]
+        public void ARecordsCoordinatesComeBackWithEveryDecimalStored()
+        {
+            withDatabase(() =>
+            {
+                ClsLocationInfo record = new ClsLocationInfo();
+                record.IMEIID = "358899050000066";
+                record.GpsInfo.GPSTime = T0;
+                record.GpsInfo.Latitude = 22.561234;
+                record.GpsInfo.Longitude = 114.071234;
+                Program.g_DataBase.saveDataBatch(new List<ClsLocationInfo> { record });
+                object[] row = Program.g_DataBase.getRecords(false, "358899050000066", T0, T0)[0];
+                Assert.Equal(22.561234, (double)row[2]);
+                Assert.Equal(114.071234, (double)row[3]);
+            });
+        }
+
+        [Fact]
         public void PagesHoldAHundredRecordsAndPagingStopsAtTheFirstAndLastPage()
         {
             withDatabase(() =>

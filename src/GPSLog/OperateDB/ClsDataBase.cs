@@ -138,6 +138,11 @@ namespace GPSLog.OperateDB
                         {
                             object[] row = new object[reader.FieldCount];
                             reader.GetValues(row);
+                            // Mono.Data.Sqlite reads a column declared REAL as a float; the
+                            // stored value is a double.
+                            for (int i = 0; i < row.Length; i++)
+                                if (row[i] is float)
+                                    row[i] = reader.GetDouble(i);
                             rows.Add(row);
                         }
                     }
@@ -210,12 +215,11 @@ namespace GPSLog.OperateDB
         /// <summary>
         /// The fault records of an IMEI whose time lies from <paramref name="from"/> to
         /// <paramref name="to"/>, both included, oldest first: GPSTime (text), IMEI, Latitude,
-        /// Longitude, ProblemID, FreezeFrame (the raw bytes). The coordinates are cast because
-        /// Mono.Data.Sqlite reads a column declared REAL as a float.
+        /// Longitude, ProblemID, FreezeFrame (the raw bytes).
         /// </summary>
         public List<object[]> getFaults(string imei, DateTime from, DateTime to)
         {
-            return query("SELECT GPSTime, IMEI, CAST(Latitude AS REAL), CAST(Longitude AS REAL), ProblemID, FreezeFrame FROM OBDProblem " +
+            return query("SELECT GPSTime, IMEI, Latitude, Longitude, ProblemID, FreezeFrame FROM OBDProblem " +
                 "WHERE IMEI = @p0 AND GPSTime >= @p1 AND GPSTime <= @p2 ORDER BY GPSTime, ID", imei, timeText(from), timeText(to));
         }
         #endregion
