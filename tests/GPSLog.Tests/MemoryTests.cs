@@ -8,33 +8,6 @@ namespace GPSLog.Tests
 {
     public class MemoryTests
     {
-        /// <summary>
-        /// Runs the action while any message box it opens is answered Yes.
-        /// </summary>
-        static void answeringYes(Form main, Action action)
-        {
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form form in Application.OpenForms)
-                    if (form != main && form.Modal)
-                    {
-                        form.DialogResult = DialogResult.Yes;
-                        return;
-                    }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-            }
-        }
-
         [Fact]
         public void SavedSettingsOfEveryKindOfFieldLoadBack()
         {
@@ -118,7 +91,7 @@ namespace GPSLog.Tests
                 ProgressBar flash = Ui.Find<ProgressBar>(standIn.Form, "proFlash");
                 Assert.Equal(50, flash.Value);
                 Assert.Equal("50% used", Ui.Find<Label>(standIn.Form, "lblFlash").Text);
-                answeringYes(standIn.Form, () => Ui.Click(Ui.Find<Button>(standIn.Form, "btnClearFlash")));
+                SyncTests.closingMessageBoxes(standIn.Form, () => Ui.Click(Ui.Find<Button>(standIn.Form, "btnClearFlash")), DialogResult.Yes);
                 Assert.True(Ui.WaitFor(() => flash.Value == 0, 10));
                 Assert.Contains("cleared flash (GPS log)", standIn.Log);
             }
@@ -138,7 +111,7 @@ namespace GPSLog.Tests
                 Ui.Click(Ui.Find<Button>(form, "btnWriteName"));
                 Assert.True(standIn.Idle());
 
-                answeringYes(form, () => Ui.Click(Ui.Find<Button>(form, "btnFactory")));
+                SyncTests.closingMessageBoxes(form, () => Ui.Click(Ui.Find<Button>(form, "btnFactory")), DialogResult.Yes);
                 FieldInfo steps = typeof(FrmCommon).GetField("m_factorySteps", BindingFlags.NonPublic | BindingFlags.Instance);
                 Assert.True(Ui.WaitFor(() => steps.GetValue(form) == null, 30));
                 string log = standIn.Log;

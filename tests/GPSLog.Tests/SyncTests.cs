@@ -9,10 +9,10 @@ namespace GPSLog.Tests
     public class SyncTests
     {
         /// <summary>
-        /// Runs the action while any message box it opens is closed at once; returns how many
-        /// were shown.
+        /// Runs the action while any message box it opens is closed at once, or given the answer;
+        /// returns how many were shown.
         /// </summary>
-        internal static int closingMessageBoxes(Form main, Action action)
+        internal static int closingMessageBoxes(Form main, Action action, DialogResult answer = DialogResult.None)
         {
             int shown = 0;
             Timer timer = new Timer();
@@ -23,7 +23,10 @@ namespace GPSLog.Tests
                     if (form != main && form.Modal)
                     {
                         shown++;
-                        form.Close();
+                        if (answer == DialogResult.None)
+                            form.Close();
+                        else
+                            form.DialogResult = answer;
                         return;
                     }
             };
