@@ -40,12 +40,7 @@ namespace GPSLog
         /// </summary>
         private void loadFaultChoices()
         {
-            pagFault.Controls.Remove(dtpFaultAfter);
-            pagFault.Controls.Remove(dtpFaultBefore);
-            toolStrip2.Items.Insert(toolStrip2.Items.IndexOf(lblFromFault) + 1, new ToolStripControlHost(dtpFaultAfter));
-            toolStrip2.Items.Insert(toolStrip2.Items.IndexOf(lblToFault) + 1, new ToolStripControlHost(dtpFaultBefore));
-            dtpFaultAfter.Value = DateTime.Today;
-            dtpFaultBefore.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+            hostTimeRange(toolStrip2, lblFromFault, dtpFaultAfter, lblToFault, dtpFaultBefore);
             lblFreezeFrame = new Label();
             lblFreezeFrame.AutoSize = true;
             lblFreezeFrame.Name = "lblFreezeFrame";

@@ -53,14 +53,7 @@ namespace GPSLog
         /// </summary>
         private void loadGPSLogChoices()
         {
-            Controls.Remove(dtpAfter);
-            Controls.Remove(dtpBefore);
-            toolStrip1.Items.Insert(toolStrip1.Items.IndexOf(lblFrom) + 1, new ToolStripControlHost(dtpAfter));
-            toolStrip1.Items.Insert(toolStrip1.Items.IndexOf(lblTo) + 1, new ToolStripControlHost(dtpBefore));
-            dtpAfter.ParentChanged += new EventHandler(picker_ParentChanged);
-            dtpBefore.ParentChanged += new EventHandler(picker_ParentChanged);
-            dtpAfter.Value = DateTime.Today;
-            dtpBefore.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+            hostTimeRange(toolStrip1, lblFrom, dtpAfter, lblTo, dtpBefore);
             cmbSearchType.Items.AddRange(new object[] { WinFormResource.SearchTypeGPSLog, WinFormResource.SearchTypeSpeedLog, WinFormResource.SearchTypeTrips });
             cmbSearchType.SelectedIndex = 0;
             cmbSearchIMEI.SelectedIndexChanged += new EventHandler(cmbSearchIMEI_SelectedIndexChanged);
@@ -72,6 +65,22 @@ namespace GPSLog
             grvTrip.Anchor = grvDataInfo.Anchor;
             if (Program.g_DataBase != null)
                 cmbSearchIMEI_Click(cmbSearchIMEI, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Puts a time range's pickers into the toolbar after their labels, set to today.
+        /// </summary>
+        private void hostTimeRange(ToolStrip strip, ToolStripItem fromLabel, DateTimePicker after, ToolStripItem toLabel, DateTimePicker before)
+        {
+            foreach (DateTimePicker picker in new DateTimePicker[] { after, before })
+            {
+                picker.Parent.Controls.Remove(picker);
+                picker.ParentChanged += new EventHandler(picker_ParentChanged);
+            }
+            strip.Items.Insert(strip.Items.IndexOf(fromLabel) + 1, new ToolStripControlHost(after));
+            strip.Items.Insert(strip.Items.IndexOf(toLabel) + 1, new ToolStripControlHost(before));
+            after.Value = DateTime.Today;
+            before.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
         }
 
         /// <summary>
