@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using Galvovo.SerialPort;
 using GPSLog.SerialPort;
 using Security;
 using Xunit;
@@ -27,6 +32,47 @@ namespace GPSLog.Tests
             finally
             {
                 com.CloseCOMPort();
+            }
+        }
+
+        [Fact]
+        public void TwoRepliesInOneSerialReadAreBothHandled()
+        {
+            // A keep-alive's device-info reply and the EEP version reply arrive in one read.
+            string port = "/dev/ttyUSB80", peer = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            File.Delete(port);
+            Process socat = Process.Start("socat", "pty,raw,echo=0,link=" + port + " pty,raw,echo=0,link=" + peer);
+            ClsComSettings settings = new ClsComSettings();
+            settings.PortName = port;
+            ClsGPSLogCOM com = new ClsGPSLogCOM(settings);
+            try
+            {
+                Assert.True(Ui.WaitFor(() => File.Exists(port) && File.Exists(peer), 10));
+                List<byte[]> infos = new List<byte[]>();
+                List<EnumCommandType> reads = new List<EnumCommandType>();
+                com.EvnDeviceInfoResponsed += data => infos.Add(data);
+                com.EvnReadDataResponsed += (type, offset, data) => reads.Add(type);
+                Assert.True(com.OpenCOMPort());
+                com.startTimers();
+                com.addCommandToBuffer((uint)EnumOffset.OFFSET_EEP_VER, new byte[0], 1, EnumReadWrite.Read, EnumCommandType.READ_EEP_VER);
+                com.sendCommandInBuffer();
+                byte[] info = { 0xAB, 0xAB, 0x00, 0x04, 0x9C, 0x00, 0x03, 0x00 };
+                byte[] both = new byte[info.Length + 10];
+                info.CopyTo(both, 0);
+                new Crc16Ccitt().ComputeChecksumBytes(info).CopyTo(both, info.Length);
+                new byte[] { 0xAB, 0xAB, 0x00, 0x02, 0x95, 0x00, 0x63, 0x7F }.CopyTo(both, info.Length + 2);
+                using (FileStream tracker = new FileStream(peer, FileMode.Open, FileAccess.Write))
+                    tracker.Write(both, 0, both.Length);
+                Assert.True(Ui.WaitFor(() => reads.Count > 0, 5));
+                Assert.Equal(EnumCommandType.READ_EEP_VER, reads[0]);
+                Assert.Single(infos);
+                Assert.Equal(0, com.getCommandListCount());
+            }
+            finally
+            {
+                com.CloseCOMPort();
+                socat.Kill();
+                File.Delete(port);
             }
         }
     }

@@ -2321,12 +2321,31 @@ namespace GPSLog.SerialPort
                         data = bytesAdd(m_bufleft, data);
                         m_bufleft = null;
                     }
+                    // Every complete frame is handled on its own, in order. What follows the last
+                    // one goes through the same handling, which keeps an incomplete frame.
+                    int head, end;
+                    while ((head = bytesIndexOf(data, 0xab, 0xab)) != -1 && data.Length - head > 4
+                        && (end = head + data[head + 2] * 256 + data[head + 3] + 6) < data.Length)
+                    {
+                        handleData(subBytes(data, 0, end));
+                        data = subBytes(data, end, data.Length - end);
+                    }
+                    handleData(data);
+                }
+                catch (System.Exception ex)
+                {
+                    System.Diagnostics.Debug.WriteLine(ex.Message);
+                }
+            }
+        }
+
+        private void handleData(byte[] data)
+        {
                     // Seven bytes or fewer cannot hold a complete frame, so everything is kept for
                     // the next read.
                     if (data.Length > 7)
                     {
-                        // Only the first AB AB pair is looked for, and only one frame is handled
-                        // per call. Bytes before the header are never parsed.
+                        // data holds at most one frame. Bytes before its header are never parsed.
                         int indexOfREADHead = bytesIndexOf(data, 0xab, 0xab);
                         int i = indexOfREADHead;
                         if (i != -1)
@@ -3075,12 +3094,6 @@ namespace GPSLog.SerialPort
                     {
                         m_bufleft = data;
                     }
-                }
-                catch (System.Exception ex)
-                {
-                    System.Diagnostics.Debug.WriteLine(ex.Message);
-                }
-            }
         }
         #endregion
 
