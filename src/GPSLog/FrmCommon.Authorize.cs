@@ -138,9 +138,17 @@ namespace GPSLog
         private List<ushort> eventRowIds()
         {
             List<ushort> ids = new List<ushort>();
+            // The cells and the controls in them, as rowControl finds a row's controls.
+            List<Control> controls = new List<Control>();
             foreach (Control cell in tabpanAuth.Controls)
-                if (cell.Tag is ushort && (ushort)cell.Tag > (ushort)EnumOffset.EEP2_SYSTEM_EVENT_DEFAULT && !ids.Contains((ushort)cell.Tag))
-                    ids.Add((ushort)cell.Tag);
+            {
+                controls.Add(cell);
+                foreach (Control control in cell.Controls)
+                    controls.Add(control);
+            }
+            foreach (Control control in controls)
+                if (control.Tag is ushort && (ushort)control.Tag > (ushort)EnumOffset.EEP2_SYSTEM_EVENT_DEFAULT && !ids.Contains((ushort)control.Tag))
+                    ids.Add((ushort)control.Tag);
             return ids;
         }
         #endregion

@@ -103,7 +103,7 @@ class Tracker:
                   0x3000: self.imei.encode().ljust(16, b"\0"), 0x3021: struct.pack(">I", 256)}
         for i in range(8):
             values[0x3200 + i] = fence if i == 0 else bytes(16)
-        events = [0x4001, 0x4002, 0x4003, 0x4009, 0x4011, 0x4012, 0x4013, 0x4014, 0x4015, 0x4016, 0x4017]
+        events = [0x4001, 0x4002, 0x4003, 0x4009, 0x4011, 0x4012, 0x4013, 0x4014, 0x4015, 0x4016, 0x4017, 0x4041]
         for i, eid in enumerate(events):
             values[eid] = event_cfg(sms=1 if i % 2 == 0 else 0, header=b"Alarm %d" % (i + 1))
         self.device_defaults(values)

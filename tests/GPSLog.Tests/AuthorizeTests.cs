@@ -105,5 +105,47 @@ namespace GPSLog.Tests
                 Assert.Equal(300, radius[1].Value);
             }
         }
+
+        [Fact]
+        public void BuzzerTableOfAFixedAddressTrackerIsReadBackBySync()
+        {
+            using (StandIn standIn = new StandIn("/dev/ttyUSB18", "--model T1 --imei 358899050000018"))
+            {
+                Assert.True(standIn.Connected("358899050000018"));
+                FrmCommon form = standIn.Form;
+                CheckBox buzzer = Ui.Find<CheckBox>(form, "chkAllCheckBuzzer");
+                buzzer.Checked = true;
+                Ui.Click(Ui.Find<Button>(form, "btnWriteAuth"));
+                Assert.True(standIn.Idle());
+                Assert.Contains("write offset 4272 = ", standIn.Log);
+
+                buzzer.Checked = false;
+                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
+                Assert.True(standIn.Idle());
+                // The SOS row's buzzer box.
+                Assert.True(Ui.WaitFor(() => ((CheckBox)form.Controls.Find("chkBuzzer0", true)[0]).Checked, 5));
+            }
+        }
+
+        [Fact]
+        public void EventRowWithOnlyPhoneBoxesIsWrittenAndReadBack()
+        {
+            using (StandIn standIn = new StandIn("/dev/ttyUSB19", "--model T333 --imei 358899050000019"))
+            {
+                Assert.True(standIn.Connected("358899050000019"));
+                FrmCommon form = standIn.Form;
+                // The SOS call row (ID 4041): SMS and call boxes only.
+                CheckBox call = ((CheckBox[])typeof(FrmCommon).GetField("_chkCallWhenSOSCall", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form))[0];
+                call.Checked = true;
+                Ui.Click(Ui.Find<Button>(form, "btnWriteAuth"));
+                Assert.True(standIn.Idle());
+                Assert.Contains("write ID 4041 = 07 07 01 00 00 01", standIn.Log);
+
+                call.Checked = false;
+                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
+                Assert.True(standIn.Idle());
+                Assert.True(Ui.WaitFor(() => call.Checked, 5));
+            }
+        }
     }
 }
