@@ -176,13 +176,17 @@ namespace GPSLog
             plnmsg.Visible = false;
             string imei = cmbFaultSearchIMEI.Text;
             if (imei == "")
+            {
+                Program.MessageBoxShow(GPSLog.Resources.Message.ChooseIMEI, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
+            }
             m_faultSearchIMEI = imei;
             m_faultRows = Program.g_DataBase.getFaults(imei, dtpFaultAfter.Value, dtpFaultBefore.Value);
             grvFault.Rows.Clear();
+            // Each grid row keeps its record, so a click finds it whatever the sort.
             foreach (object[] row in m_faultRows)
-                grvFault.Rows.Add(row[FAULT_TIME], row[FAULT_IMEI], row[FAULT_LAT], row[FAULT_LON], row[FAULT_CODE],
-                    freezeFrameText((byte[])row[FAULT_FRAME], ", "));
+                grvFault.Rows[grvFault.Rows.Add(row[FAULT_TIME], row[FAULT_IMEI], row[FAULT_LAT], row[FAULT_LON], row[FAULT_CODE],
+                    freezeFrameText((byte[])row[FAULT_FRAME], ", "))].Tag = row;
             showInfo(string.Format(WinFormResource.FaultsFound, m_faultRows.Count));
         }
 
@@ -218,12 +222,12 @@ namespace GPSLog
         /// </summary>
         private void grvFault_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= m_faultRows.Count)
+            object[] row = e.RowIndex < 0 ? null : grvFault.Rows[e.RowIndex].Tag as object[];
+            if (row == null)
             {
                 plnmsg.Visible = false;
                 return;
             }
-            object[] row = m_faultRows[e.RowIndex];
             lblFreezeFrame.Text = row[FAULT_TIME] + "  " + row[FAULT_CODE] + "\n" + freezeFrameText((byte[])row[FAULT_FRAME], "\n");
             Rectangle cell = grvFault.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
             Point at = pagFault.PointToClient(grvFault.PointToScreen(new Point(cell.Left + e.X, cell.Bottom)));

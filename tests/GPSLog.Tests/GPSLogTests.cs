@@ -106,6 +106,11 @@ namespace GPSLog.Tests
                     Assert.Equal(new[] { "358899050000060" }, Program.g_DataBase.getIMEIs());
                     ToolStripProgressBar progress = item<ToolStripProgressBar>(form, "proReadingData");
                     Assert.Equal(progress.Maximum, progress.Value);
+
+                    // Reading the tracker again stores none of its records a second time.
+                    read.PerformClick();
+                    Assert.True(Ui.WaitFor(() => read.Text == "Start Reading Data", 20));
+                    Assert.False(Ui.WaitFor(() => count(false) != 40 || count(true) != 20, 3));
                 }
             });
         }

@@ -24,6 +24,7 @@ namespace GPSLog.OperateDB
             "CREATE TABLE IF NOT EXISTS SpeedLog (ID INTEGER PRIMARY KEY AUTOINCREMENT, IMEI TEXT, CarNumber TEXT, VIN TEXT, DriverName TEXT, " +
             "DriverLicense TEXT, GPSTime TEXT, Latitude REAL, Longitude REAL, Speed INTEGER, PulseSpeed INTEGER, Altitude INTEGER, " +
             "Direction INTEGER, Odometers INTEGER, Satellites INTEGER, InputOutput TEXT, AD1 INTEGER, AD2 INTEGER, AD3 INTEGER, EventID INTEGER);" +
+            "CREATE INDEX IF NOT EXISTS IX_SpeedLog ON SpeedLog (IMEI, GPSTime);" +
             "CREATE TABLE IF NOT EXISTS OBDProblem (ID INTEGER PRIMARY KEY AUTOINCREMENT, IMEI TEXT, GPSTime TEXT, RecordTime TEXT, " +
             "Latitude REAL, Longitude REAL, ProblemID TEXT, FreezeFrame BLOB);";
 
@@ -45,7 +46,8 @@ namespace GPSLog.OperateDB
         }
 
         /// <summary>
-        /// Runs one INSERT a record in a single transaction; values go in as parameters.
+        /// Runs one INSERT a record in a single transaction; values go in as parameters. A record
+        /// already stored for its IMEI and time (and fault code) is skipped by the INSERT itself.
         /// </summary>
         private void insertAll<T>(string sql, IEnumerable<T> records, Func<T, object[]> values)
         {
@@ -85,7 +87,8 @@ namespace GPSLog.OperateDB
         {
             insertAll("INSERT INTO GPSLog (IMEI, SN, TrackerID, GPSTime, Latitude, Longitude, Speed, Altitude, Direction, Alarm, State, " +
                 "Odometers, Battery, Voltage, EngineRPM, CoolantTemperature, FuelConsumption, IntakeAirTemperature, FuelPressure, AirPressure, " +
-                "InAirPressure, AirFlow, ThrottlePosition, SingleOdometers, FuelLeft, Identifications) VALUES (" + placeholders(26) + ")",
+                "InAirPressure, AirFlow, ThrottlePosition, SingleOdometers, FuelLeft, Identifications) SELECT " + placeholders(26) +
+                " WHERE NOT EXISTS (SELECT 1 FROM GPSLog WHERE IMEI = @p0 AND GPSTime = @p3)",
                 linfolist, delegate (ClsLocationInfo l)
                 {
                     ClsOBDInfo o = l.OBDInfo;
@@ -103,7 +106,8 @@ namespace GPSLog.OperateDB
         public void saveSpeedLogBatch(List<ClsSpeedLog> speedloglist)
         {
             insertAll("INSERT INTO SpeedLog (IMEI, CarNumber, VIN, DriverName, DriverLicense, GPSTime, Latitude, Longitude, Speed, PulseSpeed, " +
-                "Altitude, Direction, Odometers, Satellites, InputOutput, AD1, AD2, AD3, EventID) VALUES (" + placeholders(19) + ")",
+                "Altitude, Direction, Odometers, Satellites, InputOutput, AD1, AD2, AD3, EventID) SELECT " + placeholders(19) +
+                " WHERE NOT EXISTS (SELECT 1 FROM SpeedLog WHERE IMEI = @p0 AND GPSTime = @p5)",
                 speedloglist, delegate (ClsSpeedLog s)
                 {
                     return new object[] { s.IMEI, s.CarNumber, s.VIN, s.DriverName, s.DriverLicense, timeText(s.Time), s.Latitude, s.Longitude,
@@ -193,7 +197,8 @@ namespace GPSLog.OperateDB
         public void saveOBDProblemData(ClsOBDProblemInfo problem)
         {
             problem.RecordTime = DateTime.Now;
-            insertAll("INSERT INTO OBDProblem (IMEI, GPSTime, RecordTime, Latitude, Longitude, ProblemID, FreezeFrame) VALUES (" + placeholders(7) + ")",
+            insertAll("INSERT INTO OBDProblem (IMEI, GPSTime, RecordTime, Latitude, Longitude, ProblemID, FreezeFrame) SELECT " + placeholders(7) +
+                " WHERE NOT EXISTS (SELECT 1 FROM OBDProblem WHERE IMEI = @p0 AND GPSTime = @p1 AND ProblemID = @p5)",
                 new ClsOBDProblemInfo[] { problem }, delegate (ClsOBDProblemInfo p)
                 {
                     return new object[] { p.IMEI, timeText(p.GPSTime), timeText(p.RecordTime), p.Latitude, p.Longitude, p.ProblemID, p.FreezeFrame };

@@ -2160,9 +2160,8 @@ namespace GPSLog.SerialPort
                 clsProblem.IMEI = IMEI;
 				clsProblem.Latitude = lat;
 				clsProblem.Longitude = lon;
-				// The device time is converted with ToUniversalTime, which treats it as local
-				// time.
-				clsProblem.GPSTime = gpstime.ToUniversalTime();
+				// The device time is kept as it is, as the GPS log keeps its times.
+				clsProblem.GPSTime = gpstime;
 				clsProblem.ProblemID = problemid;
                 // Bytes 14–511 (498 bytes) are the freeze frame, copied as they are.
                 byte[] tempbyt = new byte[498];
