@@ -199,6 +199,8 @@ namespace GPSLog
         /// </summary>
         private void loadPartialControl()
         {
+            // The protocol switch is for EEP2ID trackers; the models without it hide it below.
+            this.btnSwitchProtocol.Visible = Program.g_deviceEEPtype == EnumEEPType.EEP2ID;
             if (Program.g_deviceEEPtype == EnumEEPType.EEP2ID)
             {
                 // The mode selector is shown if the device reports either ID. It can be visible

@@ -201,8 +201,9 @@ namespace GPSLog
             if (cmbGprsMode.Items.Count == 2 && Program.g_deviceEEPtype == EnumEEPType.EEP)
                 mode *= 2;
             numEngineOffInterval.Enabled = mode >= 1 && !chkEngineOffIntervalDisable.Checked;
-            numGPRSIntervalForRoam.Enabled = mode >= 2;
-            numEngineOffIntervalForRoam.Enabled = mode >= 2;
+            foreach (Control c in new Control[] { numGPRSIntervalForRoam, lblGprsIntervalRoam, lblRoam10Seconds,
+                numEngineOffIntervalForRoam, lblGprsIntevalRoam, lblRoamOff10Seconds })
+                c.Visible = mode >= 2;
         }
 
         private void chkEngineOffIntervalDisable_CheckedChanged(object sender, EventArgs e)

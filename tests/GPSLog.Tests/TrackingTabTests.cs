@@ -95,6 +95,38 @@ namespace GPSLog.Tests
         }
 
         [Fact]
+        public void RoamingIntervalsShowForTheRoamingModesAndAreWrittenAndSyncedBack()
+        {
+            using (StandIn standIn = new StandIn("/dev/ttyUSB32", "--model T1 --imei 358899050000032"))
+            {
+                FrmCommon form = standIn.Form;
+                Assert.True(standIn.Connected("358899050000032"));
+                Ui.Click(Ui.Find<PictureBox>(form, "pctTracking"));
+                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
+                Assert.True(standIn.Idle());
+                ComboBox mode = Ui.Find<ComboBox>(form, "cmbGprsMode");
+                NumericUpDown roam = Ui.Find<NumericUpDown>(form, "numGPRSIntervalForRoam");
+                NumericUpDown roamOff = Ui.Find<NumericUpDown>(form, "numEngineOffIntervalForRoam");
+                mode.SelectedIndex = 1;
+                Assert.False(roam.Visible || roamOff.Visible || Ui.Find<Label>(form, "lblGprsIntervalRoam").Visible);
+                mode.SelectedIndex = 2;
+                Assert.True(roam.Visible && roamOff.Visible && Ui.Find<Label>(form, "lblGprsIntevalRoam").Visible);
+                roam.Value = 12;
+                roamOff.Value = 34;
+                Ui.Click(Ui.Find<Button>(form, "btnWriteGPRSBasic"));
+                Assert.True(standIn.Idle());
+                Assert.True(wrote(standIn, "offset 704", "0c 00"));
+                Assert.True(wrote(standIn, "offset 706", "22 00"));
+
+                roam.Value = roamOff.Value = 1;
+                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
+                Assert.True(standIn.Idle());
+                Assert.Equal(12, roam.Value);
+                Assert.Equal(34, roamOff.Value);
+            }
+        }
+
+        [Fact]
         public void MaintenancePointsFollowTheLastMaintenanceAndTheCycles()
         {
             CapturingCOM com = new CapturingCOM();
