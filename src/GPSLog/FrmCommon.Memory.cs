@@ -92,7 +92,7 @@ namespace GPSLog
         }
 
         /// <summary>
-        /// "Switch to Meiligao Protocol": data byte 1 (sendSwitchProtocol(false)).
+        /// The protocol switch button: data byte 1 (sendSwitchProtocol(false)).
         /// </summary>
         private void btnSwitchProtocol_Click(object sender, EventArgs e)
         {
