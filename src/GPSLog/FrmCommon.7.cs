@@ -17,6 +17,12 @@ namespace GPSLog
             // carry state from an earlier read or edit.
             if (_chkBuzzerSOSAlarm != null) Program.g_BuzzerAuth.SOS_Enable = _chkBuzzerSOSAlarm.Checked;
             if (_chkBuzzerInput1Inactive != null) Program.g_BuzzerAuth.In1_Inac_Enable = _chkBuzzerInput1Inactive.Checked;
+            if (_chkBuzzerInput2Active != null) Program.g_BuzzerAuth.In2_Enable = _chkBuzzerInput2Active.Checked;
+            if (_chkBuzzerInput3Active != null) Program.g_BuzzerAuth.In3_Enable = _chkBuzzerInput3Active.Checked;
+            if (_chkBuzzerInput2Inactive != null) Program.g_BuzzerAuth.In2_Inac_Enable = _chkBuzzerInput2Inactive.Checked;
+            if (_chkBuzzerInput3Inactive != null) Program.g_BuzzerAuth.In3_Inac_Enable = _chkBuzzerInput3Inactive.Checked;
+            if (_chkBuzzerGPSAntennaCut != null) Program.g_BuzzerAuth.GPS_Antenna_Cut_Enable = _chkBuzzerGPSAntennaCut.Checked;
+            if (_chkBuzzerRFID != null) Program.g_BuzzerAuth.RFID_Enable = _chkBuzzerRFID.Checked;
             if (_chkBuzzerLowBattery != null) Program.g_BuzzerAuth.Low_Battery_Enable = _chkBuzzerLowBattery.Checked;
             if (_chkBuzzerSpeeding != null) Program.g_BuzzerAuth.Speeding_Enable = _chkBuzzerSpeeding.Checked;
             if (_chkBuzzerEnterGPSBlind != null) Program.g_BuzzerAuth.No_GPS_Signal_Enable = _chkBuzzerEnterGPSBlind.Checked;

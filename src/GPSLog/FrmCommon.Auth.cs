@@ -92,6 +92,11 @@ namespace GPSLog
         {
             if (_chkBuzzerSOSAlarm != null) _chkBuzzerSOSAlarm.Checked = Program.g_BuzzerAuth.SOS_Enable;
             if (_chkBuzzerInput1Inactive != null) _chkBuzzerInput1Inactive.Checked = Program.g_BuzzerAuth.In1_Inac_Enable;
+            if (_chkBuzzerInput2Active != null) _chkBuzzerInput2Active.Checked = Program.g_BuzzerAuth.In2_Enable;
+            if (_chkBuzzerInput3Active != null) _chkBuzzerInput3Active.Checked = Program.g_BuzzerAuth.In3_Enable;
+            if (_chkBuzzerInput2Inactive != null) _chkBuzzerInput2Inactive.Checked = Program.g_BuzzerAuth.In2_Inac_Enable;
+            if (_chkBuzzerInput3Inactive != null) _chkBuzzerInput3Inactive.Checked = Program.g_BuzzerAuth.In3_Inac_Enable;
+            if (_chkBuzzerGPSAntennaCut != null) _chkBuzzerGPSAntennaCut.Checked = Program.g_BuzzerAuth.GPS_Antenna_Cut_Enable;
             if (_chkBuzzerLowBattery != null) _chkBuzzerLowBattery.Checked = Program.g_BuzzerAuth.Low_Battery_Enable;
             if (_chkBuzzerLowExtPower != null) _chkBuzzerLowExtPower.Checked = Program.g_BuzzerAuth.Low_External_Power_Enable;
             if (_chkBuzzerSpeeding != null) _chkBuzzerSpeeding.Checked = Program.g_BuzzerAuth.Speeding_Enable;

@@ -83,7 +83,8 @@ namespace GPSLog
                 if (_chkFaultAlarm[i] != null) _chkFaultAlarm[i].Checked = Program.g_SMSAuth[i].Fault_Alarm;
                 if (_chkDiagnostic[i] != null) _chkDiagnostic[i].Checked = Program.g_SMSAuth[i].Diagnostic_Alarm;
                 if (_chkReadyState[i] != null) _chkReadyState[i].Checked = Program.g_SMSAuth[i].Ready_State_Alarm;
-                if (_chkLowFuel[i] != null) _chkLowFuel[i].Checked = Program.g_SMSAuth[i].Low_Fuel_Alarm;
+                if (Program.g_devicetype == EnumDeviceTypeForMM.TC68CN || Program.g_devicetype == EnumDeviceTypeForMM.TC68EN)
+                    if (_chkLowFuel[i] != null) _chkLowFuel[i].Checked = Program.g_SMSAuth[i].Low_Fuel_Alarm;
                 if (_chkIgnitionOn[i] != null) _chkIgnitionOn[i].Checked = Program.g_SMSAuth[i].Ignition_On;
                 if (_chkIgnitionOff[i] != null) _chkIgnitionOff[i].Checked = Program.g_SMSAuth[i].Ignition_Off;
                 if (_chkStarting[i] != null) _chkStarting[i].Checked = Program.g_SMSAuth[i].Starting;
@@ -170,7 +171,8 @@ namespace GPSLog
                 if (_chkFaultAlarmCall[i] != null) _chkFaultAlarmCall[i].Checked = Program.g_CallAuth[i].Fault_Alarm;
                 if (_chkDiagnosticCall[i] != null) _chkDiagnosticCall[i].Checked = Program.g_CallAuth[i].Diagnostic_Alarm;
                 if (_chkReadyStateCall[i] != null) _chkReadyStateCall[i].Checked = Program.g_CallAuth[i].Ready_State_Alarm;
-                if (_chkLowFuelCall[i] != null) _chkLowFuelCall[i].Checked = Program.g_CallAuth[i].Low_Fuel_Alarm;
+                if (Program.g_devicetype == EnumDeviceTypeForMM.TC68CN || Program.g_devicetype == EnumDeviceTypeForMM.TC68EN)
+                    if (_chkLowFuelCall[i] != null) _chkLowFuelCall[i].Checked = Program.g_CallAuth[i].Low_Fuel_Alarm;
                 if (_chkIgnitionOnCall[i] != null) _chkIgnitionOnCall[i].Checked = Program.g_CallAuth[i].Ignition_On;
                 if (_chkIgnitionOffCall[i] != null) _chkIgnitionOffCall[i].Checked = Program.g_CallAuth[i].Ignition_Off;
                 if (_chkStartingCall[i] != null) _chkStartingCall[i].Checked = Program.g_CallAuth[i].Starting;

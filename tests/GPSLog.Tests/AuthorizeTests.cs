@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using GPSLog.SerialPort;
 using Xunit;
@@ -145,6 +146,34 @@ namespace GPSLog.Tests
                 Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
                 Assert.True(standIn.Idle());
                 Assert.True(Ui.WaitFor(() => call.Checked, 5));
+            }
+        }
+
+        [Fact]
+        public void EveryShownBoxOfAFixedAddressTrackerIsWrittenAndSyncedBack()
+        {
+            using (StandIn standIn = new StandIn("/dev/ttyUSB24", "--model T1 --imei 358899050000024"))
+            {
+                Assert.True(standIn.Connected("358899050000024"));
+                FrmCommon form = standIn.Form;
+                string[] columns = { "SMS1", "SMS2", "SMS3", "Call1", "Call2", "Call3", "GPRS", "Photo", "Buzzer" };
+                foreach (string column in columns)
+                    Ui.Find<CheckBox>(form, "chkAllCheck" + column).Checked = true;
+                Ui.Click(Ui.Find<Button>(form, "btnWriteAuth"));
+                Assert.True(standIn.Idle());
+                foreach (string column in columns)
+                    Ui.Find<CheckBox>(form, "chkAllCheck" + column).Checked = false;
+                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
+                Assert.True(standIn.Idle());
+
+                TableLayoutPanel panel = Ui.Find<TableLayoutPanel>(form, "tabpanAuth");
+                System.Collections.Generic.List<string> unticked = new System.Collections.Generic.List<string>();
+                foreach (Control cell in panel.Controls)
+                    if (panel.ColumnStyles[panel.GetColumn(cell)].Width > 0)
+                        foreach (Control box in new[] { cell }.Concat(cell.Controls.Cast<Control>()))
+                            if (box is CheckBox && columns.Any(c => box.Name.StartsWith("chk" + c)) && box.Enabled && !((CheckBox)box).Checked)
+                                unticked.Add(box.Name);
+                Assert.Empty(unticked);
             }
         }
     }
