@@ -172,6 +172,18 @@ namespace GPSLog
                 if (page.Parent == null)
                     tabMain.TabPages.Add(page);
             pctOBD.Visible = pctFault.Visible = true;
+            // What an earlier model of this run hid (loadPartialControl and its hides) is shown
+            // again, as a fresh start shows it, before this model's own hides run.
+            foreach (Control control in new Control[] { chkRFIDControlOut1, chkGPRSButton, chkGPSLogButton, chk3DWakeUp,
+                lblFault, proOBDFault, btnClearFault, lblFaultCount, lblVehicleType, cmbVehicleType, chkEngineCheck, chkAGPSOff,
+                lblTrackerName, txtTrackerName, chkLEDOff, chkBuzzerOff, lblEngineOffInterval, numEngineOffInterval, lbl10Seconds2,
+                chkEngineOffIntervalDisable, lblPhoto, chkAllCheckPhoto, lblBuzzer, chkAllCheckBuzzer })
+                control.Visible = true;
+            foreach (TableLayoutPanel panel in new TableLayoutPanel[] { tabpanAuthHeader, tabpanAuth })
+                panel.ColumnStyles[5].Width = panel.ColumnStyles[6].Width = 85;
+            foreach (DataGridView grid in new DataGridView[] { grvDataInfo, grvMaxSpeed, grvMaxHigh })
+                for (int i = colEngineRPM.Index; i <= colExtPower.Index; i++)
+                    grid.Columns[i].Visible = true;
             EnumDeviceTypeForMM model = Program.g_devicetype;
             com.DeviceType = model == EnumDeviceTypeForMM.TC68CN || model == EnumDeviceTypeForMM.TC68EN ||
                 model == EnumDeviceTypeForMM.TC68SEN || model == EnumDeviceTypeForMM.TC68SCN ? EnumProtocolType.OBD : EnumProtocolType.MT90T1;

@@ -201,9 +201,15 @@ namespace GPSLog
             if (cmbGprsMode.Items.Count == 2 && Program.g_deviceEEPtype == EnumEEPType.EEP)
                 mode *= 2;
             numEngineOffInterval.Enabled = mode >= 1 && !chkEngineOffIntervalDisable.Checked;
-            foreach (Control c in new Control[] { numGPRSIntervalForRoam, lblGprsIntervalRoam, lblRoam10Seconds,
-                numEngineOffIntervalForRoam, lblGprsIntevalRoam, lblRoamOff10Seconds })
+            foreach (Control c in new Control[] { numGPRSIntervalForRoam, lblGprsIntervalRoam, lblRoam10Seconds })
                 c.Visible = mode >= 2;
+            // The engine-off one only where the GPRS write sends it (706, or ID 10254).
+            EnumDeviceTypeForMM model = Program.g_devicetype;
+            bool engineOff = Program.g_deviceEEPtype == EnumEEPType.EEP2ID || model == EnumDeviceTypeForMM.MVT600 || model == EnumDeviceTypeForMM.MVT600A ||
+                model == EnumDeviceTypeForMM.T1 || model == EnumDeviceTypeForMM.T3S || model == EnumDeviceTypeForMM.T3B ||
+                model == EnumDeviceTypeForMM.T333 || model == EnumDeviceTypeForMM.T1A || model == EnumDeviceTypeForMM.T1RFID;
+            foreach (Control c in new Control[] { numEngineOffIntervalForRoam, lblGprsIntevalRoam, lblRoamOff10Seconds })
+                c.Visible = mode >= 2 && engineOff;
         }
 
         private void chkEngineOffIntervalDisable_CheckedChanged(object sender, EventArgs e)

@@ -90,5 +90,21 @@ namespace GPSLog.Tests
                 Assert.True(Ui.WaitFor(() => Ui.Find<GroupBox>(standIn.Form, "gboxDeviceInfo").Text == "Device Info", 15));
             }
         }
+
+        [Fact]
+        public void AnotherModelOnTheSamePortFindsWhatTheLastModelHid()
+        {
+            using (StandIn standIn = new StandIn("/dev/ttyUSB25", "--model T333 --imei 358899050000025"))
+            {
+                Assert.True(standIn.Connected("358899050000025"));
+                standIn.Start("--model TC68CN --imei 358899050000026");
+                Assert.True(standIn.Connected("358899050000026"));
+                FrmCommon form = standIn.Form;
+                Assert.Equal(85, Ui.Find<TableLayoutPanel>(form, "tabpanAuth").ColumnStyles[6].Width);
+                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
+                Assert.True(standIn.Idle());
+                Assert.Contains("read offset 4272 length 32", standIn.Log);
+            }
+        }
     }
 }

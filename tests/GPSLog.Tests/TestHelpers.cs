@@ -69,7 +69,7 @@ namespace GPSLog.Tests
     /// </summary>
     class StandIn : IDisposable
     {
-        public readonly Process Tracker;
+        public Process Tracker;
         public readonly FrmCommon Form;
         private readonly StringBuilder m_log = new StringBuilder();
         private readonly string m_settings = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
@@ -77,16 +77,8 @@ namespace GPSLog.Tests
 
         public StandIn(string port, string arguments)
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "stubs")))
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            // A link left by a killed stand-in may point at a pty that is now another's.
-            File.Delete(port);
             m_port = port;
-            Tracker = Process.Start(new ProcessStartInfo("bash", Path.Combine(root, "stubs/tracker/start.sh") + " " + port + " " + arguments)
-                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            Tracker.ErrorDataReceived += (sender, e) => { lock (m_log) m_log.AppendLine(e.Data); };
-            Tracker.BeginErrorReadLine();
+            Start(arguments);
             Program.g_Config = new ClsConfig(m_settings);
             Program.g_Config.Write("COM/Mode", "Manual");
             Program.g_Config.Write("COM/Port", port);
@@ -96,6 +88,25 @@ namespace GPSLog.Tests
             Ui.WaitFor(() => File.Exists(port), 10);
             Form = new FrmCommon();
             Form.Show();
+        }
+
+        /// <summary>
+        /// Starts the stand-in on the port; a running one is stopped first, so the form finds
+        /// another tracker there.
+        /// </summary>
+        public void Start(string arguments)
+        {
+            if (Tracker != null && !Tracker.HasExited)
+                Tracker.Kill();
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "stubs")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            // A link left by a killed stand-in may point at a pty that is now another's.
+            File.Delete(m_port);
+            Tracker = Process.Start(new ProcessStartInfo("bash", Path.Combine(root, "stubs/tracker/start.sh") + " " + m_port + " " + arguments)
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            Tracker.ErrorDataReceived += (sender, e) => { lock (m_log) m_log.AppendLine(e.Data); };
+            Tracker.BeginErrorReadLine();
         }
 
         public string Log

@@ -127,6 +127,20 @@ namespace GPSLog.Tests
         }
 
         [Fact]
+        public void RoamingModeOfAnMT90ShowsOnlyTheIntervalItsWriteSends()
+        {
+            using (StandIn standIn = new StandIn("/dev/ttyUSB33", "--model MT90EN --imei 358899050000033"))
+            {
+                FrmCommon form = standIn.Form;
+                Assert.True(standIn.Connected("358899050000033"));
+                Ui.Click(Ui.Find<PictureBox>(form, "pctTracking"));
+                Ui.Find<ComboBox>(form, "cmbGprsMode").SelectedIndex = 1;
+                Assert.True(Ui.Find<NumericUpDown>(form, "numGPRSIntervalForRoam").Visible);
+                Assert.False(Ui.Find<NumericUpDown>(form, "numEngineOffIntervalForRoam").Visible);
+            }
+        }
+
+        [Fact]
         public void MaintenancePointsFollowTheLastMaintenanceAndTheCycles()
         {
             CapturingCOM com = new CapturingCOM();
