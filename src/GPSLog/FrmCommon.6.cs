@@ -237,10 +237,7 @@ namespace GPSLog
                     checkAndSendCommand(value_2, 10244, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                     value = BitConverter.GetBytes(System.Convert.ToUInt16(numGPRSIntervalForRoam.Value));
                     checkAndSendCommand(704, 10244, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-                    if (Program.g_devicetype == EnumDeviceTypeForMM.MVT600 || Program.g_devicetype == EnumDeviceTypeForMM.MVT600A ||
-                        Program.g_devicetype == EnumDeviceTypeForMM.T1 || Program.g_devicetype == EnumDeviceTypeForMM.T3S ||
-                        Program.g_devicetype == EnumDeviceTypeForMM.T3B || Program.g_devicetype == EnumDeviceTypeForMM.T333 || Program.g_devicetype == EnumDeviceTypeForMM.T1A || Program.g_devicetype == EnumDeviceTypeForMM.T1RFID
-                        )
+                    if (writesRoamEngineOffInterval())
                     {
                         value = BitConverter.GetBytes(System.Convert.ToUInt16(numEngineOffIntervalForRoam.Value));
                         checkAndSendCommand(706, 10245, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);

@@ -204,12 +204,20 @@ namespace GPSLog
             foreach (Control c in new Control[] { numGPRSIntervalForRoam, lblGprsIntervalRoam, lblRoam10Seconds })
                 c.Visible = mode >= 2;
             // The engine-off one only where the GPRS write sends it (706, or ID 10254).
-            EnumDeviceTypeForMM model = Program.g_devicetype;
-            bool engineOff = Program.g_deviceEEPtype == EnumEEPType.EEP2ID || model == EnumDeviceTypeForMM.MVT600 || model == EnumDeviceTypeForMM.MVT600A ||
-                model == EnumDeviceTypeForMM.T1 || model == EnumDeviceTypeForMM.T3S || model == EnumDeviceTypeForMM.T3B ||
-                model == EnumDeviceTypeForMM.T333 || model == EnumDeviceTypeForMM.T1A || model == EnumDeviceTypeForMM.T1RFID;
+            bool engineOff = Program.g_deviceEEPtype == EnumEEPType.EEP2ID || writesRoamEngineOffInterval();
             foreach (Control c in new Control[] { numEngineOffIntervalForRoam, lblGprsIntevalRoam, lblRoamOff10Seconds })
                 c.Visible = mode >= 2 && engineOff;
+        }
+
+        /// <summary>
+        /// The fixed-address models whose GPRS write sends the roaming engine-off interval (706).
+        /// </summary>
+        private static bool writesRoamEngineOffInterval()
+        {
+            EnumDeviceTypeForMM model = Program.g_devicetype;
+            return model == EnumDeviceTypeForMM.MVT600 || model == EnumDeviceTypeForMM.MVT600A || model == EnumDeviceTypeForMM.T1 ||
+                model == EnumDeviceTypeForMM.T3S || model == EnumDeviceTypeForMM.T3B || model == EnumDeviceTypeForMM.T333 ||
+                model == EnumDeviceTypeForMM.T1A || model == EnumDeviceTypeForMM.T1RFID;
         }
 
         private void chkEngineOffIntervalDisable_CheckedChanged(object sender, EventArgs e)
