@@ -113,15 +113,23 @@ namespace GPSLog
         /// </summary>
         private T rowControl<T>(ushort eep2id, string prefix) where T : Control
         {
+            foreach (Control control in authControls())
+                if (control is T && control.Tag is ushort && (ushort)control.Tag == eep2id && control.Name.StartsWith(prefix))
+                    return (T)control;
+            return null;
+        }
+
+        /// <summary>
+        /// The controls of the Authorize rows: those inside each cell, then the cell itself.
+        /// </summary>
+        private IEnumerable<Control> authControls()
+        {
             foreach (Control cell in tabpanAuth.Controls)
             {
                 foreach (Control control in cell.Controls)
-                    if (control is T && control.Tag is ushort && (ushort)control.Tag == eep2id && control.Name.StartsWith(prefix))
-                        return (T)control;
-                if (cell is T && cell.Tag is ushort && (ushort)cell.Tag == eep2id && cell.Name.StartsWith(prefix))
-                    return (T)cell;
+                    yield return control;
+                yield return cell;
             }
-            return null;
         }
 
         /// <summary>
@@ -138,15 +146,7 @@ namespace GPSLog
         private List<ushort> eventRowIds()
         {
             List<ushort> ids = new List<ushort>();
-            // The cells and the controls in them, as rowControl finds a row's controls.
-            List<Control> controls = new List<Control>();
-            foreach (Control cell in tabpanAuth.Controls)
-            {
-                controls.Add(cell);
-                foreach (Control control in cell.Controls)
-                    controls.Add(control);
-            }
-            foreach (Control control in controls)
+            foreach (Control control in authControls())
                 if (control.Tag is ushort && (ushort)control.Tag > (ushort)EnumOffset.EEP2_SYSTEM_EVENT_DEFAULT && !ids.Contains((ushort)control.Tag))
                     ids.Add((ushort)control.Tag);
             return ids;
@@ -216,14 +216,9 @@ namespace GPSLog
         /// </summary>
         private void checkColumn(string prefix, bool check)
         {
-            foreach (Control cell in tabpanAuth.Controls)
-            {
-                foreach (Control control in cell.Controls)
-                    if (control is CheckBox && control.Name.StartsWith(prefix) && control.Enabled)
-                        ((CheckBox)control).Checked = check;
-                if (cell is CheckBox && cell.Name.StartsWith(prefix) && cell.Enabled)
-                    ((CheckBox)cell).Checked = check;
-            }
+            foreach (Control control in authControls())
+                if (control is CheckBox && control.Name.StartsWith(prefix) && control.Enabled)
+                    ((CheckBox)control).Checked = check;
         }
 
         private void chkAllCheckSMS1_CheckedChanged(object sender, EventArgs e) { checkColumn("chkSMS1_", chkAllCheckSMS1.Checked); }
