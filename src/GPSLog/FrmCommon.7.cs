@@ -21,6 +21,8 @@ namespace GPSLog
             if (_chkBuzzerInput3Active != null) Program.g_BuzzerAuth.In3_Enable = _chkBuzzerInput3Active.Checked;
             if (_chkBuzzerInput2Inactive != null) Program.g_BuzzerAuth.In2_Inac_Enable = _chkBuzzerInput2Inactive.Checked;
             if (_chkBuzzerInput3Inactive != null) Program.g_BuzzerAuth.In3_Inac_Enable = _chkBuzzerInput3Inactive.Checked;
+            if (_chkBuzzerInput4Active != null) Program.g_BuzzerAuth.In4_Enable = _chkBuzzerInput4Active.Checked;
+            if (_chkBuzzerInput4Inactive != null) Program.g_BuzzerAuth.In4_Inac_Enable = _chkBuzzerInput4Inactive.Checked;
             if (_chkBuzzerGPSAntennaCut != null) Program.g_BuzzerAuth.GPS_Antenna_Cut_Enable = _chkBuzzerGPSAntennaCut.Checked;
             if (_chkBuzzerRFID != null) Program.g_BuzzerAuth.RFID_Enable = _chkBuzzerRFID.Checked;
             if (_chkBuzzerLowBattery != null) Program.g_BuzzerAuth.Low_Battery_Enable = _chkBuzzerLowBattery.Checked;

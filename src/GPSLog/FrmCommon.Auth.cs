@@ -96,6 +96,8 @@ namespace GPSLog
             if (_chkBuzzerInput3Active != null) _chkBuzzerInput3Active.Checked = Program.g_BuzzerAuth.In3_Enable;
             if (_chkBuzzerInput2Inactive != null) _chkBuzzerInput2Inactive.Checked = Program.g_BuzzerAuth.In2_Inac_Enable;
             if (_chkBuzzerInput3Inactive != null) _chkBuzzerInput3Inactive.Checked = Program.g_BuzzerAuth.In3_Inac_Enable;
+            if (_chkBuzzerInput4Active != null) _chkBuzzerInput4Active.Checked = Program.g_BuzzerAuth.In4_Enable;
+            if (_chkBuzzerInput4Inactive != null) _chkBuzzerInput4Inactive.Checked = Program.g_BuzzerAuth.In4_Inac_Enable;
             if (_chkBuzzerGPSAntennaCut != null) _chkBuzzerGPSAntennaCut.Checked = Program.g_BuzzerAuth.GPS_Antenna_Cut_Enable;
             if (_chkBuzzerLowBattery != null) _chkBuzzerLowBattery.Checked = Program.g_BuzzerAuth.Low_Battery_Enable;
             if (_chkBuzzerLowExtPower != null) _chkBuzzerLowExtPower.Checked = Program.g_BuzzerAuth.Low_External_Power_Enable;

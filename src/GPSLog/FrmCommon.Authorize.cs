@@ -105,6 +105,33 @@ namespace GPSLog
             if ((v = fieldOf(offset, data, (uint)EnumOffset.OFFSET_GEOFENCE, 0, 128)) != null)
                 for (int i = 0; i < 8; i++)
                     readGeoFence(part(v, 16 * i, 16), i);
+            foreach (KeyValuePair<uint, TextBox> slot in smsHeaderSlots())
+                if ((v = fieldOf(offset, data, slot.Key, 0, 16)) != null)
+                    slot.Value.Text = Program.bytesToStringEndWith0(v, 0, 16);
+        }
+
+        /// <summary>
+        /// The SMS header boxes of a fixed-address tracker's rows that can be changed, each with its
+        /// slot: one 16-byte slot (ASCII, zero-padded) a header box in row order, the OBD rows' from
+        /// OFFSET_OBD_STRING on, the others' from OFFSET_SMSSTRING_PART1 on. Locked boxes and the
+        /// hidden temperature ones keep their slots but are neither written nor filled.
+        /// </summary>
+        private IEnumerable<KeyValuePair<uint, TextBox>> smsHeaderSlots()
+        {
+            uint main = (uint)EnumOffset.OFFSET_SMSSTRING_PART1, obd = (uint)EnumOffset.OFFSET_OBD_STRING;
+            foreach (Control control in authControls())
+            {
+                if (!control.Name.StartsWith("txtSMSHeader"))
+                    continue;
+                bool isOBD = control.Name.StartsWith("txtSMSHeaderOBD");
+                uint slot = isOBD ? obd : main;
+                if (isOBD)
+                    obd += 16;
+                else
+                    main += 16;
+                if (control.Enabled && control != _txtHighTemperature && control != _txtLowTemperature)
+                    yield return new KeyValuePair<uint, TextBox>(slot, (TextBox)control);
+            }
         }
 
         #region event rows of EEP2ID trackers
@@ -154,13 +181,14 @@ namespace GPSLog
         #endregion
 
         /// <summary>
-        /// Writes the Authorize tab: each event row's configuration by its EEP2 ID, or, for
-        /// fixed-address trackers, the SMS, call, photo, buzzer and GPRS tables and the phone
-        /// numbers.
+        /// Writes the Authorize tab: the fences that have a row, then each event row's
+        /// configuration by its EEP2 ID, or, for fixed-address trackers, the SMS headers, the SMS,
+        /// call, photo, buzzer and GPRS tables and the phone numbers.
         /// </summary>
         private void btnWriteAuth_Click(object sender, EventArgs e)
         {
-            if (_readingdata)
+            // The fence rows' SMS boxes are the fence records' SMS flags.
+            if (_readingdata || !queueGeoFences(true))
                 return;
             if (Program.g_deviceEEPtype == EnumEEPType.EEP2ID)
             {
@@ -179,6 +207,8 @@ namespace GPSLog
                 Program.g_ClsGPSLogCOM.sendCommandInBuffer();
                 return;
             }
+            foreach (KeyValuePair<uint, TextBox> slot in smsHeaderSlots())
+                checkAndSendCommand(slot.Key, System.Text.Encoding.ASCII.GetBytes(slot.Value.Text), 16, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             sendWriteSMSAuth(false);
             sendWritePhotoAuth(false);
             // Queues the buzzer and GPRS tables and sends everything queued.
@@ -347,21 +377,32 @@ namespace GPSLog
         /// </summary>
         private void btnWriteGeoFence_Click(object sender, EventArgs e)
         {
-            if (_readingdata)
-                return;
+            if (!_readingdata && queueGeoFences(false))
+                Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+        }
+
+        /// <summary>
+        /// Queues the eight fence records, or only those of the fences with an Authorize row;
+        /// false, after a message, when one is out of range.
+        /// </summary>
+        private bool queueGeoFences(bool rowsOnly)
+        {
             byte[][] records = new byte[8][];
             for (int i = 0; i < 8; i++)
             {
+                if (rowsOnly && tabpanAuth.Controls.Find("chkGeoFenceSMS" + i, false).Length == 0)
+                    continue;
                 records[i] = geoFenceRecord(i);
                 if (records[i] == null)
                 {
                     Program.MessageBoxShow(string.Format(GPSLog.Resources.Message.GeoFenceWrong, i + 1), Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
+                    return false;
                 }
             }
             for (int i = 0; i < 8; i++)
-                checkAndSendCommand((uint)EnumOffset.OFFSET_GEOFENCE + 16 * (uint)i, (uint)EnumCommandType.EEP2_GEO_FENCE_01 + (uint)i, records[i], 16, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
-            Program.g_ClsGPSLogCOM.sendCommandInBuffer();
+                if (records[i] != null)
+                    checkAndSendCommand((uint)EnumOffset.OFFSET_GEOFENCE + 16 * (uint)i, (uint)EnumCommandType.EEP2_GEO_FENCE_01 + (uint)i, records[i], 16, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+            return true;
         }
         #endregion
     }

@@ -152,6 +152,10 @@ namespace GPSLog
                 com.addCommandToBuffer((uint)EnumOffset.OFFSET_MAINTENANCE, new byte[0], 96, EnumReadWrite.Read, EnumCommandType.READ_ALL_MAIN_SETTINGS);
                 com.addCommandToBuffer((uint)EnumOffset.OFFSET_GPRS_AUTH, new byte[0], 16, EnumReadWrite.Read, EnumCommandType.READ_GPRS_AUTH_SETTINGS);
                 com.addCommandToBuffer((uint)EnumOffset.OFFSET_PHOTO_AUTH, new byte[0], 16, EnumReadWrite.Read, EnumCommandType.READ_PHOTO_AUTH_SETTINGS);
+                com.addCommandToBuffer((uint)EnumOffset.OFFSET_SMSSTRING_PART1, new byte[0], 192, EnumReadWrite.Read, EnumCommandType.READ_STRING_SETTINGS_PART1);
+                com.addCommandToBuffer((uint)EnumOffset.OFFSET_SMSSTRING_PART2, new byte[0], 256, EnumReadWrite.Read, EnumCommandType.READ_STRING_SETTINGS_PART2);
+                com.addCommandToBuffer((uint)EnumOffset.OFFSET_SMSSTRING_PART3, new byte[0], 336, EnumReadWrite.Read, EnumCommandType.READ_STRING_SETTINGS_PART3);
+                com.addCommandToBuffer((uint)EnumOffset.OFFSET_SMSSTRING_PART4, new byte[0], 256, EnumReadWrite.Read, EnumCommandType.READ_STRING_SETTINGS_PART4);
                 // The buzzer table, for the models whose rows show buzzer boxes (hideBuzzerEvent).
                 if (tabpanAuth.ColumnStyles[6].Width > 0)
                     com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_BUZZER_AUTH, new byte[0], 32, EnumReadWrite.Read, EnumCommandType.READ_OBD_BUZZER_AUTH);
@@ -159,6 +163,7 @@ namespace GPSLog
                 {
                     com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_GPRS_AUTH, new byte[0], 16, EnumReadWrite.Read, EnumCommandType.READ_OBD_GPRS_AUTH);
                     com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_SMS_AUTH, new byte[0], 96, EnumReadWrite.Read, EnumCommandType.READ_OBD_SMS_AUTH);
+                    com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_STRING, new byte[0], 480, EnumReadWrite.Read, EnumCommandType.READ_OBD_SMS_STRING);
                     com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_VIN, new byte[0], 17, EnumReadWrite.Read, EnumCommandType.READ_OBD_VIN);
                     com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_ALARM, new byte[0], 13, EnumReadWrite.Read, EnumCommandType.READ_OBD_SETTINGS_PART1);
                     com.addCommandToBuffer((uint)EnumOffset.OFFSET_OBD_DIAGNOSTIC, new byte[0], 39, EnumReadWrite.Read, EnumCommandType.READ_OBD_SETTINGS_PART2);

@@ -148,6 +148,9 @@ namespace GPSLog
         {
             CheckBox photo = null;
             addEventToPanel(name, smsVisible, ref sms, headerVisible, ref txt, gprsVisible, ref gprs, false, ref photo, buzzerVisible, ref buzzer);
+            // The OBD rows' headers have their own slots (smsHeaderSlots).
+            if (headerVisible)
+                txt.Name = txt.Name.Replace("txtSMSHeader", "txtSMSHeaderOBD");
         }
 
         public void addEventToPanel(ushort eep2id, AuthEventStatus status, string name, ref CheckBox[] sms, ref TextBox txt,
@@ -208,6 +211,7 @@ namespace GPSLog
                 txt.Name = "txtSMSHeader" + row;
                 txt.Width = 120;
                 txt.Tag = eep2id;
+                txt.MaxLength = 16;
                 txt.Enabled = status.isShowSMSHeader;
                 first.Controls.Add(txt);
             }
@@ -296,8 +300,8 @@ namespace GPSLog
 
         /// <summary>
         /// Shows one geo-fence (addGeoFence calls it for fences that are set) in a row below the
-        /// event rows: its number, centre and radius, with SMS and GPRS boxes. A fence read again
-        /// updates its row.
+        /// event rows: its number, centre and radius, with the SMS flag of its record, which is
+        /// the fence editor's SMS box and follows it both ways. A fence read again updates its row.
         /// </summary>
         private void autoAddGeoFence(TableLayoutPanel panel, ClsGeoFence fence, int geoindex)
         {
@@ -315,15 +319,12 @@ namespace GPSLog
                 label.Dock = DockStyle.Fill;
                 label.TextAlign = ContentAlignment.MiddleLeft;
                 panel.Controls.Add(label, 0, row);
-                for (int i = 0; i < 3; i++)
-                {
-                    CheckBox sms = newAuthCheckBox("chkGeoFenceSMS" + (i + 1) + "_" + geoindex, 0, true);
-                    sms.Tag = tag;
-                    panel.Controls.Add(sms, i + 1, row);
-                }
-                CheckBox gprs = newAuthCheckBox("chkGeoFenceGPRS" + geoindex, 0, true);
-                gprs.Tag = tag;
-                panel.Controls.Add(gprs, 4, row);
+                CheckBox sms = newAuthCheckBox("chkGeoFenceSMS" + geoindex, 0, true), editor = m_chkFenceSMS[geoindex];
+                sms.Tag = tag;
+                sms.Checked = editor.Checked;
+                sms.CheckedChanged += delegate { editor.Checked = sms.Checked; };
+                editor.CheckedChanged += delegate { sms.Checked = editor.Checked; };
+                panel.Controls.Add(sms, 1, row);
             }
             label.Text = "GeoFence " + (geoindex + 1) + " (" + fence.Latitude.ToString("0.000000") + ", " +
                 fence.Longitude.ToString("0.000000") + ", " + fence.Radius + "m)";

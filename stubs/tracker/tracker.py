@@ -26,8 +26,8 @@ the OBD area (obd_defaults states where).
 import argparse, struct, sys, time, datetime
 
 MODELS = {"MT90EN": 1, "MT90CH": 2, "T1": 3, "MVT600": 10, "MVT100": 11, "TC68CN": 25, "TC68EN": 26,
-          "T311": 28, "T322": 29, "TC68SEN": 30, "TC68SCN": 31, "T3": 35, "P10": 36, "T322A": 38,
-          "T333": 39, "T355": 40, "T3B": 41, "T3S": 43, "P66": 44, "T1A": 48, "T1RFID": 259}
+          "T311": 28, "T322": 29, "TC68SEN": 30, "TC68SCN": 31, "MVT800Zalrotro": 32, "T3": 35, "P10": 36,
+          "T322A": 38, "T333": 39, "T355": 40, "T3B": 41, "T3S": 43, "P66": 44, "T1A": 48, "T1RFID": 259}
 EEP2ID_MODELS = {"T333", "T355"}
 OBD_MODELS = {"TC68CN", "TC68EN", "TC68SEN", "TC68SCN"}
 EPOCH = datetime.datetime(2000, 1, 1)

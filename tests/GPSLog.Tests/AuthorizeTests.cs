@@ -149,10 +149,12 @@ namespace GPSLog.Tests
             }
         }
 
-        [Fact]
-        public void EveryShownBoxOfAFixedAddressTrackerIsWrittenAndSyncedBack()
+        [Theory]
+        [InlineData("T1", "/dev/ttyUSB24")]
+        [InlineData("MVT800Zalrotro", "/dev/ttyUSB28")]
+        public void EveryShownBoxOfAFixedAddressTrackerIsWrittenAndSyncedBack(string model, string port)
         {
-            using (StandIn standIn = new StandIn("/dev/ttyUSB24", "--model T1 --imei 358899050000024"))
+            using (StandIn standIn = new StandIn(port, "--model " + model + " --imei 358899050000024"))
             {
                 Assert.True(standIn.Connected("358899050000024"));
                 FrmCommon form = standIn.Form;
@@ -174,6 +176,63 @@ namespace GPSLog.Tests
                             if (box is CheckBox && columns.Any(c => box.Name.StartsWith("chk" + c)) && box.Enabled && !((CheckBox)box).Checked)
                                 unticked.Add(box.Name);
                 Assert.Empty(unticked);
+            }
+        }
+
+        [Fact]
+        public void SMSHeadersOfAFixedAddressTrackerAreWrittenToTheirSlotsAndSyncedBack()
+        {
+            using (StandIn standIn = new StandIn("/dev/ttyUSB26", "--model T1 --imei 358899050000026"))
+            {
+                Assert.True(standIn.Connected("358899050000026"));
+                FrmCommon form = standIn.Form;
+                TextBox sos = Ui.Find<TextBox>(form, "txtSMSHeader0"), input2 = Ui.Find<TextBox>(form, "txtSMSHeader1"), input3 = Ui.Find<TextBox>(form, "txtSMSHeader2");
+                Assert.Equal(16, input2.MaxLength);
+                sos.Text = "SOS!";
+                input2.Text = "Input 2 pressed!";
+                Ui.Click(Ui.Find<Button>(form, "btnWriteAuth"));
+                Assert.True(standIn.Idle());
+                Assert.Contains("write offset 832 = 53 4f 53 21 00", standIn.Log);
+                Assert.Contains("write offset 848 = 49 6e 70 75 74 20 32 20 70 72 65 73 73 65 64 21 ", standIn.Log);
+
+                sos.Text = input2.Text = "";
+                input3.Text = "not written";
+                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
+                Assert.True(standIn.Idle());
+                Assert.True(Ui.WaitFor(() => sos.Text == "SOS!", 5));
+                Assert.Equal("Input 2 pressed!", input2.Text);
+                Assert.Equal("", input3.Text);
+            }
+        }
+
+        [Fact]
+        public void AFenceRowShowsAndWritesTheSMSFlagOfItsRecord()
+        {
+            using (StandIn standIn = new StandIn("/dev/ttyUSB27", "--model T1 --imei 358899050000027"))
+            {
+                Assert.True(standIn.Connected("358899050000027"));
+                FrmCommon form = standIn.Form;
+                CheckBox editor = ((CheckBox[])typeof(FrmCommon).GetField("m_chkFenceSMS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form))[0];
+                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
+                Assert.True(standIn.Idle());
+                // The stand-in's fence 1 has its SMS flag on; its row has that one box.
+                Assert.True(Ui.WaitFor(() => form.Controls.Find("chkGeoFenceSMS0", true).Length == 1, 5));
+                CheckBox row = Ui.Find<CheckBox>(form, "chkGeoFenceSMS0");
+                Assert.True(row.Checked);
+                Assert.Single(Ui.Find<TableLayoutPanel>(form, "tabpanAuth").Controls.Cast<Control>().Where(c => "GeoFence0".Equals(c.Tag) && c is CheckBox));
+
+                row.Checked = false;
+                Assert.False(editor.Checked);
+                Ui.Click(Ui.Find<Button>(form, "btnWriteAuth"));
+                Assert.True(standIn.Idle());
+                Assert.Contains("write offset 256 = 28 5f cc 06 98 fa 57 01 c8 00 00 00 03 00", standIn.Log);
+                Assert.DoesNotContain("write offset 272 ", standIn.Log);
+
+                editor.Checked = true;
+                Assert.True(row.Checked);
+                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
+                Assert.True(standIn.Idle());
+                Assert.True(Ui.WaitFor(() => !row.Checked && !editor.Checked, 5));
             }
         }
     }

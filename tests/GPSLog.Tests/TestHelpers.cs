@@ -129,7 +129,7 @@ namespace GPSLog.Tests
         public bool Idle()
         {
             Thread.Sleep(300);
-            return Ui.WaitFor(() => Program.g_ClsGPSLogCOM.getCommandListCount() == 0, 20);
+            return Ui.WaitFor(() => Program.g_ClsGPSLogCOM.getCommandListCount() == 0, 60);
         }
 
         public void Dispose()
