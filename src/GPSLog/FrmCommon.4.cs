@@ -204,7 +204,7 @@ namespace GPSLog
             if (Program.g_deviceEEPtype == EnumEEPType.EEP2ID)
             {
                 // The mode selector is shown if the device reports either ID. It can be visible
-                // while the item list below is left untouched.
+                // while the item list below is left empty.
                 if (IdDictionary.ContainsKey((UInt16)20481) ||
                        IdDictionary.ContainsKey((UInt16)10253))
                 {
@@ -218,8 +218,8 @@ namespace GPSLog
                 }
 
                 // Both 10253 and 10254 must be present to offer all five modes. If only 10245 is
-                // present, just modes 0 and 1 are offered. If none of these IDs is present,
-                // whatever items the combo already held stay as they were.
+                // present, just modes 0 and 1 are offered. If none of these IDs is present, the
+                // list stays empty, as buildForModel left it.
                 if (IdDictionary.ContainsKey((UInt16)10253) &&
                        IdDictionary.ContainsKey((UInt16)10254))
                 {
@@ -471,8 +471,8 @@ namespace GPSLog
                 }
                 else
                 {
-                    // Other non-EEP2ID models hide the selector, and their items are left
-                    // unchanged.
+                    // Other non-EEP2ID models hide the selector, and their list stays empty, as
+                    // buildForModel left it.
                     lblGprsMode.Visible = false;
                     cmbGprsMode.Visible = false;
                 }

@@ -184,6 +184,15 @@ namespace GPSLog
             foreach (DataGridView grid in new DataGridView[] { grvDataInfo, grvMaxSpeed, grvMaxHigh })
                 for (int i = colEngineRPM.Index; i <= colExtPower.Index; i++)
                     grid.Columns[i].Visible = true;
+            // The GPRS mode list, the roaming intervals, the engine-off Disable box and the phone
+            // numbers (which an EEP2ID tracker neither reads nor writes) are as a fresh start has them.
+            cmbGprsMode.Items.Clear();
+            foreach (Control control in new Control[] { numGPRSIntervalForRoam, lblGprsIntervalRoam, lblRoam10Seconds,
+                numEngineOffIntervalForRoam, lblGprsIntevalRoam, lblRoamOff10Seconds })
+                control.Visible = false;
+            chkEngineOffIntervalDisable.Checked = false;
+            numEngineOffInterval.Enabled = true;
+            txtAuthPhone1.Text = txtAuthPhone2.Text = txtAuthPhone3.Text = "";
             EnumDeviceTypeForMM model = Program.g_devicetype;
             com.DeviceType = model == EnumDeviceTypeForMM.TC68CN || model == EnumDeviceTypeForMM.TC68EN ||
                 model == EnumDeviceTypeForMM.TC68SEN || model == EnumDeviceTypeForMM.TC68SCN ? EnumProtocolType.OBD : EnumProtocolType.MT90T1;

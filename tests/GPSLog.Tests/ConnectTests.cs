@@ -91,19 +91,69 @@ namespace GPSLog.Tests
             }
         }
 
+        /// <summary>
+        /// The GPRS mode list and selection, no roaming interval shown, the engine-off Disable box
+        /// and interval, and phone 1 on the Authorize tab, as a fresh start with the model has them.
+        /// </summary>
+        static void asFreshStart(FrmCommon form, int modes, int mode, bool disable, bool engineOff, string phone)
+        {
+            Assert.Equal(modes, Ui.Find<ComboBox>(form, "cmbGprsMode").Items.Count);
+            Assert.Equal(mode, Ui.Find<ComboBox>(form, "cmbGprsMode").SelectedIndex);
+            foreach (string name in new[] { "numGPRSIntervalForRoam", "lblGprsIntervalRoam", "lblRoam10Seconds",
+                "numEngineOffIntervalForRoam", "lblGprsIntevalRoam", "lblRoamOff10Seconds" })
+                Assert.False(Ui.Find<Control>(form, name).Visible, name);
+            Assert.Equal(disable, Ui.Find<CheckBox>(form, "chkEngineOffIntervalDisable").Checked);
+            Assert.Equal(engineOff, Ui.Find<NumericUpDown>(form, "numEngineOffInterval").Enabled);
+            Assert.Equal(phone, Ui.Find<TextBox>(form, "txtAuthPhone1").Text);
+        }
+
+        static void connect(StandIn standIn, string model, string imei)
+        {
+            standIn.Start("--model " + model + " --imei " + imei);
+            Assert.True(standIn.Connected(imei));
+        }
+
+        static void sync(StandIn standIn)
+        {
+            Ui.Click(Ui.Find<Button>(standIn.Form, "btnSyncParam"));
+            Assert.True(standIn.Idle());
+        }
+
         [Fact]
         public void AnotherModelOnTheSamePortFindsWhatTheLastModelHid()
         {
-            using (StandIn standIn = new StandIn("/dev/ttyUSB25", "--model T333 --imei 358899050000025"))
+            using (StandIn standIn = new StandIn("/dev/ttyUSB25", "--model T1 --imei 358899050000025"))
             {
-                Assert.True(standIn.Connected("358899050000025"));
-                standIn.Start("--model TC68CN --imei 358899050000026");
-                Assert.True(standIn.Connected("358899050000026"));
                 FrmCommon form = standIn.Form;
+                Assert.True(standIn.Connected("358899050000025"));
+                Ui.Click(Ui.Find<PictureBox>(form, "pctTracking"));
+                Ui.Find<ComboBox>(form, "cmbGprsMode").SelectedIndex = 3;
+                Assert.True(Ui.Find<NumericUpDown>(form, "numEngineOffIntervalForRoam").Visible);
+                // The stand-in's mode byte (696) is 0: the MT90's mode 0, the TC68CN's engine-off
+                // switch off (Disable ticked).
+                connect(standIn, "MT90EN", "358899050000026");
+                asFreshStart(form, 2, -1, false, true, "");
+                sync(standIn);
+                asFreshStart(form, 2, 0, false, false, "13800000001");
+                connect(standIn, "T1", "358899050000027");
+                asFreshStart(form, 5, -1, false, true, "");
+                Ui.Find<ComboBox>(form, "cmbGprsMode").SelectedIndex = 3;
+                connect(standIn, "TC68CN", "358899050000028");
+                asFreshStart(form, 0, -1, false, true, "");
+                sync(standIn);
+                asFreshStart(form, 0, -1, true, false, "13800000001");
+                // A T333 has only modes 0 and 1 (ID 10245), hidden, and no phone numbers.
+                connect(standIn, "T333", "358899050000029");
+                asFreshStart(form, 2, -1, false, true, "");
+                sync(standIn);
+                asFreshStart(form, 2, -1, false, true, "");
+                connect(standIn, "TC68CN", "358899050000030");
                 Assert.Equal(85, Ui.Find<TableLayoutPanel>(form, "tabpanAuth").ColumnStyles[6].Width);
-                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
-                Assert.True(standIn.Idle());
-                Assert.Contains("read offset 4272 length 32", standIn.Log);
+                asFreshStart(form, 0, -1, false, true, "");
+                int logged = standIn.Log.Length;
+                sync(standIn);
+                Assert.Contains("read offset 4272 length 32", standIn.Log.Substring(logged));
+                asFreshStart(form, 0, -1, true, false, "13800000001");
             }
         }
     }
