@@ -187,9 +187,8 @@ namespace GPSLog
             // The GPRS mode list, the roaming intervals, the engine-off Disable box and the phone
             // numbers (which an EEP2ID tracker neither reads nor writes) are as a fresh start has them.
             cmbGprsMode.Items.Clear();
-            foreach (Control control in new Control[] { numGPRSIntervalForRoam, lblGprsIntervalRoam, lblRoam10Seconds,
-                numEngineOffIntervalForRoam, lblGprsIntevalRoam, lblRoamOff10Seconds })
-                control.Visible = false;
+            // With no mode selected the handler hides the roaming intervals.
+            cmbGprsMode_SelectedIndexChanged(cmbGprsMode, EventArgs.Empty);
             chkEngineOffIntervalDisable.Checked = false;
             numEngineOffInterval.Enabled = true;
             txtAuthPhone1.Text = txtAuthPhone2.Text = txtAuthPhone3.Text = "";
