@@ -244,14 +244,16 @@ namespace GPSLog
             // ResumeLayout is at the end of the method.
             tabpanAuth.SuspendLayout();
             // Only on the first fence of a user-started sync is the panel's row count reset to
-            // currentTalRowCount. Clearing isFirstSys keeps later fences in the same sync from
-            // resetting the rows added before them.
+            // currentTalRowCount and the fence rows taken out, so the fences read back set are laid
+            // out again after the event rows. Clearing isFirstSys keeps later fences in the same
+            // sync from resetting the rows added before them.
             if (isSysByUser)
             {
                 if (isFirstSys)
                 {
                     isFirstSys = false;
                     tabpanAuth.RowCount = currentTalRowCount;
+                    removeGeoFenceRows();
                 }
             }
             // Record layout: bytes 0-3 are longitude and 4-7 latitude, as signed little-endian

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DataStructure;
@@ -316,18 +317,36 @@ namespace GPSLog
                 label = new Label();
                 label.Tag = tag;
                 label.AutoSize = false;
-                label.Dock = DockStyle.Fill;
+                // Column 0 less its margins; a docked label would be left out of the scroll range.
+                label.Size = new Size(469, 24);
                 label.TextAlign = ContentAlignment.MiddleLeft;
                 panel.Controls.Add(label, 0, row);
                 CheckBox sms = newAuthCheckBox("chkGeoFenceSMS" + geoindex, 0, true), editor = m_chkFenceSMS[geoindex];
                 sms.Tag = tag;
                 sms.Checked = editor.Checked;
                 sms.CheckedChanged += delegate { editor.Checked = sms.Checked; };
-                editor.CheckedChanged += delegate { sms.Checked = editor.Checked; };
+                EventHandler follow = delegate { sms.Checked = editor.Checked; };
+                editor.CheckedChanged += follow;
+                sms.Disposed += delegate { editor.CheckedChanged -= follow; };
                 panel.Controls.Add(sms, 1, row);
             }
             label.Text = "GeoFence " + (geoindex + 1) + " (" + fence.Latitude.ToString("0.000000") + ", " +
                 fence.Longitude.ToString("0.000000") + ", " + fence.Radius + "m)";
+        }
+
+        /// <summary>
+        /// Takes the geo-fence rows (the controls autoAddGeoFence made) and their row styles out of
+        /// tabpanAuth, leaving the event rows.
+        /// </summary>
+        private void removeGeoFenceRows()
+        {
+            foreach (Control control in tabpanAuth.Controls.Cast<Control>().Where(c => ("" + c.Tag).StartsWith("GeoFence")).ToArray())
+            {
+                tabpanAuth.Controls.Remove(control);
+                control.Dispose();
+            }
+            while (tabpanAuth.RowStyles.Count > currentTalRowCount)
+                tabpanAuth.RowStyles.RemoveAt(currentTalRowCount);
         }
         #endregion
     }

@@ -232,7 +232,24 @@ namespace GPSLog.Tests
                 Assert.True(row.Checked);
                 Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
                 Assert.True(standIn.Idle());
-                Assert.True(Ui.WaitFor(() => !row.Checked && !editor.Checked, 5));
+                Assert.True(Ui.WaitFor(() => !Ui.Find<CheckBox>(form, "chkGeoFenceSMS0").Checked && !editor.Checked, 5));
+
+                // Fence 1 erased and fence 4 set between two Synchronizes: fence 4 alone has a row,
+                // the one after the event rows.
+                Ui.Find<TextBox>(form, "txtFenceLat1").Text = Ui.Find<TextBox>(form, "txtFenceLon1").Text = "";
+                Ui.Find<TextBox>(form, "txtFenceLat4").Text = "22.8";
+                Ui.Find<TextBox>(form, "txtFenceLon4").Text = "114.3";
+                Ui.Click(Ui.Find<Button>(form, "btnWriteGeoFence"));
+                Assert.True(standIn.Idle());
+                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
+                Assert.True(standIn.Idle());
+                TableLayoutPanel panel = Ui.Find<TableLayoutPanel>(form, "tabpanAuth");
+                Assert.True(Ui.WaitFor(() => form.Controls.Find("chkGeoFenceSMS3", true).Length == 1, 5));
+                Assert.Empty(panel.Controls.Cast<Control>().Where(c => "GeoFence0".Equals(c.Tag)));
+                Label fence4 = panel.Controls.OfType<Label>().Single(c => "GeoFence3".Equals(c.Tag));
+                Assert.Equal(panel.RowCount - 1, panel.GetRow(fence4));
+                Assert.Equal(panel.RowCount, panel.RowStyles.Count);
+                Assert.True(fence4.Left < 10 && panel.Controls.Cast<Control>().All(c => c.Top < fence4.Bottom) && fence4.Bottom <= panel.DisplayRectangle.Bottom);
             }
         }
     }
