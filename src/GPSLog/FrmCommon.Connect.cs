@@ -19,7 +19,7 @@ namespace GPSLog
         private bool m_modelBuilt = false;
         private bool m_readingIdList = false;
         private int m_portIndex = -1;
-        private static string m_imeiBeforeEdit = "";
+        private string m_imeiBeforeEdit = "";
 
         /// <summary>
         /// Hooks the serial protocol's events, restores the stored port choice and starts looking

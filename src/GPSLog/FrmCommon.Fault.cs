@@ -29,9 +29,9 @@ namespace GPSLog
         /// Where a paused read goes on: the index of the next fault record.
         /// </summary>
         private uint m_faultIndex = 0;
-        private static string m_faultIMEI = "";
-        private static List<object[]> m_faultRows = new List<object[]>();
-        private static string m_faultSearchIMEI = "";
+        private string m_faultIMEI = "";
+        private List<object[]> m_faultRows = new List<object[]>();
+        private string m_faultSearchIMEI = "";
         private Label lblFreezeFrame;
 
         /// <summary>

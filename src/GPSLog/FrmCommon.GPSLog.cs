@@ -37,18 +37,15 @@ namespace GPSLog
         /// The tracker's last device info showed speed-log (buffer) memory in use.
         /// </summary>
         private bool m_speedLogInUse = false;
-        // The reference fields the form sets on their own once it is built (these, the fault
-        // search's, m_factorySteps, m_imeiBeforeEdit) are static: in an object as large as the
-        // form, Mono's collector can miss such a write near its end and leave the field stale.
-        private static string m_logIMEI = "";
+        private string m_logIMEI = "";
 
-        private static List<object[]> m_searchRows = new List<object[]>();
-        private static string m_searchIMEI = "";
+        private List<object[]> m_searchRows = new List<object[]>();
+        private string m_searchIMEI = "";
         private int m_pageIndex = 0;
         /// <summary>
         /// The IMEI whose time range the pickers were last set to.
         /// </summary>
-        private static string m_rangeIMEI = "";
+        private string m_rangeIMEI = "";
 
         /// <summary>
         /// Puts the time pickers into the toolbar after their labels, fills the search types and

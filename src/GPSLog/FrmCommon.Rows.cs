@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DataStructure;
@@ -24,6 +25,17 @@ namespace GPSLog
         /// The tracker's EEP2 ID map (ID to value length), filled by ClsGPSLogCOM from the ID list.
         /// </summary>
         private Hashtable IdDictionary = ClsGPSLogCOM.myDictionary;
+
+        /// <summary>
+        /// Mono's collector (6.8) checks the 512-byte cards of an object over 8000 bytes, such as
+        /// this form, in steps of 512 from the object's start and so can miss its last card: a
+        /// reference written there alone may be left pointing at a moved or freed object. Mono
+        /// lays a class's reference fields out before its other fields, so these 504 bytes
+        /// without references keep every reference out of that card.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential, Size = 504)]
+        private struct NoReferences { }
+        private NoReferences m_noReferencesAtTheEnd;
 
         /// <summary>
         /// Set while a read from the tracker fills the controls; the Write buttons wait for it.

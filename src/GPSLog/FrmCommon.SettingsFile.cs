@@ -25,7 +25,7 @@ namespace GPSLog
         /// The steps of a Factory still to run (the Write handlers, then Sync); null when none
         /// is running.
         /// </summary>
-        private static Queue<EventHandler> m_factorySteps;
+        private Queue<EventHandler> m_factorySteps;
 
         /// <summary>
         /// The value controls of the tabs the model has, except the record pages (GPS Log and

@@ -112,8 +112,8 @@ namespace GPSLog.Tests
                 Assert.True(standIn.Idle());
 
                 SyncTests.closingMessageBoxes(form, () => Ui.Click(Ui.Find<Button>(form, "btnFactory")), DialogResult.Yes);
-                FieldInfo steps = typeof(FrmCommon).GetField("m_factorySteps", BindingFlags.NonPublic | BindingFlags.Static);
-                Assert.True(Ui.WaitFor(() => steps.GetValue(null) == null, 30));
+                FieldInfo steps = typeof(FrmCommon).GetField("m_factorySteps", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.True(Ui.WaitFor(() => steps.GetValue(form) == null, 30));
                 string log = standIn.Log;
                 int factory = log.LastIndexOf("write offset 2825 = 54 72 61 63 6b 65 72 00");
                 Assert.True(factory > log.IndexOf("write offset 2825 = 43 68 61 6e 67 65 64 00"));
