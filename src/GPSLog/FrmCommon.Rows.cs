@@ -198,7 +198,7 @@ namespace GPSLog
         }
 
         /// <summary>
-        /// Adds one event row below the rows already in tabpanAuth and hands its controls back
+        /// Adds one event row below the event rows already in tabpanAuth and hands its controls back
         /// through the refs. A part the status neither shows nor shows disabled is not built and
         /// its ref stays null; the call boxes are built only when the caller keeps them (call not
         /// null). Every control's Tag is the event's EEP2 ID (0 for fixed-address trackers).
@@ -207,7 +207,12 @@ namespace GPSLog
             ref CheckBox gprs, ref CheckBox photo, ref CheckBox buzzer, ref CheckBox[] call,
             bool numericEnable, ref NumericUpDown num, decimal max, string unit)
         {
-            int row = newAuthRow();
+            newAuthRow();
+            int row = currentTalRowCount++;
+            // Fence rows read before the events (an EEP2 ID list) move down below it.
+            foreach (Control control in tabpanAuth.Controls)
+                if (("" + control.Tag).StartsWith("GeoFence"))
+                    tabpanAuth.SetRow(control, tabpanAuth.GetRow(control) + 1);
             FlowLayoutPanel first = new FlowLayoutPanel();
             first.Dock = DockStyle.Fill;
             first.Margin = Padding.Empty;
@@ -282,7 +287,6 @@ namespace GPSLog
                 buzzer = newAuthCheckBox("chkBuzzer" + row, eep2id, status.isShowBuzzer);
                 tabpanAuth.Controls.Add(buzzer, 6, row);
             }
-            currentTalRowCount = tabpanAuth.RowCount;
         }
 
         private CheckBox newAuthCheckBox(string name, ushort eep2id, bool enabled)
@@ -305,6 +309,7 @@ namespace GPSLog
             {
                 tabpanAuth.RowStyles.Clear();
                 tabpanAuth.RowCount = 0;
+                currentTalRowCount = 0;
             }
             tabpanAuth.RowStyles.Add(new RowStyle(SizeType.Absolute, 28F));
             tabpanAuth.RowCount++;

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using GPSLog.SerialPort;
@@ -135,6 +136,16 @@ namespace GPSLog.Tests
             {
                 Assert.True(standIn.Connected("358899050000019"));
                 FrmCommon form = standIn.Form;
+                // The stand-in's fence 1, read before the events, has the row after the event rows;
+                // every row holds a control.
+                TableLayoutPanel panel = Ui.Find<TableLayoutPanel>(form, "tabpanAuth");
+                Action rowsInOrder = () =>
+                {
+                    Control[] controls = panel.Controls.Cast<Control>().ToArray();
+                    Assert.Equal(Enumerable.Range(0, panel.RowCount), controls.Select(panel.GetRow).Distinct().OrderBy(r => r));
+                    Assert.True(controls.All(c => "GeoFence0".Equals(c.Tag) == (panel.GetRow(c) == panel.RowCount - 1)));
+                };
+                rowsInOrder();
                 // The SOS call row (ID 4041): SMS and call boxes only.
                 CheckBox call = ((CheckBox[])typeof(FrmCommon).GetField("_chkCallWhenSOSCall", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form))[0];
                 call.Checked = true;
@@ -146,6 +157,7 @@ namespace GPSLog.Tests
                 Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
                 Assert.True(standIn.Idle());
                 Assert.True(Ui.WaitFor(() => call.Checked, 5));
+                rowsInOrder();
             }
         }
 
