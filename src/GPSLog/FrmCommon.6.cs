@@ -63,7 +63,7 @@ namespace GPSLog
                 }
                 if (IdDictionary.ContainsKey((ushort)10254))
                 {
-                    if (numEngineOffInterval != null)
+                    if (numEngineOffIntervalForRoam != null)
                     {
                         value = BitConverter.GetBytes(System.Convert.ToUInt16(numEngineOffIntervalForRoam.Value));
                         eepobject = new ClsEEP2WriteStruct(10254, (ushort)value.Length, value);
@@ -124,10 +124,10 @@ namespace GPSLog
                     eepobject = new ClsEEP2WriteStruct(10249, 32, value);
                     buffer_commandlist.Add(eepobject);
                 }
-                if (IdDictionary.ContainsKey((ushort)10252))
+                // With no protocol chosen (a settings file may leave index -1), the byte is not
+                // written.
+                if (IdDictionary.ContainsKey((ushort)10252) && cmbProtocol.SelectedIndex >= 0)
                 {
-                    // SelectedIndex goes through a string and Convert.ToByte. An index of -1 makes
-                    // Convert.ToByte throw an exception.
                     value = new byte[] { Convert.ToByte(this.cmbProtocol.SelectedIndex.ToString()) };
                     eepobject = new ClsEEP2WriteStruct(10252, 0x01, value);
                     buffer_commandlist.Add(eepobject);
@@ -301,8 +301,8 @@ namespace GPSLog
                     value = BitConverter.GetBytes(System.Convert.ToInt32(this.numGPRSTimezone.Value));
                     checkAndSendCommand(681, 10251, value, (byte)4, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
-                // The protocol byte is never written for T322.
-                if (cmbProtocol != null && Program.g_devicetype != EnumDeviceTypeForMM.T322)
+                // The protocol byte is never written for T322, nor when no protocol is chosen.
+                if (cmbProtocol != null && cmbProtocol.SelectedIndex >= 0 && Program.g_devicetype != EnumDeviceTypeForMM.T322)
                 {
                     value = new byte[] { Convert.ToByte(this.cmbProtocol.SelectedIndex.ToString()) };
                     checkAndSendCommand(685, 10252, value, 0x01, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);

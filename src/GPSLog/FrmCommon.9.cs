@@ -36,12 +36,11 @@ namespace GPSLog
                     // field can still be null afterwards.
                     switch ((EnumOffset)eep2id)
                     {
-                        // This case sets no MaxLength on its text box, unlike the other cases with
-                        // a text box.
                         case EnumOffset.EEP2_SYSTEM_EVENT_IN1_H:
                             addEventToPanel(eep2id, authEventStatus, AlarmResource.SOSButton_Pressed_Input1_Active,
                             ref _chkSOSAlarm, ref _txtSOSAlarm, ref _chkGPRSSOSAlarm,
                             ref _chkPhotoSOSAlarm, ref _chkBuzzerSOSAlarm, ref _chkSOSAlarmCall);
+                            if (_txtSOSAlarm != null) _txtSOSAlarm.MaxLength = maxLength;
                             break;
                         case EnumOffset.EEP2_SYSTEM_EVENT_IN2_H:
                             // The MVT800Zalrotro uses its own label wording for input 2, while the

@@ -108,6 +108,8 @@ namespace GPSLog.Tests
                 ComboBox host = Ui.Find<ComboBox>(form, "cmbIPDomain");
                 host.Text = "gps.example.com";
                 Ui.Find<TextBox>(form, "txtAPN").Text = "apn.example";
+                // No protocol chosen, as a settings file may leave it: the rest is still written.
+                Ui.Find<ComboBox>(form, "cmbProtocol").SelectedIndex = -1;
                 Ui.Click(Ui.Find<Button>(form, "btnWriteGPRSBasic"));
                 Assert.True(standIn.Idle());
                 Assert.Contains(written + " = 67 70 73 2e", standIn.Log);

@@ -1213,10 +1213,14 @@ namespace GPSLog.SerialPort
                     {
                         sendReadData();
                     }
-                    else if (bytesIndexOf(m_PreviousCmd, 0xab, 0xab) == 0)//mmMVT600
+                    // Only the MVT600 connect frame of beginMVT600SendDeviceCommand (AB AB 00 03 94)
+                    // is a connect failure; every other command reports a failed send.
+                    else if (bytesIndexOf(m_PreviousCmd, 0xab, 0xab) == 0 && m_PreviousCmd[3] == 0x03 && m_PreviousCmd[4] == 0x94)//mmMVT600
                     {
-                        if (m_delMVT600Connect != null || m_delMVT600AConnect != null)
+                        if (m_delMVT600Connect != null)
                             m_delMVT600Connect(false, m_MSComm.BaudRate,m_logcmd);
+                        if (m_delMVT600AConnect != null)
+                            m_delMVT600AConnect(false, m_MSComm.BaudRate, m_logcmd);
                     }
                     else
                     {
@@ -1338,7 +1342,7 @@ namespace GPSLog.SerialPort
                         if (i1 < dataList.Count - 1)
                         {
                             ClsEEP2WriteStruct nextclsEEP2Struct = (ClsEEP2WriteStruct)dataList[i1 + 1];
-                            if (!((len + nextclsEEP2Struct.EEP2Len) < realbufsize))
+                            if (!((len + 4 + nextclsEEP2Struct.EEP2Len) < realbufsize))
                             {
                                 // For writes, len already counts 4 + data for each entry. Every
                                 // write pack also adds to m_intTotalCommand.
@@ -2683,11 +2687,14 @@ namespace GPSLog.SerialPort
                                                                         if (cst.EEP2ID >= 0x2800)   //id list 
                                                                         providerList.Add(cst);
                                                                     }
-                                                                    ClsEEP2Struct cs = (ClsEEP2Struct)providerList[providerList.Count - 1];
-                                                                    // The last requested ID marks the end of the first
-                                                                    // pass. When its value arrives, isFirstAddControls
-                                                                    // is cleared and event panels are no longer added.
-                                                                    laseCommandID = cs.EEP2ID;
+                                                                    if (providerList.Count > 0)
+                                                                    {
+                                                                        ClsEEP2Struct cs = (ClsEEP2Struct)providerList[providerList.Count - 1];
+                                                                        // The last requested ID marks the end of the first
+                                                                        // pass. When its value arrives, isFirstAddControls
+                                                                        // is cleared and event panels are no longer added.
+                                                                        laseCommandID = cs.EEP2ID;
+                                                                    }
 
                                                                     addCommandListToBuffer(providerList, EnumReadWrite.Read, FrmCommon.maxBufferSize);
 
