@@ -132,7 +132,11 @@ namespace GPSLog
             file.Write(SettingsRoot);
             foreach (Control c in settingControls())
                 file.Write(SettingsRoot + "/" + c.Name, settingValue(c));
-            file.Save();
+            if (!file.Save())
+            {
+                Program.MessageBoxShow(string.Format(GPSLog.Resources.Message.SettingsNotSaved, path), Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
             showInfo(string.Format(WinFormResource.SettingsSaved, path));
             return true;
         }

@@ -17,9 +17,13 @@ namespace GPSLog.Tests
                 ClsConfig config = new ClsConfig(file);
                 Assert.True(config.FileIsTrue);
                 config.Write("COM/Port", "/dev/ttyUSB7");
-                config.Save();
+                config.ChildWrite("Map", "Port", "8080");
+                Assert.True(config.Save());
                 Assert.Equal("/dev/ttyUSB7", new ClsConfig(file).Read("COM/Port", "none"));
                 Assert.Equal("none", new ClsConfig(file).Read("COM/Baud", "none"));
+                Assert.Equal("8080", new ClsConfig(file).Read("Map", "Port", "none"));
+                // Settings made from a string have no file to be saved to.
+                Assert.False(new ClsConfig("<Settings/>", true).Save());
             }
             finally
             {

@@ -57,8 +57,7 @@ namespace System.Configuration
 
 			/// <summary>
 			/// The bool only picks this overload apart from the file one. When the XML is bad the
-			/// error is only logged and doc stays without a root, so later calls that use
-			/// DocumentElement throw.
+			/// error is logged and doc holds an empty Settings root, as the file constructor does.
 			/// </summary>
 			public ClsConfig(string xml,bool f)
 			{
@@ -71,6 +70,7 @@ namespace System.Configuration
 				catch(Exception ex)
 				{
 					Debug.WriteLine (ex.Message);
+					doc.LoadXml("<?xml version=\"1.0\" encoding=\"gb2312\"?><Settings></Settings>");
 				}
 			}
 
@@ -78,15 +78,16 @@ namespace System.Configuration
 			/// <summary>
 			/// 保存配置文件
 			/// </summary>
-			public void Save()
+			/// <returns>false when the file could not be written (after the string constructor
+			/// there is no file)</returns>
+			public bool Save()
 			{
 				try
 				{
-					// Save errors are swallowed. After the string constructor xmlFileName is null,
-					// so saving from there fails without any sign.
 					doc.Save(xmlFileName);
+					return true;
 				}
-				catch{};
+				catch{return false;};
 			}
 
 			/// <summary>
@@ -200,9 +201,9 @@ namespace System.Configuration
 
 			public void ChildWrite(string key,string Childkey,string value)
 			{
+				// A missing parent node is made first, as Write(key) makes it.
+				Write(key);
 				XmlNode xn = doc.DocumentElement.SelectSingleNode(key);
-				// Unlike the Read overload, this does not check for a missing parent node, so an
-				// absent key throws here.
 				XmlNode childNode = xn.SelectSingleNode(Childkey);
 				if(childNode!=null)
 					childNode.InnerText=value;
@@ -281,8 +282,7 @@ namespace System.Configuration
 
 			public XmlNodeList NodeRead()
 			{
-				// Index 1 assumes the XML declaration is child 0 and the root element is child 1.
-				XmlNode node = doc.ChildNodes[1];
+				XmlNode node = doc.DocumentElement;
 				XmlNodeList nodelist = node.ChildNodes;
 				return nodelist;
 			}
