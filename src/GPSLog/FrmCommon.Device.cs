@@ -47,7 +47,7 @@ namespace GPSLog
 
         /// <summary>
         /// Whether the connected model has the field, by the rules loadPartialControl
-        /// (FrmCommon.4.cs) hides fields with; the speedometer, transfer coefficient and input
+        /// (FrmCommon.ModelControls.cs) hides fields with; the speedometer, transfer coefficient and input
         /// trigger modes are hidden in the designer and shown for no model. A hidden field is
         /// neither written nor read. Control.Visible cannot tell this: it is false whenever the
         /// Device page is not the selected tab.
