@@ -205,7 +205,7 @@ namespace GPSLog.OperateDB
                 });
         }
 
-        #region fault records (issue 9)
+        #region fault records
         /// <summary>
         /// Every IMEI with fault records, sorted.
         /// </summary>
