@@ -20,7 +20,7 @@ namespace GPSLog
             // other threads are re-sent through Invoke.
             if (InvokeRequired)
             {
-                DeleDymanicAddEvent dele = new DeleDymanicAddEvent(dymanicAddEvent);
+                DeleDynamicAddEvent dele = new DeleDynamicAddEvent(dymanicAddEvent);
                 // Invoke blocks until the UI thread has run the call, so the caller resumes only
                 // after the row exists.
                 Invoke(dele, eep2id, authEventStatus, maxLength);

@@ -51,7 +51,7 @@ namespace GPSLog.SerialPort
         private DeleDeviceInfoResponsed m_delDeviceInfoResponsed;
         private DeleDeleteDataResponsed m_delDeleteDataResponsed;
         private DeleSwitchProtocol m_delSwitchProtocol;
-        private DeleDymanicAddEvent m_delDymanicAddEvent;
+        private DeleDynamicAddEvent m_delDymanicAddEvent;
         private DeleShowInfo m_delShowInfo;
         private DeleShowAuth m_delShowAuth;
 
@@ -633,27 +633,27 @@ namespace GPSLog.SerialPort
             }
         }
         
-        public event DeleDymanicAddEvent EvnDymanicAddEvent
+        public event DeleDynamicAddEvent EvnDymanicAddEvent
         {
             add
             {
-                DeleDymanicAddEvent oldHandler;
-                DeleDymanicAddEvent newHandler;
+                DeleDynamicAddEvent oldHandler;
+                DeleDynamicAddEvent newHandler;
                 do
                 {
                     oldHandler = m_delDymanicAddEvent;
-                    newHandler = (DeleDymanicAddEvent)Delegate.Combine(oldHandler, value);
+                    newHandler = (DeleDynamicAddEvent)Delegate.Combine(oldHandler, value);
                 }
                 while (System.Threading.Interlocked.CompareExchange(ref m_delDymanicAddEvent, newHandler, oldHandler) != oldHandler);
             }
             remove
             {
-                DeleDymanicAddEvent oldHandler;
-                DeleDymanicAddEvent newHandler;
+                DeleDynamicAddEvent oldHandler;
+                DeleDynamicAddEvent newHandler;
                 do
                 {
                     oldHandler = m_delDymanicAddEvent;
-                    newHandler = (DeleDymanicAddEvent)Delegate.Remove(oldHandler, value);
+                    newHandler = (DeleDynamicAddEvent)Delegate.Remove(oldHandler, value);
                 }
                 while (System.Threading.Interlocked.CompareExchange(ref m_delDymanicAddEvent, newHandler, oldHandler) != oldHandler);
             }

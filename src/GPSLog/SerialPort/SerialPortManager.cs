@@ -40,9 +40,9 @@ namespace GPSLog.SerialPort
     /// <summary>
     /// Gives the count read so far and the count still left, for showing progress.
     /// </summary>
-    public delegate void DeleDataReceived(int currentReaded, uint left);
+    public delegate void DeleDataReceived(int currentRead, uint left);
 
-    public delegate void DeleDymanicAddEvent(ushort eep2id, AuthEventStatus authEventStatus, int maxLength); 
+    public delegate void DeleDynamicAddEvent(ushort eep2id, AuthEventStatus authEventStatus, int maxLength); 
 
 	public delegate void DeleShowInfo(string message);
 
