@@ -7,6 +7,6 @@ namespace Galvovo.WebServer
     /// <summary>
     /// Passes a circle as a centre point and an integer radius.
     /// </summary>
-    public delegate void DeleCirclGeoFence(double lat, double lng, int radius);      
+    public delegate void DeleCircleGeoFence(double lat, double lng, int radius);      
 
 }
