@@ -31,12 +31,12 @@ namespace GPSLog.Map
         event DeleShowLatLongAndCenter ShowLatLongAndCenter;
         event DeleDocumentLoaded DocumentLoaded;
 
-        void invokeShowDeviceInMap(DataStructure.ClsLocationInfo trackerinfo, DataStructure.ClsDeviceInfo ClsDeviceInfo);
-        void showDeviceInMap(DataStructure.ClsLocationInfo trackerinfo, DataStructure.ClsDeviceInfo ClsDeviceInfo);
+        void invokeShowDeviceInMap(DataStructure.ClsLocationInfo trackerinfo, DataStructure.ClsDeviceInfo deviceInfo);
+        void showDeviceInMap(DataStructure.ClsLocationInfo trackerinfo, DataStructure.ClsDeviceInfo deviceInfo);
         void invokeShowAlarmInMap(List<DataStructure.ClsAlarmInfo> alarmInfoArray, List<DataStructure.ClsDeviceInfo> deviceinfoArray);
         void panTo(double latitude, double longitude);
-        void showHistoryPoint(List<DataStructure.ClsLocationInfo> trackinfoal);
-        void showTrackLine(List<DataStructure.ClsLocationInfo> trackinfoal, bool animate);
+        void showHistoryPoint(List<DataStructure.ClsLocationInfo> trackInfoList);
+        void showTrackLine(List<DataStructure.ClsLocationInfo> trackInfoList, bool animate);
         void refreshMap();
         void locateTo(double latitude, double longitude);
         bool changeTool(EnumToolType tooltype);
