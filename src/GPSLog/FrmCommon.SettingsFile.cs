@@ -124,7 +124,7 @@ namespace GPSLog
             catch (Exception)
             {
             }
-            if (file == null || !file.FileIsTrue)
+            if (file == null || !file.FileLoaded)
             {
                 Program.MessageBoxShow(string.Format(GPSLog.Resources.Message.SettingsNotSaved, path), Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
@@ -149,7 +149,7 @@ namespace GPSLog
         {
             // ClsConfig would create a missing file.
             ClsConfig file = File.Exists(path) ? new ClsConfig(path) : null;
-            if (file == null || !file.FileIsTrue || file.Read(SettingsRoot, null) == null)
+            if (file == null || !file.FileLoaded || file.Read(SettingsRoot, null) == null)
             {
                 Program.MessageBoxShow(string.Format(GPSLog.Resources.Message.NotSettingsFile, path), Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;

@@ -15,7 +15,7 @@ namespace GPSLog.Tests
             try
             {
                 ClsConfig config = new ClsConfig(file);
-                Assert.True(config.FileIsTrue);
+                Assert.True(config.FileLoaded);
                 config.Write("COM/Port", "/dev/ttyUSB7");
                 config.ChildWrite("Map", "Port", "8080");
                 Assert.True(config.Save());

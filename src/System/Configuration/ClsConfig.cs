@@ -12,7 +12,7 @@ namespace System.Configuration
 		{
 			private	XmlDocument doc;
 			private	string xmlFileName;
-			public bool FileIsTrue =false ;			
+			public bool FileLoaded =false ;			
 			public ClsConfig()
 			{
 			}
@@ -42,15 +42,15 @@ namespace System.Configuration
 					}
 					doc.Load(xmlFileName);
 
-					FileIsTrue = true;
+					FileLoaded = true;
 				}
 				catch
 				{
 					// Any failure while creating or loading leaves an empty Settings document in
-					// memory and sets FileIsTrue to false, so later reads return their defaults
+					// memory and sets FileLoaded to false, so later reads return their defaults
 					// and do not throw.
 					doc.LoadXml("<?xml version=\"1.0\" encoding=\"gb2312\"?><Settings></Settings>");
-					FileIsTrue = false;
+					FileLoaded = false;
 				}
 
 			}
