@@ -59,7 +59,7 @@ namespace System.Configuration
 			/// The bool only picks this overload apart from the file one. When the XML is bad the
 			/// error is logged and doc holds an empty Settings root, as the file constructor does.
 			/// </summary>
-			public ClsConfig(string xml,bool f)
+			public ClsConfig(string xml,bool isXml)
 			{
 				doc = new XmlDocument();
 				doc.XmlResolver = null;
@@ -216,7 +216,7 @@ namespace System.Configuration
 				}
 			}
 
-			public string Read(string key,string Childkey,string value)
+			public string Read(string key,string Childkey,string defaultvalue)
 			{
 				XmlNode xn = doc.DocumentElement.SelectSingleNode(key);
 				if(xn!=null)
@@ -227,10 +227,10 @@ namespace System.Configuration
 						return childNode.InnerText;
 					}
 					else
-						return value;
+						return defaultvalue;
 				}
 				else
-					return value;
+					return defaultvalue;
 			}
 
 			/// <summary>
