@@ -282,9 +282,7 @@ namespace System.Configuration
 
 			public XmlNodeList NodeRead()
 			{
-				XmlNode node = doc.DocumentElement;
-				XmlNodeList nodelist = node.ChildNodes;
-				return nodelist;
+				return doc.DocumentElement.ChildNodes;
 			}
 		}
 	}
