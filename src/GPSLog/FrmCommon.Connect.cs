@@ -35,7 +35,7 @@ namespace GPSLog
             com.EvnCommandStatus += new DeleCommandStatus(commandStatus);
             com.EvnSendCommandFailed += new DeleSendCommandFailed(sendCommandFailed);
             com.EvnShowAuth += new DeleShowAuth(showAuth);
-            com.EvnDymanicAddEvent += new DeleDynamicAddEvent(dymanicAddEvent);
+            com.EvnDynamicAddEvent += new DeleDynamicAddEvent(dymanicAddEvent);
             com.EvnReadDataResponsed += new DeleReadDataResponsed(readDataResponsed);
             com.EvnWriteDataResponsed += new DeleWriteDataResponsed(writeDataResponsed);
             com.EvnDeleteDataResponsed += new DeleDeleteDataResponsed(deleteDataResponsed);

@@ -51,7 +51,7 @@ namespace GPSLog.SerialPort
         private DeleDeviceInfoResponsed m_delDeviceInfoResponsed;
         private DeleDeleteDataResponsed m_delDeleteDataResponsed;
         private DeleSwitchProtocol m_delSwitchProtocol;
-        private DeleDynamicAddEvent m_delDymanicAddEvent;
+        private DeleDynamicAddEvent m_delDynamicAddEvent;
         private DeleShowInfo m_delShowInfo;
         private DeleShowAuth m_delShowAuth;
 
@@ -633,7 +633,7 @@ namespace GPSLog.SerialPort
             }
         }
         
-        public event DeleDynamicAddEvent EvnDymanicAddEvent
+        public event DeleDynamicAddEvent EvnDynamicAddEvent
         {
             add
             {
@@ -641,10 +641,10 @@ namespace GPSLog.SerialPort
                 DeleDynamicAddEvent newHandler;
                 do
                 {
-                    oldHandler = m_delDymanicAddEvent;
+                    oldHandler = m_delDynamicAddEvent;
                     newHandler = (DeleDynamicAddEvent)Delegate.Combine(oldHandler, value);
                 }
-                while (System.Threading.Interlocked.CompareExchange(ref m_delDymanicAddEvent, newHandler, oldHandler) != oldHandler);
+                while (System.Threading.Interlocked.CompareExchange(ref m_delDynamicAddEvent, newHandler, oldHandler) != oldHandler);
             }
             remove
             {
@@ -652,10 +652,10 @@ namespace GPSLog.SerialPort
                 DeleDynamicAddEvent newHandler;
                 do
                 {
-                    oldHandler = m_delDymanicAddEvent;
+                    oldHandler = m_delDynamicAddEvent;
                     newHandler = (DeleDynamicAddEvent)Delegate.Remove(oldHandler, value);
                 }
-                while (System.Threading.Interlocked.CompareExchange(ref m_delDymanicAddEvent, newHandler, oldHandler) != oldHandler);
+                while (System.Threading.Interlocked.CompareExchange(ref m_delDynamicAddEvent, newHandler, oldHandler) != oldHandler);
             }
         }
         
@@ -727,7 +727,7 @@ namespace GPSLog.SerialPort
         private bool m_bolReadIMEICommand = false;
 
         private bool isFirstSulayout = true;
-        private ushort laseCommandID = 0x3107;
+        private ushort lastCommandID = 0x3107;
 
         private int m_intchecktimes = 0;
         private int m_intnocommandtimes = 0;
@@ -757,7 +757,7 @@ namespace GPSLog.SerialPort
         private bool m_readingspeedlognow = false;
         public bool isSendingData = false;
         private uint m_logleft = uint.MaxValue;
-        private int m_readed = 0;
+        private int m_readCount = 0;
         private bool m_sendingbuffernow = false;
         private string m_strLogIMEI = "";
         private string m_strLogVIN = "";
@@ -1014,7 +1014,7 @@ namespace GPSLog.SerialPort
             m_checktimer.Stop();
         }
 
-        public bool ReadingPlused
+        public bool ReadingPaused
         {
             get { return m_bolpause; }
             set { m_bolpause = value; }
@@ -2099,7 +2099,7 @@ namespace GPSLog.SerialPort
 				    // speed. For example, bytes 2C 81 give speed 300 with the pulse flag set.
 				    byte[] tmpb = new byte[2] { data[12], (byte)(data[13] & 0x7f) };
                     ushort speed = BitConverter.ToUInt16(tmpb,0);
-				    bool ispulsesppedy = Convert.ToBoolean(data[13] & 0x80);
+				    bool ispulsespeed = Convert.ToBoolean(data[13] & 0x80);
 
 				    double lat = (double)lat1000000 / 1000000.0;
 				    double lon = (double)lon1000000 / 1000000.0;
@@ -2107,7 +2107,7 @@ namespace GPSLog.SerialPort
 				    ushort altitude  = BitConverter.ToUInt16(data, 14);
 				    ushort direction  = BitConverter.ToUInt16(data, 16);
 				    uint odometers = BitConverter.ToUInt32(data, 18);
-				    byte satilliteno  = data[22];
+				    byte satelliteno  = data[22];
 				    string inputoutput = data[23].ToString("X").PadLeft(2, '0');
 				    ushort ad1  = BitConverter.ToUInt16(data, 24);
 				    ushort ad2  = BitConverter.ToUInt16(data, 26);
@@ -2123,12 +2123,12 @@ namespace GPSLog.SerialPort
 				    speedlog.Time = gpstime;
 				    speedlog.Latitude = lat;
 				    speedlog.Longitude = lon;
-				    speedlog.isPulseSpeed = ispulsesppedy;
+				    speedlog.isPulseSpeed = ispulsespeed;
 				    speedlog.Speed = speed;
 				    speedlog.Altitude = altitude;
 				    speedlog.Direction = direction;
 				    speedlog.Odometers = odometers;
-				    speedlog.SatilliteNumber = satilliteno;
+				    speedlog.SatilliteNumber = satelliteno;
 				    speedlog.InputOutput = inputoutput;
 				    speedlog.AD1 = ad1;
 				    speedlog.AD2 = ad2;
@@ -2693,7 +2693,7 @@ namespace GPSLog.SerialPort
                                                                         // The last requested ID marks the end of the first
                                                                         // pass. When its value arrives, isFirstAddControls
                                                                         // is cleared and event panels are no longer added.
-                                                                        laseCommandID = cs.EEP2ID;
+                                                                        lastCommandID = cs.EEP2ID;
                                                                     }
 
                                                                     addCommandListToBuffer(providerList, EnumReadWrite.Read, FrmCommon.maxBufferSize);
@@ -2739,7 +2739,7 @@ namespace GPSLog.SerialPort
                                                                                     // flag is set.
                                                                                     if (id > 0x4000 && id <= 0x4093)
                                                                                      {
-                                                                                         if (m_delDymanicAddEvent != null)
+                                                                                         if (m_delDynamicAddEvent != null)
                                                                                          {
                                                                                              EVENTCFG CFGData = Program.bytesToEventCFG(gotdata);
                                                                                               AuthEventStatus auths = new AuthEventStatus();
@@ -2752,7 +2752,7 @@ namespace GPSLog.SerialPort
                                                                                                   // remaining items in the reply.
                                                                                                   try
                                                                                                   {
-                                                                                                      m_delDymanicAddEvent(id, auths, 0x10);
+                                                                                                      m_delDynamicAddEvent(id, auths, 0x10);
                                                                                                   }
                                                                                                   catch
                                                                                                   {
@@ -2762,7 +2762,7 @@ namespace GPSLog.SerialPort
                                                                                          }
                                                                                      }
                                                                                 }
-                                                                                if (id == laseCommandID)
+                                                                                if (id == lastCommandID)
                                                                                 {
                                                                                     isFirstAddControls = false;
                                                                                 }
@@ -2882,8 +2882,8 @@ namespace GPSLog.SerialPort
                                                                 // the database is not written on every frame.
                                                                 if (m_locationList.Count > 500)
                                                                 {
-                                                                    m_readed += m_locationList.Count;
-                                                                    Debug.WriteLine("total read:" + m_readed.ToString());
+                                                                    m_readCount += m_locationList.Count;
+                                                                    Debug.WriteLine("total read:" + m_readCount.ToString());
                                                                     asyncSaveDataBatch();
                                                                 }
 
@@ -2927,8 +2927,8 @@ namespace GPSLog.SerialPort
                                                         }
                                                         else
                                                         {
-                                                            m_readed += m_locationList.Count;
-                                                            Debug.WriteLine("total read:" + m_readed.ToString());
+                                                            m_readCount += m_locationList.Count;
+                                                            Debug.WriteLine("total read:" + m_readCount.ToString());
                                                             asyncSaveDataBatch();
                                                             continueSendCommand(true);
                                                             m_bolpause = true;
@@ -2967,8 +2967,8 @@ namespace GPSLog.SerialPort
                                                             if (m_speedloglist.Count > 50)
                                                             {
 
-                                                                m_readed += m_speedloglist.Count;
-                                                                Debug.WriteLine("total read:" + m_readed.ToString());
+                                                                m_readCount += m_speedloglist.Count;
+                                                                Debug.WriteLine("total read:" + m_readCount.ToString());
                                                                 asyncSaveSpeedLogData();
                                                             }
 
@@ -3000,8 +3000,8 @@ namespace GPSLog.SerialPort
                                                         }
                                                         else
                                                         {
-                                                            m_readed += 1;
-                                                            Debug.WriteLine("total read:" + m_readed.ToString());
+                                                            m_readCount += 1;
+                                                            Debug.WriteLine("total read:" + m_readCount.ToString());
                                                             asyncSaveSpeedLogData();
                                                             continueSendCommand(true);
                                                             m_bolpause = true;
@@ -3066,8 +3066,8 @@ namespace GPSLog.SerialPort
                                                         }
                                                         else
                                                         {
-                                                            m_readed += 1;
-                                                            Debug.WriteLine("total read:" + m_readed.ToString());
+                                                            m_readCount += 1;
+                                                            Debug.WriteLine("total read:" + m_readCount.ToString());
                                                             continueSendCommand(true);
                                                             m_bolpause = true;
                                                             if (m_delOBDFaultCompleted != null)
