@@ -24,7 +24,7 @@ namespace GPSLog
         /// <summary>
         /// The tracker's EEP2 ID map (ID to value length), filled by ClsGPSLogCOM from the ID list.
         /// </summary>
-        private Hashtable IdDictionary = ClsGPSLogCOM.myDictionary;
+        private Hashtable IdDictionary = ClsGPSLogCOM.IdDictionary;
 
         /// <summary>
         /// Mono's collector (6.8) checks the 512-byte cards of an object over 8000 bytes, such as

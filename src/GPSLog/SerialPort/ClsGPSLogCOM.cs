@@ -21,7 +21,7 @@ namespace GPSLog.SerialPort
         //m_bufleft缓冲区保存了上一次没有处理完的数据
         private static byte[] HEADREADWRITE = new byte[2]{0xAB,0xAB};
         private byte[] m_bufleft;
-        public static Hashtable myDictionary = Hashtable.Synchronized(new Hashtable());
+        public static Hashtable IdDictionary = Hashtable.Synchronized(new Hashtable());
         
         //保存最后一次发送的命令
         private byte[] m_PreviousCmd;
@@ -749,7 +749,7 @@ namespace GPSLog.SerialPort
         private ushort m_shtReadOffset = 0; //used to save last read offset .
         private int m_intTotalCommand = 0;
         private uint m_uintIndex = 0;
-        private uint m_uintProgramIndex = 0;
+        private uint m_uintOBDProblemIndex = 0;
         private uint m_uintSpeedLogIndex = 0;
         private object m_lockobj = new object();
         private bool m_readingcommonlognow = false;
@@ -764,7 +764,7 @@ namespace GPSLog.SerialPort
         private string m_strLogCarNumber = "";
         private string m_strLogDriverName = "";
         private string m_strLogDriverLicense = "";
-        private int m_intChangedIndex = -1;
+        private int m_intSpeedLogHeaderIndex = -1;
 
         private bool m_bolNewEEP2IDProtocol = false;// default value
         private int m_idpackcount = 0;
@@ -969,7 +969,7 @@ namespace GPSLog.SerialPort
             //define nocommandtimer to resume the command list if command receive nothing from device
 
             m_nocommandtimer = new System.Timers.Timer();
-            m_nocommandtimer.Elapsed += new ElapsedEventHandler(nocommander_tick);
+            m_nocommandtimer.Elapsed += new ElapsedEventHandler(nocommand_tick);
             m_nocommandtimer.Interval = 3000;
             m_nocommandtimer.Stop();
             //define get device info timer
@@ -1089,19 +1089,19 @@ namespace GPSLog.SerialPort
             {
                 m_checktimer.Stop();
                 m_intchecktimes++;
-                int t_intchecktimes = 0;
+                int t_intmaxchecktimes = 0;
                 if (Program.g_devicetype == EnumDeviceTypeForMM.T311 || Program.g_devicetype == EnumDeviceTypeForMM.P66)
                 {
-                    t_intchecktimes = 10;
+                    t_intmaxchecktimes = 10;
                 }
                 else
                 {
-                    t_intchecktimes = 3;
+                    t_intmaxchecktimes = 3;
                 }
                 // The device counts as disconnected after more than 10 silent check ticks for T311
                 // and P66, and after more than 3 for other devices. With the 1.9 s interval, that
                 // is about 7.6 s for the default case.
-                if (m_intchecktimes > t_intchecktimes)
+                if (m_intchecktimes > t_intmaxchecktimes)
                 {
                     m_intchecktimes = 0;
                     if (m_delTestDeviceConnected != null)
@@ -1111,7 +1111,7 @@ namespace GPSLog.SerialPort
                         if (m_CommandType == EnumCommandType.READ_TEST_INTERVAL)
                         {
                             m_delTestDeviceConnected(false, true);
-                             myDictionary.Clear();
+                             IdDictionary.Clear();
                         }
                         else
                         {
@@ -1149,7 +1149,7 @@ namespace GPSLog.SerialPort
         }
 
 
-        private void nocommander_tick(object obj,ElapsedEventArgs e)
+        private void nocommand_tick(object obj,ElapsedEventArgs e)
         {
             if (Program.g_bolHasModalForm == false)
             {
@@ -1194,7 +1194,7 @@ namespace GPSLog.SerialPort
                         else if (m_readingobdproblemnow)
                         {
                             m_readingobdproblemnow = false;
-                            sendReadOBDProblemData(m_uintProgramIndex);
+                            sendReadOBDProblemData(m_uintOBDProblemIndex);
                         }
                         else if (m_readingspeedlognow)
                         {
@@ -1541,7 +1541,7 @@ namespace GPSLog.SerialPort
                 {
                     m_bolpause = false;
                     sendReadOBDProblemData(c.Offset);
-                    m_uintProgramIndex = c.Offset;
+                    m_uintOBDProblemIndex = c.Offset;
                 }
                 else if (c.ReadWrite == EnumReadWrite.ReadSpeedLog)
                 {
@@ -1551,7 +1551,7 @@ namespace GPSLog.SerialPort
                     // Reading from index 0 resets the speed-log header state machine, so the first
                     // three records are taken as headers.
                     if (m_uintSpeedLogIndex == 0)
-                        m_intChangedIndex = 0;
+                        m_intSpeedLogHeaderIndex = 0;
                 }
             }
         }
@@ -2056,18 +2056,18 @@ namespace GPSLog.SerialPort
                 // After index 0, the first three 32-byte records are headers: IMEI and car number,
                 // then VIN, then driver name and licence. They fill the fields copied into later
                 // entries and return null.
-                if (m_intChangedIndex == 0)
+                if (m_intSpeedLogHeaderIndex == 0)
                 {
                     m_strLogIMEI = Program.bytesToStringEndWith0(data, 0, 16).TrimEnd(new char[1]);
                     m_strLogCarNumber = Program.bytesToStringEndWith0(data, 16, 16).TrimEnd(new char[1]);
-                    m_intChangedIndex++;
+                    m_intSpeedLogHeaderIndex++;
                     return null;
-                }else if (m_intChangedIndex == 1)
+                }else if (m_intSpeedLogHeaderIndex == 1)
                 {
                     m_strLogVIN = Program.bytesToStringEndWith0(data, 0, 32).TrimEnd(new char[1]);
-                    m_intChangedIndex++;
+                    m_intSpeedLogHeaderIndex++;
                     return null;
-                }else if (m_intChangedIndex == 2)
+                }else if (m_intSpeedLogHeaderIndex == 2)
                 {
                     
                     byte[] t = subBytes(data, 0, 16);
@@ -2082,15 +2082,15 @@ namespace GPSLog.SerialPort
                         m_strLogDriverLicense = "";
                     else
                         m_strLogDriverLicense = Program.bytesToStringEndWith0(data, 16, 16).TrimEnd(new char[1]);
-                    m_intChangedIndex = -1;
+                    m_intSpeedLogHeaderIndex = -1;
                     return null;
 				}
 				else
 				{
-                    // Device timestamps count seconds from 2000-01-01, not 1970, despite the
-                    // variable name. For example, 86400 is 2000-01-02 00:00.
-                    DateTime time1970 = new DateTime(2000, 1, 1, 0, 0, 0);
-				    DateTime gpstime = time1970.AddSeconds(BitConverter.ToUInt32(data, 0));
+                    // Device timestamps count seconds from 2000-01-01, not 1970. For example, 86400
+                    // is 2000-01-02 00:00.
+                    DateTime time2000 = new DateTime(2000, 1, 1, 0, 0, 0);
+				    DateTime gpstime = time2000.AddSeconds(BitConverter.ToUInt32(data, 0));
 				    // Latitude is at byte 8 and longitude at byte 4, each a little-endian int in
 				    // millionths of a degree. For example, 22543210 is 22.54321.
 				    int lat1000000 = BitConverter.ToInt32(data, 8); //填充lat直
@@ -2136,7 +2136,7 @@ namespace GPSLog.SerialPort
 				    speedlog.EventID = eventid;
                     // A set end flag means the next record begins a new header sequence.
                     if (logendFlag)
-                        m_intChangedIndex = 0;
+                        m_intSpeedLogHeaderIndex = 0;
 				    return speedlog;
                 }
 			}
@@ -2151,8 +2151,8 @@ namespace GPSLog.SerialPort
             int dataLength = 512;
 			if (data.Length == dataLength)
 			{
-			    DateTime time1970 = new DateTime(2000, 1, 1, 0, 0, 0);
-			    DateTime gpstime = time1970.AddSeconds(BitConverter.ToInt32(data, 0));
+			    DateTime time2000 = new DateTime(2000, 1, 1, 0, 0, 0);
+			    DateTime gpstime = time2000.AddSeconds(BitConverter.ToInt32(data, 0));
 			    int lat1000000 = BitConverter.ToInt32(data, 8); //填充lat直
 			    int lon1000000 = BitConverter.ToInt32(data, 4);
 			    double lat = (double)lat1000000 / 1000000.0;
@@ -2187,8 +2187,8 @@ namespace GPSLog.SerialPort
                 dataLength = 64;
             if (data.Length == dataLength)
             {
-                DateTime time1970 = new DateTime(2000, 1, 1, 0, 0, 0);
-                DateTime gpstime = time1970.AddSeconds(BitConverter.ToInt32(data, 0));
+                DateTime time2000 = new DateTime(2000, 1, 1, 0, 0, 0);
+                DateTime gpstime = time2000.AddSeconds(BitConverter.ToInt32(data, 0));
                 int lat1000000 = BitConverter.ToInt32(data, 8); //填充lat直
                 int lon1000000 = BitConverter.ToInt32(data, 4);
 
@@ -2275,11 +2275,11 @@ namespace GPSLog.SerialPort
         /// Returns the index of the first non-digit character, or −1 if every character is a digit.
         /// Callers use it to cut padding from IMEI, SN and ID strings.
         /// </summary>
-        private int checkFirstNoNumber(string SN)
+        private int checkFirstNoNumber(string text)
         {
-            for (int i = 0; i < SN.Length; i++)
+            for (int i = 0; i < text.Length; i++)
             {
-                string str = SN.Substring(i, 1);
+                string str = text.Substring(i, 1);
                 bool b = true;
                 for (int j = 0; j < 10; j++)
                 {
@@ -2384,29 +2384,29 @@ namespace GPSLog.SerialPort
                                             // acknowledged but ignored.
                                             if (data.Length >= i + 44)
                                             {
-                                                string filedsight = System.Text.Encoding.ASCII.GetString(data, i + 0x05, 16);
-                                                string filedsix = System.Text.Encoding.ASCII.GetString(data, i + 0x05 + 16, 16);
+                                                string imei = System.Text.Encoding.ASCII.GetString(data, i + 0x05, 16);
+                                                string sn = System.Text.Encoding.ASCII.GetString(data, i + 0x05 + 16, 16);
                                                 // The seven ID bytes are turned into hex digits.
                                                 // Each string is then cut at its first non-digit to
                                                 // remove padding.
-                                                string filedsevenight = BitConverter.ToString(data, i + 0x05 + 32, 7).Replace("-", "");
-                                                int index = checkFirstNoNumber(filedsix);
+                                                string gprsid = BitConverter.ToString(data, i + 0x05 + 32, 7).Replace("-", "");
+                                                int index = checkFirstNoNumber(sn);
                                                 if (index != -1)
-                                                    filedsix = filedsix.Substring(0,index);
+                                                    sn = sn.Substring(0,index);
                                                 
-                                                index = checkFirstNoNumber(filedsight);
+                                                index = checkFirstNoNumber(imei);
                                                 if (index != -1)
-                                                    filedsight = filedsight.Substring(0, index);
+                                                    imei = imei.Substring(0, index);
 
-                                                index = checkFirstNoNumber(filedsevenight);
+                                                index = checkFirstNoNumber(gprsid);
                                                 if (index != -1)
-                                                    filedsevenight = filedsevenight.Substring(0, index);
+                                                    gprsid = gprsid.Substring(0, index);
 
-                                                m_deviceimei = filedsight;
-                                                m_devicesn = filedsix;
-                                                m_gprsid = filedsevenight;
+                                                m_deviceimei = imei;
+                                                m_devicesn = sn;
+                                                m_gprsid = gprsid;
                                                 if (m_delInfo != null)
-                                                    m_delInfo("IMEI:" + filedsight + " SN:" + filedsix + " " + WinFormResource.GPRSID + ":" + filedsevenight);
+                                                    m_delInfo("IMEI:" + imei + " SN:" + sn + " " + WinFormResource.GPRSID + ":" + gprsid);
 											   
                                                 sendReadData();
                                             }
@@ -2643,10 +2643,10 @@ namespace GPSLog.SerialPort
                                                                 if ( rdata.Length >= 8)
                                                                 {
                                                                    
-                                                                    ushort idpackcount = Convert.ToUInt16(rdata[4] * 256 + rdata[5]);
-                                                                    ushort alldata = Convert.ToUInt16(rdata[6] * 256 + rdata[7]);
-                                                                    m_idpackcount = alldata;
-                                                                    for (int idpackindex = 0; idpackindex < alldata; idpackindex++)
+                                                                    ushort idcount = Convert.ToUInt16(rdata[4] * 256 + rdata[5]);
+                                                                    ushort idpackcount = Convert.ToUInt16(rdata[6] * 256 + rdata[7]);
+                                                                    m_idpackcount = idpackcount;
+                                                                    for (int idpackindex = 0; idpackindex < idpackcount; idpackindex++)
                                                                     {
                                                                         byte[] temp = new byte[2] {(byte)(idpackindex/256) , (byte)(idpackindex%256) };
                                                                         addCommandToBuffer(0x2001, temp, 2, EnumReadWrite.Read, EnumCommandType.READ_EEP2_IDLIST);
@@ -2656,7 +2656,7 @@ namespace GPSLog.SerialPort
                                                                 // The ID-to-length map is cleared before the ID-list
                                                                 // replies fill it again, so IDs from an earlier
                                                                 // device do not remain.
-                                                                myDictionary.Clear();
+                                                                IdDictionary.Clear();
                                                                 genGetDataEventV1(rdata);
 
                                                              
@@ -2678,12 +2678,12 @@ namespace GPSLog.SerialPort
                                                                         start += 2;
                                                                         cst.EEP2Property = Convert.ToUInt16(rdata[start] * 256 + rdata[start + 1]);
                                                                         start += 2;
-                                                                        if (!myDictionary.ContainsKey(cst.EEP2ID))
+                                                                        if (!IdDictionary.ContainsKey(cst.EEP2ID))
                                                                         {
-                                                                            myDictionary.Add(cst.EEP2ID, cst.EEP2Len);
+                                                                            IdDictionary.Add(cst.EEP2ID, cst.EEP2Len);
                                                                         }
                                                                         // Only IDs of 0x2800 and above are queued for
-                                                                        // reading. All IDs still go into myDictionary.
+                                                                        // reading. All IDs still go into IdDictionary.
                                                                         if (cst.EEP2ID >= 0x2800)   //id list 
                                                                         providerList.Add(cst);
                                                                     }
@@ -2953,10 +2953,10 @@ namespace GPSLog.SerialPort
                                                             for (int ind = 0; ind < loglength; ind++)
                                                             {
                                                                 byte[] eachlogdata = subBytes(data, i + 13 + len_origin * ind, len_origin);
-                                                                ClsSpeedLog linfo = getSpeedLog(eachlogdata);
-                                                                if (linfo != null)
+                                                                ClsSpeedLog speedlog = getSpeedLog(eachlogdata);
+                                                                if (speedlog != null)
                                                                 {
-                                                                    m_speedloglist.Add(linfo);
+                                                                    m_speedloglist.Add(speedlog);
                                                                 }
                                                                 else
                                                                 {
@@ -3026,10 +3026,10 @@ namespace GPSLog.SerialPort
                                                             for (int ind = 0; ind < loglength; ind++)
                                                             {
                                                                 byte[] eachlogdata = subBytes(data, i + 13 + len_origin * ind, len_origin);
-                                                                ClsOBDProblemInfo linfo = getOBDProblemInfo(eachlogdata);
-                                                                if (linfo != null)
+                                                                ClsOBDProblemInfo probleminfo = getOBDProblemInfo(eachlogdata);
+                                                                if (probleminfo != null)
                                                                 {
-                                                                    Program.g_DataBase.saveOBDProblemData(linfo);
+                                                                    Program.g_DataBase.saveOBDProblemData(probleminfo);
                                                                     
                                                                 }
                                                                 else
@@ -3041,14 +3041,14 @@ namespace GPSLog.SerialPort
                                                             if (m_bolpause == false)
                                                             {
 
-                                                                m_uintProgramIndex += loglength;
+                                                                m_uintOBDProblemIndex += loglength;
 
 
                                                                 if (m_logleft > log_origin * 2)
                                                                     m_readingobdproblemnow = true;
                                                                 else
                                                                     m_readingobdproblemnow = false;
-                                                                sendReadOBDProblemData(m_uintProgramIndex);
+                                                                sendReadOBDProblemData(m_uintOBDProblemIndex);
                                                             }
                                                             else
                                                             {
@@ -3056,12 +3056,12 @@ namespace GPSLog.SerialPort
                                                                 // goes on from the index reported next.
                                                                 m_readingobdproblemnow = false;
                                                                 m_bolpause = false;
-                                                                m_uintProgramIndex += loglength;
+                                                                m_uintOBDProblemIndex += loglength;
                                                                 if (m_delOBDFaultPaused != null)
                                                                     m_delOBDFaultPaused();
                                                             }
                                                             if (m_delOBDFaultReceived != null)
-                                                                m_delOBDFaultReceived((int)m_uintProgramIndex, offset + m_uintProgramIndex);
+                                                                m_delOBDFaultReceived((int)m_uintOBDProblemIndex, offset + m_uintOBDProblemIndex);
 
                                                         }
                                                         else
