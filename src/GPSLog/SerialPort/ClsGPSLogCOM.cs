@@ -813,8 +813,7 @@ namespace GPSLog.SerialPort
         /// </summary>
         public static uint fromBytes(byte[] data)
         {
-            uint value = BitConverter.ToUInt32(reverseBytes(data, 0, 4), 0);
-            return value;
+            return BitConverter.ToUInt32(reverseBytes(data, 0, 4), 0);
         }
 
         public static uint fromHexString(string str)
@@ -1286,10 +1285,9 @@ namespace GPSLog.SerialPort
 
         public void addCommandListToBuffer(ArrayList dataList, EnumReadWrite readwrite,int bufMaxSize)
         {
-            int bufsize = bufMaxSize;
             // Seven bytes of each buffer are framing: header (2), length (2), opcode (1) and CRC
             // (2). For example, bufMaxSize 64 leaves 57 bytes.
-            int realbufsize = bufsize - 7;
+            int realbufsize = bufMaxSize - 7;
             int len = 0;
             int keylen = 0;
             List<int> sublenlist = new List<int>();
@@ -1393,24 +1391,20 @@ namespace GPSLog.SerialPort
                             {
                                 ClsEEP2Struct clsEEP2Struct = (ClsEEP2Struct)o;
                                 byte[] tmpid = new Byte[2] { (byte)(clsEEP2Struct.EEP2ID >> 8), (byte)(clsEEP2Struct.EEP2ID) };
-                                byte[] ids = tmpid;
-                                Array.Copy(ids, 0, subbuff, start, 2);
+                                Array.Copy(tmpid, 0, subbuff, start, 2);
                                 start += 2;
                                 byte[] tmplen = new Byte[2] { (byte)(clsEEP2Struct.EEP2Len >> 8), (byte)(clsEEP2Struct.EEP2Len) };
-                                byte[] lens = tmplen;
-                                Array.Copy(lens, 0, subbuff, start, 2);
+                                Array.Copy(tmplen, 0, subbuff, start, 2);
                                 start += 2;
                             }
                             else if (readwrite == EnumReadWrite.Write)
                             {
                                 ClsEEP2WriteStruct clsEEP2WriteStruct = (ClsEEP2WriteStruct)o;
                                 byte[] tmpid = new Byte[2] { (byte)(clsEEP2WriteStruct.EEP2ID >> 8), (byte)(clsEEP2WriteStruct.EEP2ID) };
-                                byte[] ids = tmpid;
-                                Array.Copy(ids, 0, subbuff, start, 2);
+                                Array.Copy(tmpid, 0, subbuff, start, 2);
                                 start += 2;
                                 byte[] tmplen = new Byte[2] { (byte)(clsEEP2WriteStruct.EEP2Len >> 8), (byte)(clsEEP2WriteStruct.EEP2Len) };
-                                byte[] lens = tmplen;
-                                Array.Copy(lens, 0, subbuff, start, 2);
+                                Array.Copy(tmplen, 0, subbuff, start, 2);
                                 start += 2;
 
                                 byte[] writedata = clsEEP2WriteStruct.Data;
@@ -2070,10 +2064,9 @@ namespace GPSLog.SerialPort
                 }else if (m_intSpeedLogHeaderIndex == 2)
                 {
                     
-                    byte[] t = subBytes(data, 0, 16);
                     // A name or licence with any byte outside 32–128 before its first zero byte is
                     // replaced by an empty string.
-                    if (illegalData(t))
+                    if (illegalData(subBytes(data, 0, 16)))
                         m_strLogDriverName = "";
                     else
                         m_strLogDriverName = Program.bytesToStringEndWith0(data, 0, 16).TrimEnd(new char[1]);
@@ -2101,8 +2094,8 @@ namespace GPSLog.SerialPort
                     ushort speed = BitConverter.ToUInt16(tmpb,0);
 				    bool ispulsespeed = Convert.ToBoolean(data[13] & 0x80);
 
-				    double lat = (double)lat1000000 / 1000000.0;
-				    double lon = (double)lon1000000 / 1000000.0;
+				    double lat = lat1000000 / 1000000.0;
+				    double lon = lon1000000 / 1000000.0;
 
 				    ushort altitude  = BitConverter.ToUInt16(data, 14);
 				    ushort direction  = BitConverter.ToUInt16(data, 16);
@@ -2155,8 +2148,8 @@ namespace GPSLog.SerialPort
 			    DateTime gpstime = time2000.AddSeconds(BitConverter.ToInt32(data, 0));
 			    int lat1000000 = BitConverter.ToInt32(data, 8); //填充lat直
 			    int lon1000000 = BitConverter.ToInt32(data, 4);
-			    double lat = (double)lat1000000 / 1000000.0;
-			    double lon = (double)lon1000000 / 1000000.0;
+			    double lat = lat1000000 / 1000000.0;
+			    double lon = lon1000000 / 1000000.0;
 			    // The fault code is bytes 12–13 in reversed order, shown as hex. For example,
 			    // bytes 01 03 give "0301".
 			    string problemid = BitConverter.ToString(reverseBytes(data, 12, 2)).Replace("-","");
@@ -2205,11 +2198,9 @@ namespace GPSLog.SerialPort
                 // gives 12.3.
                 double adc = Convert.ToDouble(data[27] * 256 + data[26]) / 10.0;
 
-                double degreelat = lat1000000 / 1000000.0;
-                double lat = degreelat;
+                double lat = lat1000000 / 1000000.0;
 
-                double degreelon = lon1000000 / 1000000.0;
-                double lon = degreelon;
+                double lon = lon1000000 / 1000000.0;
 
                 ClsLocationInfo linfo = new ClsLocationInfo();
                 linfo.IMEIID = m_deviceimei;
@@ -2742,8 +2733,7 @@ namespace GPSLog.SerialPort
                                                                                          if (m_delDynamicAddEvent != null)
                                                                                          {
                                                                                              EVENTCFG CFGData = Program.bytesToEventCFG(gotdata);
-                                                                                              AuthEventStatus auths = new AuthEventStatus();
-                                                                                              auths = this.GetAuthStatus(CFGData);
+                                                                                              AuthEventStatus auths = this.GetAuthStatus(CFGData);
                                                                                               bool isShow = this.IsShowPanelStatus(auths);
                                                                                               if (isShow)
                                                                                               {
@@ -3155,7 +3145,7 @@ namespace GPSLog.SerialPort
                 linfolist.Add(info);
             }
             m_locationList.Clear();
-            IAsyncResult ireaSaveDataBatch = asaveDataBatch.BeginInvoke(linfolist, null, null);
+            asaveDataBatch.BeginInvoke(linfolist, null, null);
         }
 
         private void asyncSaveSpeedLogData()
@@ -3167,7 +3157,7 @@ namespace GPSLog.SerialPort
                 speedloglist.Add(info);
             }
             m_speedloglist.Clear();
-            IAsyncResult ireaSaveSpeedLogDataBatch = asaveSpeedLogDataBatch.BeginInvoke(speedloglist, null, null);
+            asaveSpeedLogDataBatch.BeginInvoke(speedloglist, null, null);
         }
 
         private void saveDataBatch(List<ClsLocationInfo> linfolist)
