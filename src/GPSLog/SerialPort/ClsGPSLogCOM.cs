@@ -1271,7 +1271,7 @@ namespace GPSLog.SerialPort
         public void sendTestDeviceCommand2()
         {
             m_CommandType = EnumCommandType.READ_TEST_INTERVAL;
-            this.sendCommandWithOutData(0x9c);
+            this.sendCommandWithOutData((ushort)EnumDataType.ReadDeviceInfo);
             m_checktimer.Start();
             System.Diagnostics.Debug.WriteLine(DateTime.Now.ToString() + ":Start Check Timer from sendTestDeviceCommand2");
         }
@@ -1450,14 +1450,13 @@ namespace GPSLog.SerialPort
         
         public void sendReadDeviceInfo()
         {
-            addCommandToBuffer(0x9c, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.READ_EXT_WITHOUT_PARAM);
+            addCommandToBuffer((uint)EnumDataType.ReadDeviceInfo, new byte[0], 0, EnumReadWrite.CommandWithOutData, EnumCommandType.READ_EXT_WITHOUT_PARAM);
         }
 
         public void SendGetMaxBufferSizeCom()
         {
-            int comid = 0x3021;
             byte[] bufdata = new byte[1];
-            addCommandToBuffer((ushort)comid, bufdata, 4,EnumReadWrite.Read, EnumCommandType.EEP2_MCU_TX_RX_BUFFER);
+            addCommandToBuffer((ushort)EnumOffset.EEP2_MCU_TX_RX_BUFFER, bufdata, 4,EnumReadWrite.Read, EnumCommandType.EEP2_MCU_TX_RX_BUFFER);
         }
 
 
@@ -2640,7 +2639,7 @@ namespace GPSLog.SerialPort
                                                                     for (int idpackindex = 0; idpackindex < idpackcount; idpackindex++)
                                                                     {
                                                                         byte[] temp = new byte[2] {(byte)(idpackindex/256) , (byte)(idpackindex%256) };
-                                                                        addCommandToBuffer(0x2001, temp, 2, EnumReadWrite.Read, EnumCommandType.READ_EEP2_IDLIST);
+                                                                        addCommandToBuffer((uint)EnumOffset.OFFSET_READ_EEP2IDLIST, temp, 2, EnumReadWrite.Read, EnumCommandType.READ_EEP2_IDLIST);
                                                                     }
                                                                 }
 
