@@ -2363,7 +2363,7 @@ namespace GPSLog.SerialPort
                                     if (crcByt[0] == data[indexOfREADHead + 4 + len] &&
                                         crcByt[1] == data[indexOfREADHead + 4 + len + 1])
                                     {
-                                        if (data[i + 4] == 0x9A)
+                                        if (data[i + 4] == (byte)EnumDataType.ReadIMEISN)
                                         {
                                             m_timer.Stop();
                                             m_timeoutTimes = 0;
@@ -2402,7 +2402,7 @@ namespace GPSLog.SerialPort
                                             }
                                         }
                                         else
-                                            if (data[i + 4] == 0x99)
+                                            if (data[i + 4] == (byte)EnumDataType.SwitchMVT800Protocol)
                                             {
                                                 m_intchecktimes = 0;
                                                 if (data[i + 5] == 0x01)
@@ -2417,7 +2417,7 @@ namespace GPSLog.SerialPort
                                                 }
                                             }
                                             else
-                                                if (data[i + 4] == 0x90)
+                                                if (data[i + 4] == (byte)EnumDataType.ReadWriteGPSLog)
                                                 {
                                                     m_timer.Stop();
                                                     m_timeoutTimes = 0;
@@ -2499,7 +2499,7 @@ namespace GPSLog.SerialPort
                                                             m_delClearLog();
                                                     }
                                                 }
-                                                else if (data[i + 4] == 0x9C || data[i + 4] == 0x92)
+                                                else if (data[i + 4] == (byte)EnumDataType.ReadDeviceInfo || data[i + 4] == (byte)EnumDataType.ReadDeviceInfoResponsed)
                                                 {
                                                     m_getdeviceinfotimer.Stop();
                                                     m_intchecktimes = 0;
@@ -2516,7 +2516,7 @@ namespace GPSLog.SerialPort
                                                         continueSendCommand(true);
                                                     }
                                                 }
-                                                else if (data[i + 4] == 0x94)
+                                                else if (data[i + 4] == (byte)EnumDataType.WriteConfig)
                                                 {
                                                     m_timer.Stop();
 						                            m_timeoutTimes = 0;
@@ -2568,7 +2568,7 @@ namespace GPSLog.SerialPort
                                                     }
 
                                                   }
-                                                else if (data[i + 4] == 0x95)
+                                                else if (data[i + 4] == (byte)EnumDataType.ReadConfig)
                                                 {
                                                     m_timer.Stop();
 						                            m_timeoutTimes = 0;
@@ -2778,7 +2778,7 @@ namespace GPSLog.SerialPort
                                                           m_bufleft = data;
                                                     }
                                                 }
-                                                else if (data[i + 4] == 0xC5 || data[i + 4] == 0xC6 || data[i + 4] == 0xC4 || data[i + 4] == 0xC7)
+                                                else if (data[i + 4] == (byte)EnumDataType.ClearGPRS || data[i + 4] == (byte)EnumDataType.ClearLog || data[i + 4] == (byte)EnumDataType.ClearSMS || data[i + 4] == (byte)EnumDataType.ClearFault)
                                                 {
                                                     m_timer.Stop();
                                                     m_timeoutTimes = 0;
@@ -2799,7 +2799,7 @@ namespace GPSLog.SerialPort
                                                         continueSendCommand(false);
                                                     }
 
-                                                } else if (data[i + 4] == 0x96) 
+                                                } else if (data[i + 4] == (byte)EnumDataType.ReadGPSLogV2) 
                                                     {
                                                         m_timer.Stop();
                                                         m_timeoutTimes = 0;
@@ -2925,7 +2925,7 @@ namespace GPSLog.SerialPort
                                                                 m_delReadCompleted();
                                                         }
                                                     }
-                                                    else if (data[i + 4] == 0x81)
+                                                    else if (data[i + 4] == (byte)EnumDataType.ReadSpeedLog)
                                                     {
                                                         m_timer.Stop();
                                                         m_timeoutTimes = 0;
@@ -2998,7 +2998,7 @@ namespace GPSLog.SerialPort
                                                                 m_delSpeedLogCompleted();
                                                         }
                                                     }
-                                                    else if (data[i + 4] == 0xE0)
+                                                    else if (data[i + 4] == (byte)EnumDataType.ReadOBDProblemID)
                                                     {
                                                         m_timer.Stop();
                                                         m_timeoutTimes = 0;
