@@ -1586,7 +1586,7 @@ namespace GPSLog.SerialPort
 
         private void sendWriteCommand(ushort offset, byte[] data, int writeLen)
         {
-            byte[] ops = new byte[1]{0x94};
+            byte[] ops = new byte[1]{(byte)EnumDataType.WriteConfig};
             byte[] tmp = new byte[writeLen];
             // Data shorter than writeLen is padded with zeros. Data longer than writeLen makes
             // Array.Copy throw.
@@ -1621,7 +1621,7 @@ namespace GPSLog.SerialPort
 
         private void sendEEP2WriteCommand(ushort offset, byte[] data, int writeLen)
         {
-            byte[] ops = new byte[1] { 0x94 };
+            byte[] ops = new byte[1] { (byte)EnumDataType.WriteConfig };
             byte[] tmp = new byte[writeLen];
             int readLen = (writeLen );
 
@@ -1641,7 +1641,7 @@ namespace GPSLog.SerialPort
 
         private void sendReadCommand(ushort offset, int readLen, EnumCommandType cmdtype)
         {
-            byte[] ops = new byte[1] { 0x95 };
+            byte[] ops = new byte[1] { (byte)EnumDataType.ReadConfig };
             // A read frame length is always 5: opcode, offset (2) and read length (2).
             byte[] readLenByt = new Byte[2] { 0x00, 0x05 };//len数恒等于5 =  1(ops)+2(offset)+2(readlen)
             byte[] offsetByt = new Byte[2] { (byte)(offset / 256), (byte)(offset % 256) };
@@ -1659,7 +1659,7 @@ namespace GPSLog.SerialPort
         }
         private void sendReadCommandForIdList(ushort offset , byte[] data , int readLen, EnumCommandType cmdtype)
         {
-            byte[] ops = new byte[1] { 0x95 };
+            byte[] ops = new byte[1] { (byte)EnumDataType.ReadConfig };
             // The length is fixed at 7: opcode, offset (2), read length (2) and two bytes of data.
             // This holds only when data is exactly two bytes.
             byte[] readLenByt = new Byte[2] { 0x00, 0x07 };
@@ -1679,7 +1679,7 @@ namespace GPSLog.SerialPort
 
         private void sendEEP2ReadCommand(byte[] data, int readLen, EnumCommandType cmdtype)
         {
-            byte[] ops = new byte[1] { 0x95 };
+            byte[] ops = new byte[1] { (byte)EnumDataType.ReadConfig };
             // Here readLen is sent as the frame length field, and the caller counts the opcode in
             // it.
             byte[] reqByt = new Byte[2] { (byte)(readLen / 256), (byte)(readLen % 256) };
@@ -1769,7 +1769,7 @@ namespace GPSLog.SerialPort
                 m_bolReadIMEICommand = false;
                 byte[] head = new Byte[2] { 0x40, 0x40 };
                 byte[] len = new Byte[2] { 0x00, 0x0d };
-                byte[] read = new Byte[1] { 0x90 };
+                byte[] read = new Byte[1] { (byte)EnumDataType.ReadWriteGPSLog };
                 byte[] seq = new byte[1] { m_devicernd };
                 //0x08，表示获取设备指定MCU的统计信息
                 byte[] op = new Byte[1] { 0x08 };
@@ -1812,7 +1812,7 @@ namespace GPSLog.SerialPort
         {
             byte[] head = new Byte[2] { 0xAB, 0xAB };
             byte[] len = new Byte[2] { 0x00, 0x02 };
-            byte[] read = new Byte[1] { 0x99 };
+            byte[] read = new Byte[1] { (byte)EnumDataType.SwitchMVT800Protocol };
             byte[] tmpCmdByt = bytesAdd(
                                bytesAdd(head, len),read);
             byte[] datatomobile = new byte[1] { 1};
@@ -1849,7 +1849,7 @@ namespace GPSLog.SerialPort
                 m_bolReadIMEICommand = false;
                 byte[] head = new Byte[2] { 0x40, 0x40 };
                 byte[] len = new Byte[2] { 0x00, 0x0d };
-                byte[] read = new Byte[1] { 0x90 };
+                byte[] read = new Byte[1] { (byte)EnumDataType.ReadWriteGPSLog };
                 byte[] seq = new byte[1] { m_devicernd };
                 byte[] seq1 = new byte[1] { m_pcrnd };
                 byte[] data = new Byte[2] { 0x00, 0x04 };
@@ -1868,7 +1868,7 @@ namespace GPSLog.SerialPort
         {
             byte[] head = HEADREADWRITE;
             byte[] len = new Byte[2] { 0x00, 0x09 };
-            byte[] read = new Byte[1] { 0x96 };
+            byte[] read = new Byte[1] { (byte)EnumDataType.ReadGPSLogV2 };
             byte[] seq = new byte[1] { m_devicernd };
             byte[] seq1 = new byte[1] { m_pcrnd };
             // The index is sent as four big-endian bytes. For example, index 300 is sent as 00 00
@@ -1901,7 +1901,7 @@ namespace GPSLog.SerialPort
         {
             byte[] head = HEADREADWRITE;
             byte[] len = new Byte[2] { 0x00, 0x09 };
-            byte[] read = new Byte[1] { 0x81 };
+            byte[] read = new Byte[1] { (byte)EnumDataType.ReadSpeedLog };
             byte[] seq = new byte[1] { m_devicernd };
             byte[] seq1 = new byte[1] { m_pcrnd };
             byte[] indexbyt = reverseBytes(BitConverter.GetBytes(index), 0, 4);
@@ -1921,7 +1921,7 @@ namespace GPSLog.SerialPort
         {
             byte[] head = HEADREADWRITE;
             byte[] len = new Byte[2] { 0x00, 0x09 };
-            byte[] read = new Byte[1] { 0xE0 };
+            byte[] read = new Byte[1] { (byte)EnumDataType.ReadOBDProblemID };
             byte[] seq = new byte[1] { m_devicernd };
             byte[] seq1 = new byte[1] { m_pcrnd };
             byte[] indexbyt = reverseBytes(BitConverter.GetBytes(index), 0, 4);
@@ -1952,7 +1952,7 @@ namespace GPSLog.SerialPort
                 m_bolReadIMEICommand = false;
                 byte[] head = new Byte[2] { 0x40, 0x40 };
                 byte[] len = new Byte[2] { 0x00, 0x0d };
-                byte[] read = new Byte[1] { 0x90 };
+                byte[] read = new Byte[1] { (byte)EnumDataType.ReadWriteGPSLog };
                 byte[] seq = new byte[1] { m_devicernd };
                 byte[] op = new Byte[1] { 0x09 };  //clear command
                 byte[] data = new Byte[2] { 0xFF, 0xFF };
