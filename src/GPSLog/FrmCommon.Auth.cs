@@ -273,7 +273,7 @@ namespace GPSLog
             // Six decimals keep the full one-millionth precision of the stored integer.
             string lon = longitude.ToString("##0.000000");
             string lat = latitude.ToString("#0.000000");
-            uint raidus = BitConverter.ToUInt32(data, 8);
+            uint radius = BitConverter.ToUInt32(data, 8);
             byte bitAlarm = data[12];
             // Bit 0 of the flag byte is the enter alarm and bit 1 the exit alarm. The other bits
             // are ignored.
@@ -289,7 +289,7 @@ namespace GPSLog
             Program.g_GeoFence[geoindex].OutAlarm = OutAlarm;
             // The record carries no name, so the name starts empty and not Unicode.
             Program.g_GeoFence[geoindex].isUnicodeName = false;
-            Program.g_GeoFence[geoindex].Radius = raidus;
+            Program.g_GeoFence[geoindex].Radius = radius;
             Program.g_GeoFence[geoindex].GeoFenceName = "";
             // A point at exactly 0,0 marks an empty slot. Only a fence with a nonzero coordinate
             // gets a row in the panel and has its SMS and GPRS settings enabled. An empty slot is

@@ -195,7 +195,7 @@ namespace GPSLog
                 ArrayList list = new ArrayList();
                 foreach (ushort id in eventRowIds())
                 {
-                    EVENTCFG cfg = getEventCFGFormControl(rowControl<TextBox>(id, "txtSMSHeader"), rowBoxes(id, "chkSMS"), rowControl<CheckBox>(id, "chkGPRS"),
+                    EVENTCFG cfg = getEventCFGFromControls(rowControl<TextBox>(id, "txtSMSHeader"), rowBoxes(id, "chkSMS"), rowControl<CheckBox>(id, "chkGPRS"),
                         rowControl<CheckBox>(id, "chkPhoto"), rowControl<CheckBox>(id, "chkBuzzer"), rowBoxes(id, "chkCall"));
                     EVENTCFG read;
                     if (m_eventCFG.TryGetValue(id, out read))

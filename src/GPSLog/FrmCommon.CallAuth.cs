@@ -196,7 +196,7 @@ namespace GPSLog
         /// null control leaves its field at the default of the new objects, so callers can pass
         /// null for options an event does not have.
         /// </summary>
-        private EVENTCFG getEventCFGFormControl(TextBox txt,
+        private EVENTCFG getEventCFGFromControls(TextBox txt,
                CheckBox[] chkSMSArray, CheckBox chkgprs, CheckBox chkPhoto, CheckBox chkbuzzer, CheckBox[] chkCallArray)
         {
             EVENTCFG f_EVENTCFG = new EVENTCFG();

@@ -35,7 +35,7 @@ namespace GPSLog
             com.EvnCommandStatus += new DeleCommandStatus(commandStatus);
             com.EvnSendCommandFailed += new DeleSendCommandFailed(sendCommandFailed);
             com.EvnShowAuth += new DeleShowAuth(showAuth);
-            com.EvnDynamicAddEvent += new DeleDynamicAddEvent(dymanicAddEvent);
+            com.EvnDynamicAddEvent += new DeleDynamicAddEvent(dynamicAddEvent);
             com.EvnReadDataResponsed += new DeleReadDataResponsed(readDataResponsed);
             com.EvnWriteDataResponsed += new DeleWriteDataResponsed(writeDataResponsed);
             com.EvnDeleteDataResponsed += new DeleDeleteDataResponsed(deleteDataResponsed);
@@ -199,7 +199,7 @@ namespace GPSLog
             if (Program.g_deviceEEPtype == EnumEEPType.EEP2ID)
             {
                 // The rows come from the ID list: the version read picks the protocol, the all-ID
-                // read queues the ID-list reads, and their values add the rows (dymanicAddEvent).
+                // read queues the ID-list reads, and their values add the rows (dynamicAddEvent).
                 ClsGPSLogCOM.isFirstAddControls = true;
                 m_readingIdList = true;
                 com.isSendingData = true;
@@ -339,7 +339,7 @@ namespace GPSLog
             txtIMEI.ReadOnly = true;
             if (txtIMEI.Text == m_imeiBeforeEdit)
                 return;
-            if (!VildIMEINumber(txtIMEI.Text))
+            if (!ValidIMEINumber(txtIMEI.Text))
             {
                 txtIMEI.Text = m_imeiBeforeEdit;
                 return;

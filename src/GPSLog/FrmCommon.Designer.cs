@@ -1569,7 +1569,7 @@ namespace GPSLog
         private System.Windows.Forms.Panel pnlCenter;
         private System.Windows.Forms.Panel pnlLog;
 
-        // The event rows that addEvent / dymanicAddEvent build on the Authorize tab. The SMS and
+        // The event rows that addEvent / dynamicAddEvent build on the Authorize tab. The SMS and
         // call boxes come three a row, one for each authorised phone number.
         private CheckBox[] _chkArm = new CheckBox[3];
         private CheckBox[] _chkArmCall = new CheckBox[3];

@@ -14,13 +14,13 @@ namespace GPSLog
         /// limit and unit from the id and the current device model, then caps the alarm text length
         /// at maxLength. Ids outside EnumOffset are ignored. It may be called from a non-UI thread.
         /// </summary>
-        public void dymanicAddEvent(ushort eep2id, AuthEventStatus authEventStatus, int maxLength)
+        public void dynamicAddEvent(ushort eep2id, AuthEventStatus authEventStatus, int maxLength)
         {
             // Controls may only be touched on the thread that created the form, so calls from
             // other threads are re-sent through Invoke.
             if (InvokeRequired)
             {
-                DeleDynamicAddEvent dele = new DeleDynamicAddEvent(dymanicAddEvent);
+                DeleDynamicAddEvent dele = new DeleDynamicAddEvent(dynamicAddEvent);
                 // Invoke blocks until the UI thread has run the call, so the caller resumes only
                 // after the row exists.
                 Invoke(dele, eep2id, authEventStatus, maxLength);

@@ -111,7 +111,7 @@ namespace GPSLog
                     }
                 }
                 // The port is written as its ASCII digits in a 5-byte slot. For example, "8080" is
-                // 4 bytes. VildPortNumber only checks digits, not the value range or the length.
+                // 4 bytes. ValidPortNumber only checks digits, not the value range or the length.
                 if (IdDictionary.ContainsKey((ushort)10248))
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.numPort1).Text);
@@ -318,7 +318,7 @@ namespace GPSLog
         /// no surrounding spaces, because the match runs on the untrimmed text. One message box is
         /// shown if either port fails.
         /// </summary>
-        private bool VildPortNumber()
+        private bool ValidPortNumber()
         {
             bool burl = true;
 
@@ -352,7 +352,7 @@ namespace GPSLog
         /// Unlike the port check, an empty or null IMEI is rejected. Any length of digits is
         /// accepted.
         /// </summary>
-        private bool VildIMEINumber(String imei)
+        private bool ValidIMEINumber(String imei)
         {
             bool burl = true;
 
@@ -386,7 +386,7 @@ namespace GPSLog
             {
                 if (ValidateIPDomain())
                 {
-                    if (VildPortNumber())
+                    if (ValidPortNumber())
                     {
                         this.sendWriteGPRSSettings(true);
                     }
