@@ -260,12 +260,12 @@ namespace GPSLog
             // Int32 in millionths of a degree. Bytes 8-11 are the radius as UInt32, byte 12 holds
             // the alarm flags and byte 13 a boolean. data must hold at least 14 bytes from offset
             // 0, or the reads throw.
-            int uLongitude = BitConverter.ToInt32(data, 0);
-            int uLatitude = BitConverter.ToInt32(data, 4);
+            int rawLongitude = BitConverter.ToInt32(data, 0);
+            int rawLatitude = BitConverter.ToInt32(data, 4);
             // Dividing by one million gives degrees. For example 113123456 becomes 113.123456 and
             // -22543210 becomes -22.543210.
-            double longitude = Convert.ToDouble(uLongitude) / 1000000;
-            double latitude = Convert.ToDouble(uLatitude) / 1000000;
+            double longitude = Convert.ToDouble(rawLongitude) / 1000000;
+            double latitude = Convert.ToDouble(rawLatitude) / 1000000;
             // An out-of-range coordinate is set to 0 instead of being rejected. A record with both
             // values out of range therefore ends up at 0,0 and is treated as empty below.
             if (longitude > 180 || longitude < -180) longitude = 0;
@@ -278,7 +278,7 @@ namespace GPSLog
             // Bit 0 of the flag byte is the enter alarm and bit 1 the exit alarm. The other bits
             // are ignored.
             bool inAlarm = Convert.ToBoolean(bitAlarm & 0x01);
-            bool OutAlarm = Convert.ToBoolean(bitAlarm & 0x02);
+            bool outAlarm = Convert.ToBoolean(bitAlarm & 0x02);
             bool isSMS = Convert.ToBoolean(data[13]);
             // The slot at geoindex is always replaced with a new object, whether or not the record
             // holds a fence, so stale data from an earlier read does not remain.
@@ -286,7 +286,7 @@ namespace GPSLog
             Program.g_GeoFence[geoindex].Latitude = latitude;
             Program.g_GeoFence[geoindex].Longitude = longitude;
             Program.g_GeoFence[geoindex].InAlarm = inAlarm;
-            Program.g_GeoFence[geoindex].OutAlarm = OutAlarm;
+            Program.g_GeoFence[geoindex].OutAlarm = outAlarm;
             // The record carries no name, so the name starts empty and not Unicode.
             Program.g_GeoFence[geoindex].isUnicodeName = false;
             Program.g_GeoFence[geoindex].Radius = radius;

@@ -125,13 +125,13 @@ namespace GPSLog
             // half of that result is sent, because the lower half matches what was just queued for
             // 816.
             bytesend = Program.AuthToOBD32Bytes(Program.g_GPRSAuth);
-            byte[] bytesend1 = new byte[16];
+            byte[] upperHalf = new byte[16];
             // AuthToOBD32Bytes is expected to return at least 32 bytes. Bytes 16 to 31 go to
             // address 4128 as a second 16-byte block, and a shorter array makes Array.Copy throw.
             // Bytes 0 to 15 have already gone to address 816 through AuthTo16Bytes, so one set of
             // flags ends up split across two device addresses.
-            Array.Copy(bytesend, 16, bytesend1, 0, 16);
-            this.checkAndSendCommand(4128u, bytesend1, (UInt16)bytesend1.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
+            Array.Copy(bytesend, 16, upperHalf, 0, 16);
+            this.checkAndSendCommand(4128u, upperHalf, (UInt16)upperHalf.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
             if (sendnow) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
         }
 

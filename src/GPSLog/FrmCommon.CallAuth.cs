@@ -199,9 +199,9 @@ namespace GPSLog
         private EVENTCFG getEventCFGFromControls(TextBox txt,
                CheckBox[] chkSMSArray, CheckBox chkgprs, CheckBox chkPhoto, CheckBox chkbuzzer, CheckBox[] chkCallArray)
         {
-            EVENTCFG f_EVENTCFG = new EVENTCFG();
+            EVENTCFG cfg = new EVENTCFG();
             // PC_OPTION_EVENT must exist before any option flag below is assigned into it.
-            f_EVENTCFG.PC_OPTION_EVENT = new EVENTPARA();
+            cfg.PC_OPTION_EVENT = new EVENTPARA();
 
             // SMS recipients are written only when the array and all three of its entries exist.
             // Otherwise EVENT_SMS keeps the default of the freshly created EVENTPARA, which means
@@ -212,22 +212,22 @@ namespace GPSLog
                     // Packs the three SMS recipient boxes into one byte. Slot 0 is bit 0, slot 1
                     // is bit 1 and slot 2 is bit 2. For example, slots 0 and 2 checked give 1 + 4
                     // = 5, and all three give 7, so the sum always fits in a byte.
-                    f_EVENTCFG.PC_OPTION_EVENT.EVENT_SMS = Convert.ToByte(Convert.ToByte(chkSMSArray[0].Checked) + (Convert.ToByte(chkSMSArray[1].Checked) << 1) + (Convert.ToByte(chkSMSArray[2].Checked) << 2));
+                    cfg.PC_OPTION_EVENT.EVENT_SMS = Convert.ToByte(Convert.ToByte(chkSMSArray[0].Checked) + (Convert.ToByte(chkSMSArray[1].Checked) << 1) + (Convert.ToByte(chkSMSArray[2].Checked) << 2));
                 }
 
             // The header is taken as typed, including an empty string. It is left unset only when
             // no text box is given.
             if (txt != null)
-                f_EVENTCFG.SMS_HEADER = txt.Text;
+                cfg.SMS_HEADER = txt.Text;
 
             if (chkgprs != null)
-                f_EVENTCFG.PC_OPTION_EVENT.EVENT_GPRS = chkgprs.Checked;
+                cfg.PC_OPTION_EVENT.EVENT_GPRS = chkgprs.Checked;
 
             if (chkPhoto != null)
-                f_EVENTCFG.PC_OPTION_EVENT.EVENT_CAMERA = chkPhoto.Checked;
+                cfg.PC_OPTION_EVENT.EVENT_CAMERA = chkPhoto.Checked;
 
             if (chkbuzzer != null)
-                f_EVENTCFG.PC_OPTION_EVENT.EVENT_ALARM_BP = chkbuzzer.Checked;
+                cfg.PC_OPTION_EVENT.EVENT_ALARM_BP = chkbuzzer.Checked;
 
             // A missing array, or any null entry among the first three, leaves EVENT_CALL at its
             // default. A partly filled array never produces a partial mask.
@@ -236,12 +236,12 @@ namespace GPSLog
                 {
                     // Uses the same bit layout as EVENT_SMS: bit n is set when call slot n is
                     // checked. For example, only slot 1 checked gives 2.
-                    f_EVENTCFG.PC_OPTION_EVENT.EVENT_CALL = Convert.ToByte(Convert.ToByte(chkCallArray[0].Checked) + (Convert.ToByte(chkCallArray[1].Checked) << 1) + (Convert.ToByte(chkCallArray[2].Checked) << 2));
+                    cfg.PC_OPTION_EVENT.EVENT_CALL = Convert.ToByte(Convert.ToByte(chkCallArray[0].Checked) + (Convert.ToByte(chkCallArray[1].Checked) << 1) + (Convert.ToByte(chkCallArray[2].Checked) << 2));
                 }
 
             // Returns a new object on every call. Nothing here is stored in Program state, unlike
             // doCallAuth.
-            return f_EVENTCFG;
+            return cfg;
         }
 
 

@@ -99,13 +99,13 @@ namespace GPSLog
                         // text after a scheme-like prefix is written. With no colon, IndexOf
                         // returns -1 and Substring(0) keeps the whole text. Text of one character
                         // or less is written unchanged.
-                        String tmp = cmbIPDomain.Text;
-                        int intIndex = tmp.IndexOf(":");
-                        if (tmp.Length > 1)
+                        String host = cmbIPDomain.Text;
+                        int colonIndex = host.IndexOf(":");
+                        if (host.Length > 1)
                         {
-                            tmp = tmp.Substring(intIndex + 1);
+                            host = host.Substring(colonIndex + 1);
                         }
-                        value = System.Text.Encoding.ASCII.GetBytes(tmp);
+                        value = System.Text.Encoding.ASCII.GetBytes(host);
                         eepobject = new ClsEEP2WriteStruct(10247, 32, value);
                         buffer_commandlist.Add(eepobject);
                     }
@@ -213,13 +213,13 @@ namespace GPSLog
                     // 696 is the address for the mode byte in this direct-write path. The 10244
                     // passed with it is the same id used for the interval, so both writes share
                     // one id and differ only by address.
-                    ushort value_2 = 696;
+                    ushort gprsModeAddress = 696;
                     // -1 means nothing is selected. It is treated as 0 so the cast below never
                     // yields 255.
-                    int gprs = cmbGprsMode.SelectedIndex;
-                    if (gprs == -1)
+                    int gprsMode = cmbGprsMode.SelectedIndex;
+                    if (gprsMode == -1)
                     {
-                        gprs = 0;
+                        gprsMode = 0;
                     }
                     // These models accept only 0 or 2 for this field, so any non-zero selection is
                     // collapsed to 2. For example, index 1 is sent as 2.
@@ -227,14 +227,14 @@ namespace GPSLog
                      Program.g_devicetype == EnumDeviceTypeForMM.MT90A_CH || Program.g_devicetype == EnumDeviceTypeForMM.MT90A_CH ||
                      Program.g_devicetype == EnumDeviceTypeForMM.MT90S_CH || Program.g_devicetype == EnumDeviceTypeForMM.MT90S_CH)
                     {
-                        if (gprs > 0)
+                        if (gprsMode > 0)
                         {
-                            gprs = 2;
+                            gprsMode = 2;
                         }
                     }
 
-                    value = new byte[] { (byte)gprs };
-                    checkAndSendCommand(value_2, 10244, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    value = new byte[] { (byte)gprsMode };
+                    checkAndSendCommand(gprsModeAddress, 10244, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                     value = BitConverter.GetBytes(System.Convert.ToUInt16(numGPRSIntervalForRoam.Value));
                     checkAndSendCommand(704, 10244, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                     if (writesRoamEngineOffInterval())
@@ -264,13 +264,13 @@ namespace GPSLog
                 {
                     // This trims the host the same way as the buffered branch: the text after the
                     // first colon is kept, and text without a colon is kept whole.
-                    String tmp = cmbIPDomain.Text;
-                    int intIndex = tmp.IndexOf(":");
-                    if (tmp.Length > 1)
+                    String host = cmbIPDomain.Text;
+                    int colonIndex = host.IndexOf(":");
+                    if (host.Length > 1)
                     {
-                        tmp = tmp.Substring(intIndex + 1);
+                        host = host.Substring(colonIndex + 1);
                     }
-                    value = System.Text.Encoding.ASCII.GetBytes(tmp);
+                    value = System.Text.Encoding.ASCII.GetBytes(host);
                     checkAndSendCommand(135, 10247, value, (byte)32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 if (numPort1 != null)
@@ -320,33 +320,33 @@ namespace GPSLog
         /// </summary>
         private bool ValidPortNumber()
         {
-            bool burl = true;
+            bool isValid = true;
 
 
             if (!string.IsNullOrEmpty(this.numPort1.Text.Trim()))
             {
-                Match regex = Regex.Match(this.numPort1.Text, "^[0-9]+$");
+                Match match = Regex.Match(this.numPort1.Text, "^[0-9]+$");
 
-                if (regex.Success == false)
+                if (match.Success == false)
                 {
-                    burl = false;
+                    isValid = false;
                 }
             }
             if (!string.IsNullOrEmpty(this.numPort2.Text.Trim()))
             {
-                Match regex = Regex.Match(this.numPort2.Text, "^[0-9]+$");
+                Match match = Regex.Match(this.numPort2.Text, "^[0-9]+$");
 
-                if (regex.Success == false)
+                if (match.Success == false)
                 {
-                    burl = false;
+                    isValid = false;
                 }
 
             }
-            if (!burl)
+            if (!isValid)
             {
                 MessageBox.Show(GPSLog.Resources.Message.PortNumberError);
             }
-            return burl;
+            return isValid;
         }
         /// <summary>
         /// Unlike the port check, an empty or null IMEI is rejected. Any length of digits is
@@ -354,27 +354,27 @@ namespace GPSLog
         /// </summary>
         private bool ValidIMEINumber(String imei)
         {
-            bool burl = true;
+            bool isValid = true;
 
 
             if (!string.IsNullOrEmpty(imei))
             {
-                Match regex = Regex.Match(imei, "^[0-9]+$");
+                Match match = Regex.Match(imei, "^[0-9]+$");
 
-                if (regex.Success == false)
+                if (match.Success == false)
                 {
-                    burl = false;
+                    isValid = false;
                 }
             }
             else
             {
-                burl = false;
+                isValid = false;
             }
-            if (!burl)
+            if (!isValid)
             {
                 MessageBox.Show(GPSLog.Resources.Message.IMEINumberError);
             }
-            return burl;
+            return isValid;
         }
         /// <summary>
         /// Nothing is written while a read is in progress. The address check runs before the port
