@@ -20,10 +20,9 @@ namespace GPSLog
             // other threads are re-sent through Invoke.
             if (InvokeRequired)
             {
-                DeleDynamicAddEvent dele = new DeleDynamicAddEvent(dynamicAddEvent);
                 // Invoke blocks until the UI thread has run the call, so the caller resumes only
                 // after the row exists.
-                Invoke(dele, eep2id, authEventStatus, maxLength);
+                Invoke(new DeleDynamicAddEvent(dynamicAddEvent), eep2id, authEventStatus, maxLength);
             }
             else
             {

@@ -25,9 +25,7 @@ namespace GPSLog
             // The connection mode is always written first and on both paths, at address 0 and id
             // 10240. Closed is 0, TCP is 1 and UDP is 2. If no radio button is checked, it stays 0
             // (closed).
-            UInt32 add = 0;
-            UInt32 id = 10240;
-            checkAndSendCommand(add, id, new byte[] { gprsmode }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+            checkAndSendCommand(0, 10240, new byte[] { gprsmode }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             System.Byte[] value;
 
             // Devices of type EEP2ID are written by id only. Each field is added only when the

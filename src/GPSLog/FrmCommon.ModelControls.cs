@@ -91,11 +91,10 @@ namespace GPSLog
                 if (con is CheckBox)
                 {
                     var checkbox = con as CheckBox;
-                    var tag = con.Name;
                     // Matches on the control Name, not its Tag, with a case-sensitive substring
                     // test. Any checkbox whose name contains "Photo" is hidden, including ones
                     // outside the photo column.
-                    if (tag.Contains("Photo"))
+                    if (con.Name.Contains("Photo"))
                     {
                         checkbox.Visible = false;
                     }
@@ -119,8 +118,7 @@ namespace GPSLog
                 if (con is CheckBox)
                 {
                     var checkbox = con as CheckBox;
-                    var tag = con.Name;
-                    if (tag.Contains("Buzzer"))
+                    if (con.Name.Contains("Buzzer"))
                     {
                         checkbox.Visible = false;
                     }
