@@ -246,12 +246,12 @@ namespace GPSLog
                 if (txtAPN != null)
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.txtAPN).Text);
-                    checkAndSendCommand(7, 10241, value, (ushort)32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(7, 10241, value, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 if (txtAPNUsername != null)
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.txtAPNUsername).Text);
-                    checkAndSendCommand(39, 10242, value, (ushort)32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(39, 10242, value, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 if (txtAPNPassword != null)
                 {
@@ -269,35 +269,35 @@ namespace GPSLog
                         host = host.Substring(colonIndex + 1);
                     }
                     value = System.Text.Encoding.ASCII.GetBytes(host);
-                    checkAndSendCommand(135, 10247, value, (byte)32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(135, 10247, value, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 if (numPort1 != null)
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.numPort1).Text);
-                    checkAndSendCommand(167, 10248, value, (ushort)5, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(167, 10248, value, 5, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 if (txtIPDomain2 != null)
                 {
                     value = System.Text.Encoding.ASCII.GetBytes(this.txtIPDomain2.Text);
-                    checkAndSendCommand(172, 10249, value, (byte)32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(172, 10249, value, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 if (numPort2 != null)
                 {
                     value = System.Text.Encoding.ASCII.GetBytes(this.numPort2.Text);
-                    checkAndSendCommand(204, 10250, value, (byte)5, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(204, 10250, value, 5, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 // This branch makes the same choice as the buffered branch: a zero timezone for a
                 // server that isMLGServer accepts, otherwise the spinner value as a 4-byte Int32.
                 if (Program.isMLGServer(this.cmbIPDomain.Text))
                 {
                     value = BitConverter.GetBytes(0);
-                    checkAndSendCommand(681, 10251, value, (byte)4, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(681, 10251, value, 4, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
                 }
                 else
                 {
                     value = BitConverter.GetBytes(System.Convert.ToInt32(this.numGPRSTimezone.Value));
-                    checkAndSendCommand(681, 10251, value, (byte)4, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(681, 10251, value, 4, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 // The protocol byte is never written for T322, nor when no protocol is chosen.
                 if (cmbProtocol != null && cmbProtocol.SelectedIndex >= 0 && Program.g_devicetype != EnumDeviceTypeForMM.T322)
