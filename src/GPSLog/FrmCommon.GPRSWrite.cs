@@ -25,7 +25,7 @@ namespace GPSLog
             // The connection mode is always written first and on both paths, at address 0 and id
             // 10240. Closed is 0, TCP is 1 and UDP is 2. If no radio button is checked, it stays 0
             // (closed).
-            checkAndSendCommand(0, 10240, new byte[] { gprsmode }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+            checkAndSendCommand(0, (uint)EnumOffset.EEP2_GPRS_LINK_MODE, new byte[] { gprsmode }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             System.Byte[] value;
 
             // Devices of type EEP2ID are written by id only. Each field is added only when the
@@ -35,61 +35,61 @@ namespace GPSLog
             {
                 var buffer_commandlist = new ArrayList();
                 ClsEEP2WriteStruct eepobject;
-                if (IdDictionary.ContainsKey((ushort)10244))
+                if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_INTERVAL_ON_ENGINE))
                 {
                     // Intervals are sent as 2-byte UInt16 values in the machine byte order that
                     // BitConverter uses. Convert.ToUInt16 throws when the value lies outside 0 to
                     // 65535.
                     value = BitConverter.GetBytes(System.Convert.ToUInt16(numGPRSInterval.Value));
-                    eepobject = new ClsEEP2WriteStruct(10244, (ushort)value.Length, value);
+                    eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_INTERVAL_ON_ENGINE, (ushort)value.Length, value);
                     buffer_commandlist.Add(eepobject);
                 }
-                if (IdDictionary.ContainsKey((ushort)10245))
+                if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_INTERVAL_OFF_ENGINE))
                 {
                     if (numEngineOffInterval != null)
                     {
                         value = BitConverter.GetBytes(System.Convert.ToUInt16(numEngineOffInterval.Value));
-                        eepobject = new ClsEEP2WriteStruct(10245, (ushort)value.Length, value);
+                        eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_INTERVAL_OFF_ENGINE, (ushort)value.Length, value);
                         buffer_commandlist.Add(eepobject);
                     }
                 }
-                if (IdDictionary.ContainsKey((ushort)10253))
+                if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_INTERVAL_ON_ENGINE_ROAMING))
                 {
                     value = BitConverter.GetBytes(System.Convert.ToUInt16(numGPRSIntervalForRoam.Value));
-                    eepobject = new ClsEEP2WriteStruct(10253, (ushort)value.Length, value);
+                    eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_INTERVAL_ON_ENGINE_ROAMING, (ushort)value.Length, value);
                     buffer_commandlist.Add(eepobject);
                 }
-                if (IdDictionary.ContainsKey((ushort)10254))
+                if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_INTERVAL_OFF_ENGINE_ROAMING))
                 {
                     if (numEngineOffIntervalForRoam != null)
                     {
                         value = BitConverter.GetBytes(System.Convert.ToUInt16(numEngineOffIntervalForRoam.Value));
-                        eepobject = new ClsEEP2WriteStruct(10254, (ushort)value.Length, value);
+                        eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_INTERVAL_OFF_ENGINE_ROAMING, (ushort)value.Length, value);
                         buffer_commandlist.Add(eepobject);
                     }
                 }
                 // String fields are ASCII-encoded into a 32-byte slot. Characters outside ASCII
                 // become '?'. How shorter or longer text fits the slot is left to
                 // ClsEEP2WriteStruct.
-                if (IdDictionary.ContainsKey((ushort)10241))
+                if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_APN))
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.txtAPN).Text);
-                    eepobject = new ClsEEP2WriteStruct(10241, 32, value);
+                    eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_APN, 32, value);
                     buffer_commandlist.Add(eepobject);
                 }
-                if (IdDictionary.ContainsKey((ushort)10242))
+                if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_APN_USER_NAME))
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.txtAPNUsername).Text);
-                    eepobject = new ClsEEP2WriteStruct(10242, 32, value);
+                    eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_APN_USER_NAME, 32, value);
                     buffer_commandlist.Add(eepobject);
                 }
-                if (IdDictionary.ContainsKey((ushort)10243))
+                if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_APN_USER_PASSWORD))
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.txtAPNPassword).Text);
-                    eepobject = new ClsEEP2WriteStruct(10243, 32, value);
+                    eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_APN_USER_PASSWORD, 32, value);
                     buffer_commandlist.Add(eepobject);
                 }
-                if (IdDictionary.ContainsKey((ushort)10247))
+                if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_SERVER_IP1))
                 {
                     if (cmbIPDomain != null)
                     {
@@ -104,36 +104,36 @@ namespace GPSLog
                             host = host.Substring(colonIndex + 1);
                         }
                         value = System.Text.Encoding.ASCII.GetBytes(host);
-                        eepobject = new ClsEEP2WriteStruct(10247, 32, value);
+                        eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_SERVER_IP1, 32, value);
                         buffer_commandlist.Add(eepobject);
                     }
                 }
                 // The port is written as its ASCII digits in a 5-byte slot. For example, "8080" is
                 // 4 bytes. ValidPortNumber only checks digits, not the value range or the length.
-                if (IdDictionary.ContainsKey((ushort)10248))
+                if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_SERVER_PORT1))
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.numPort1).Text);
-                    eepobject = new ClsEEP2WriteStruct(10248, 5, value);
+                    eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_SERVER_PORT1, 5, value);
                     buffer_commandlist.Add(eepobject);
                 }
-                if (IdDictionary.ContainsKey((ushort)10249))
+                if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_SERVER_IP2))
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.txtIPDomain2).Text);
-                    eepobject = new ClsEEP2WriteStruct(10249, 32, value);
+                    eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_SERVER_IP2, 32, value);
                     buffer_commandlist.Add(eepobject);
                 }
                 // With no protocol chosen (a settings file may leave index -1), the byte is not
                 // written.
-                if (IdDictionary.ContainsKey((ushort)10252) && cmbProtocol.SelectedIndex >= 0)
+                if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_EVENT_RELIABLE_EN) && cmbProtocol.SelectedIndex >= 0)
                 {
                     value = new byte[] { Convert.ToByte(this.cmbProtocol.SelectedIndex.ToString()) };
-                    eepobject = new ClsEEP2WriteStruct(10252, 0x01, value);
+                    eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_EVENT_RELIABLE_EN, 0x01, value);
                     buffer_commandlist.Add(eepobject);
                 }
-                if (IdDictionary.ContainsKey((ushort)10250))
+                if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_SERVER_PORT2))
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.numPort2).Text);
-                    eepobject = new ClsEEP2WriteStruct(10250, 0x05, value);
+                    eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_SERVER_PORT2, 0x05, value);
                     buffer_commandlist.Add(eepobject);
                 }
                 if (IdDictionary.ContainsKey((ushort)20481))
@@ -152,19 +152,19 @@ namespace GPSLog
                 // the spinner shows. Otherwise the spinner value is written as a 4-byte Int32.
                 if (Program.isMLGServer(this.cmbIPDomain.Text))
                 {
-                    if (IdDictionary.ContainsKey((ushort)10251))
+                    if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_TIMEZONE))
                     {
                         value = BitConverter.GetBytes(0);
-                        eepobject = new ClsEEP2WriteStruct(10251, 4, value);
+                        eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_TIMEZONE, 4, value);
                         buffer_commandlist.Add(eepobject);
                     }
                 }
                 else
                 {
-                    if (IdDictionary.ContainsKey((ushort)10251))
+                    if (IdDictionary.ContainsKey((ushort)EnumOffset.EEP2_GPRS_TIMEZONE))
                     {
                         value = BitConverter.GetBytes(System.Convert.ToInt32(this.numGPRSTimezone.Value));
-                        eepobject = new ClsEEP2WriteStruct(10251, 4, value);
+                        eepobject = new ClsEEP2WriteStruct((ushort)EnumOffset.EEP2_GPRS_TIMEZONE, 4, value);
                         buffer_commandlist.Add(eepobject);
                     }
                 }
@@ -178,7 +178,7 @@ namespace GPSLog
                 // second is the id. The byte count is the slot size, so a short string is written
                 // into a larger slot.
                 value = BitConverter.GetBytes(System.Convert.ToUInt16(numGPRSInterval.Value));
-                checkAndSendCommand(3, 10244, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                checkAndSendCommand(3, (uint)EnumOffset.EEP2_GPRS_INTERVAL_ON_ENGINE, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 // The engine-off interval and its enable flag are written only for the models
                 // listed here.
                 if (Program.g_devicetype == EnumDeviceTypeForMM.MVT100 ||
@@ -191,7 +191,7 @@ namespace GPSLog
                     || Program.g_devicetype == EnumDeviceTypeForMM.T322X)
                 {
                     value = BitConverter.GetBytes(System.Convert.ToUInt16(numEngineOffInterval.Value));
-                    checkAndSendCommand(5, 10245, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(5, (uint)EnumOffset.EEP2_GPRS_INTERVAL_OFF_ENGINE, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
                     // The checkbox disables the feature, so the value is inverted. Checked sends
                     // 0, and unchecked sends 1.
@@ -234,11 +234,11 @@ namespace GPSLog
                     value = new byte[] { (byte)gprsMode };
                     checkAndSendCommand(gprsModeAddress, 10244, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                     value = BitConverter.GetBytes(System.Convert.ToUInt16(numGPRSIntervalForRoam.Value));
-                    checkAndSendCommand(704, 10244, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand((uint)EnumOffset.GPRS_INT_ROAMING, 10244, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                     if (writesRoamEngineOffInterval())
                     {
                         value = BitConverter.GetBytes(System.Convert.ToUInt16(numEngineOffIntervalForRoam.Value));
-                        checkAndSendCommand(706, 10245, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                        checkAndSendCommand((uint)EnumOffset.GPRS_INT_ROAMING_ACC_OFF, 10245, value, (byte)value.Length, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                     }
                 }
                 // Each write below is guarded by a null check, so a control that was never created
@@ -246,17 +246,17 @@ namespace GPSLog
                 if (txtAPN != null)
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.txtAPN).Text);
-                    checkAndSendCommand(7, 10241, value, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(7, (uint)EnumOffset.EEP2_GPRS_APN, value, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 if (txtAPNUsername != null)
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.txtAPNUsername).Text);
-                    checkAndSendCommand(39, 10242, value, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(39, (uint)EnumOffset.EEP2_GPRS_APN_USER_NAME, value, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 if (txtAPNPassword != null)
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.txtAPNPassword).Text);
-                    checkAndSendCommand(71, 10243, value, 0x20, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(71, (uint)EnumOffset.EEP2_GPRS_APN_USER_PASSWORD, value, 0x20, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 if (cmbIPDomain != null)
                 {
@@ -269,41 +269,41 @@ namespace GPSLog
                         host = host.Substring(colonIndex + 1);
                     }
                     value = System.Text.Encoding.ASCII.GetBytes(host);
-                    checkAndSendCommand(135, 10247, value, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(135, (uint)EnumOffset.EEP2_GPRS_SERVER_IP1, value, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 if (numPort1 != null)
                 {
                     value = System.Text.Encoding.ASCII.GetBytes((this.numPort1).Text);
-                    checkAndSendCommand(167, 10248, value, 5, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(167, (uint)EnumOffset.EEP2_GPRS_SERVER_PORT1, value, 5, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 if (txtIPDomain2 != null)
                 {
                     value = System.Text.Encoding.ASCII.GetBytes(this.txtIPDomain2.Text);
-                    checkAndSendCommand(172, 10249, value, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(172, (uint)EnumOffset.EEP2_GPRS_SERVER_IP2, value, 32, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 if (numPort2 != null)
                 {
                     value = System.Text.Encoding.ASCII.GetBytes(this.numPort2.Text);
-                    checkAndSendCommand(204, 10250, value, 5, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(204, (uint)EnumOffset.EEP2_GPRS_SERVER_PORT2, value, 5, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 // This branch makes the same choice as the buffered branch: a zero timezone for a
                 // server that isMLGServer accepts, otherwise the spinner value as a 4-byte Int32.
                 if (Program.isMLGServer(this.cmbIPDomain.Text))
                 {
                     value = BitConverter.GetBytes(0);
-                    checkAndSendCommand(681, 10251, value, 4, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(681, (uint)EnumOffset.EEP2_GPRS_TIMEZONE, value, 4, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
 
                 }
                 else
                 {
                     value = BitConverter.GetBytes(System.Convert.ToInt32(this.numGPRSTimezone.Value));
-                    checkAndSendCommand(681, 10251, value, 4, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand(681, (uint)EnumOffset.EEP2_GPRS_TIMEZONE, value, 4, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
                 // The protocol byte is never written for T322, nor when no protocol is chosen.
                 if (cmbProtocol != null && cmbProtocol.SelectedIndex >= 0 && Program.g_devicetype != EnumDeviceTypeForMM.T322)
                 {
                     value = new byte[] { Convert.ToByte(this.cmbProtocol.SelectedIndex.ToString()) };
-                    checkAndSendCommand(685, 10252, value, 0x01, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+                    checkAndSendCommand((uint)EnumOffset.OFFSET_GPRS_EVENT_RELIABLE_EN, (uint)EnumOffset.EEP2_GPRS_EVENT_RELIABLE_EN, value, 0x01, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
                 }
             }
             // With sendnow false, the queued commands stay in the buffer and are sent later by

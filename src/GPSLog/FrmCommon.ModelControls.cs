@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using GPSLog.Resources;
+using GPSLog.SerialPort;
 
 namespace GPSLog
 {
@@ -204,7 +205,7 @@ namespace GPSLog
                 // The mode selector is shown if the device reports either ID. It can be visible
                 // while the item list below is left empty.
                 if (IdDictionary.ContainsKey((UInt16)20481) ||
-                       IdDictionary.ContainsKey((UInt16)10253))
+                       IdDictionary.ContainsKey((UInt16)EnumOffset.EEP2_GPRS_INTERVAL_ON_ENGINE_ROAMING))
                 {
                     lblGprsMode.Visible = true;
                     cmbGprsMode.Visible = true;
@@ -218,8 +219,8 @@ namespace GPSLog
                 // Both 10253 and 10254 must be present to offer all five modes. If only 10245 is
                 // present, just modes 0 and 1 are offered. If none of these IDs is present, the
                 // list stays empty, as buildForModel left it.
-                if (IdDictionary.ContainsKey((UInt16)10253) &&
-                       IdDictionary.ContainsKey((UInt16)10254))
+                if (IdDictionary.ContainsKey((UInt16)EnumOffset.EEP2_GPRS_INTERVAL_ON_ENGINE_ROAMING) &&
+                       IdDictionary.ContainsKey((UInt16)EnumOffset.EEP2_GPRS_INTERVAL_OFF_ENGINE_ROAMING))
                 {
                     // The list is cleared before adding so that calling this again does not repeat
                     // the entries.
@@ -231,7 +232,7 @@ namespace GPSLog
                         cmbGprsMode.Items.Add(AlarmResource.IntervelMode4);
 
                 }
-                else if (IdDictionary.ContainsKey((UInt16)10245))
+                else if (IdDictionary.ContainsKey((UInt16)EnumOffset.EEP2_GPRS_INTERVAL_OFF_ENGINE))
                 {
                     cmbGprsMode.Items.Clear();
                     cmbGprsMode.Items.Add(AlarmResource.IntervelMode0);
