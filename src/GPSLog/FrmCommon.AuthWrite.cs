@@ -93,7 +93,7 @@ namespace GPSLog
             Byte[] bytesend = Program.AuthToOBD32Bytes(Program.g_BuzzerAuth);
             // The length is cast to UInt16. This is exact for the 32-byte array, but any packing
             // longer than 65535 bytes would be truncated silently.
-            this.checkAndSendCommand(4272u, bytesend, (UInt16)bytesend.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
+            this.checkAndSendCommand((uint)SerialPort.EnumOffset.OFFSET_OBD_BUZZER_AUTH, bytesend, (UInt16)bytesend.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
 
             if (sendnow)  Program.g_ClsGPSLogCOM.sendCommandInBuffer();
         }
@@ -106,7 +106,7 @@ namespace GPSLog
         {
             doPhotoAuth();
             Byte[] bytesend = Program.AuthTo16Bytes(Program.g_PhotoAuth);
-            this.checkAndSendCommand(1872u, bytesend, (UInt16)bytesend.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
+            this.checkAndSendCommand((uint)SerialPort.EnumOffset.OFFSET_PHOTO_AUTH, bytesend, (UInt16)bytesend.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
     
             if (sendnow) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
         }       
@@ -120,7 +120,7 @@ namespace GPSLog
             doGPRSAuth();
             Byte[] bytesend;
             bytesend = Program.AuthTo16Bytes(Program.g_GPRSAuth);
-            this.checkAndSendCommand(816u, bytesend, (UInt16)bytesend.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
+            this.checkAndSendCommand((uint)SerialPort.EnumOffset.OFFSET_GPRS_AUTH, bytesend, (UInt16)bytesend.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
             // The same g_GPRSAuth is packed a second time in the 32-byte layout. Only the upper
             // half of that result is sent, because the lower half matches what was just queued for
             // 816.
@@ -131,7 +131,7 @@ namespace GPSLog
             // Bytes 0 to 15 have already gone to address 816 through AuthTo16Bytes, so one set of
             // flags ends up split across two device addresses.
             Array.Copy(bytesend, 16, upperHalf, 0, 16);
-            this.checkAndSendCommand(4128u, upperHalf, (UInt16)upperHalf.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
+            this.checkAndSendCommand((uint)SerialPort.EnumOffset.OFFSET_OBD_GPRS_AUTH, upperHalf, (UInt16)upperHalf.Length, SerialPort.EnumReadWrite.Write, SerialPort.EnumCommandType.WRITE_SETTINGS);
             if (sendnow) Program.g_ClsGPSLogCOM.sendCommandInBuffer();
         }
 
