@@ -15,17 +15,17 @@ namespace GPSLog
         /// <param name="sendnow">立即发送，否则放在发送buffer里到时再发送</param>
         public void sendWriteGPRSSettings(Boolean sendnow)
         {
-            byte gprsmode = 0;
+            byte linkMode = 0;
             if (radClose.Checked)
-                gprsmode = 0;
+                linkMode = 0;
             else if (radTCP.Checked)
-                gprsmode = 1;
+                linkMode = 1;
             else if (radUDP.Checked)
-                gprsmode = 2;
+                linkMode = 2;
             // The connection mode is always written first and on both paths, at address 0 and id
             // 10240. Closed is 0, TCP is 1 and UDP is 2. If no radio button is checked, it stays 0
             // (closed).
-            checkAndSendCommand(0, (uint)EnumOffset.EEP2_GPRS_LINK_MODE, new byte[] { gprsmode }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
+            checkAndSendCommand(0, (uint)EnumOffset.EEP2_GPRS_LINK_MODE, new byte[] { linkMode }, 1, EnumReadWrite.Write, EnumCommandType.WRITE_SETTINGS);
             System.Byte[] value;
 
             // Devices of type EEP2ID are written by id only. Each field is added only when the
