@@ -31,10 +31,10 @@ namespace GPSLog
             if (_chkBuzzerExitGPSBlind != null) Program.g_BuzzerAuth.Get_GPS_Signal_Enable = _chkBuzzerExitGPSBlind.Checked;
             if (_chkBuzzerEnterSleep != null) Program.g_BuzzerAuth.Enter_Sleep_Enable = _chkBuzzerEnterSleep.Checked;
             if (_chkBuzzerExitSleep != null) Program.g_BuzzerAuth.Exit_Sleep_Enable = _chkBuzzerExitSleep.Checked;
-            // Both geofence flags start as true, and lines 27 and 28 overwrite them only when
-            // their checkbox exists. A form without those checkboxes therefore always sends the
-            // geofence buzzer flags as enabled. Keep these two lines above lines 27 and 28, or the
-            // checkbox values will be lost.
+            // Both geofence flags start as true, and the two geofence lines below overwrite them
+            // only when their checkbox exists. A form without those checkboxes therefore always
+            // sends the geofence buzzer flags as enabled. Keep these two lines above those two, or
+            // the checkbox values will be lost.
             Program.g_BuzzerAuth.Enter_Geo_Fence_Enable = true;
             Program.g_BuzzerAuth.Exit_Geo_Fence_Enable = true;
          
@@ -259,14 +259,14 @@ namespace GPSLog
                 if (_chkFaultAlarm[i] != null) Program.g_SMSAuth[i].Fault_Alarm = _chkFaultAlarm[i].Checked;
                 if (_chkDiagnostic[i] != null) Program.g_SMSAuth[i].Diagnostic_Alarm = _chkDiagnostic[i].Checked;
                 if (_chkReadyState[i] != null) Program.g_SMSAuth[i].Ready_State_Alarm = _chkReadyState[i].Checked;
-                // _chkLowFuel feeds Low_Fuel_Alarm here and also feeds LowFuel on line 167. Both
+                // _chkLowFuel feeds Low_Fuel_Alarm here and also feeds LowFuel above. Both
                 // flags always end up with the same value for a given phone.
                 if (_chkLowFuel[i] != null) Program.g_SMSAuth[i].Low_Fuel_Alarm = _chkLowFuel[i].Checked;
                 if (_chkIgnitionOn[i] != null) Program.g_SMSAuth[i].Ignition_On = _chkIgnitionOn[i].Checked;
                 if (_chkIgnitionOff[i] != null) Program.g_SMSAuth[i].Ignition_Off = _chkIgnitionOff[i].Checked;
                 if (_chkStarting[i] != null) Program.g_SMSAuth[i].Starting = _chkStarting[i].Checked;
                 // The "Stop" checkbox maps to the Parking flag, in the same way as _chkBuzzerStop
-                // on line 62.
+                // in doBuzzerAuth.
                 if (_chkStop[i] != null) Program.g_SMSAuth[i].Parking = _chkStop[i].Checked;
 
                 if (_chkHeartbeat[i] != null) Program.g_SMSAuth[i].Heartbeat_Report_Enable = _chkHeartbeat[i].Checked;
