@@ -245,13 +245,13 @@ namespace GPSLog
             tabpanAuth.SuspendLayout();
             // Only on the first fence of a user-started sync is the panel's row count reset to
             // currentTalRowCount and the fence rows taken out, so the fences read back set are laid
-            // out again after the event rows. Clearing isFirstSys keeps later fences in the same
+            // out again after the event rows. Clearing isFirstSync keeps later fences in the same
             // sync from resetting the rows added before them.
-            if (isSysByUser)
+            if (isSyncByUser)
             {
-                if (isFirstSys)
+                if (isFirstSync)
                 {
-                    isFirstSys = false;
+                    isFirstSync = false;
                     tabpanAuth.RowCount = currentTalRowCount;
                     removeGeoFenceRows();
                 }

@@ -238,7 +238,7 @@ namespace GPSLog
             {
                 Program.g_ClsGPSLogCOM.isSendingData = false;
                 _readingdata = false;
-                isSysByUser = false;
+                isSyncByUser = false;
                 // A status posted before the ID-list reads were queued can arrive after them, so
                 // the queue itself must be empty.
                 if (m_readingIdList && Program.g_ClsGPSLogCOM.getCommandListCount() == 0)

@@ -131,8 +131,8 @@ namespace GPSLog
                 return;
             ClsGPSLogCOM com = Program.g_ClsGPSLogCOM;
             _readingdata = true;
-            isSysByUser = true;
-            isFirstSys = true;
+            isSyncByUser = true;
+            isFirstSync = true;
             com.isSendingData = true;
             com.addCommandToBuffer((uint)EnumOffset.OFFSET_EEP_VER, new byte[0], 1, EnumReadWrite.Read, EnumCommandType.READ_EEP_VER);
             if (Program.g_deviceEEPtype == EnumEEPType.EEP2ID)

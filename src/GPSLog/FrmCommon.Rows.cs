@@ -41,8 +41,8 @@ namespace GPSLog
         /// Set while a read from the tracker fills the controls; the Write buttons wait for it.
         /// </summary>
         private bool _readingdata = false;
-        private bool isSysByUser = false;
-        private bool isFirstSys = false;
+        private bool isSyncByUser = false;
+        private bool isFirstSync = false;
         /// <summary>
         /// Rows of tabpanAuth taken by the event rows; the geo-fence rows follow them.
         /// </summary>
