@@ -89,7 +89,7 @@ namespace GPSLog.Tests
         /// </summary>
         private static void timeOut(ClsGPSLogCOM com)
         {
-            MethodInfo tick = typeof(ClsGPSLogCOM).GetMethod("timerout_tick", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo tick = typeof(ClsGPSLogCOM).GetMethod("timeout_tick", BindingFlags.NonPublic | BindingFlags.Instance);
             for (int i = 0; i <= 10; i++)
                 tick.Invoke(com, new object[] { null, null });
         }

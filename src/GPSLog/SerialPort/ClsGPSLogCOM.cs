@@ -955,13 +955,13 @@ namespace GPSLog.SerialPort
         {
             //Define m_timer
             m_timer = new System.Timers.Timer();
-            m_timer.Elapsed += new ElapsedEventHandler(timerout_tick);
+            m_timer.Elapsed += new ElapsedEventHandler(timeout_tick);
             m_timer.Interval = 4000;
             m_timer.Stop();
 
             //Define checktimer
             m_checktimer = new System.Timers.Timer();
-            m_checktimer.Elapsed += new ElapsedEventHandler(checktimerout_tick);
+            m_checktimer.Elapsed += new ElapsedEventHandler(checktimer_tick);
             m_checktimer.Interval =  1900;
             m_checktimer.Stop();
 
@@ -1081,7 +1081,7 @@ namespace GPSLog.SerialPort
             }
         }
 
-        private void checktimerout_tick(object obj, ElapsedEventArgs e)
+        private void checktimer_tick(object obj, ElapsedEventArgs e)
         {
             // Timeout, check and keep-alive work is skipped while a modal form is open.
             if (Program.g_bolHasModalForm == false)
@@ -1165,7 +1165,7 @@ namespace GPSLog.SerialPort
             m_getdeviceinfotimer.Stop();
         }
 
-        private void timerout_tick(object obj, ElapsedEventArgs e)
+        private void timeout_tick(object obj, ElapsedEventArgs e)
         {
             if (Program.g_bolHasModalForm == false)
             {
