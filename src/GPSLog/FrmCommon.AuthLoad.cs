@@ -167,7 +167,7 @@ namespace GPSLog
                 if (_chkInstallCall[i] != null) _chkInstallCall[i].Checked = Program.g_CallAuth[i].Install_Enable;
                 if (_chkStillCall[i] != null) _chkStillCall[i].Checked = Program.g_CallAuth[i].Still_Enable;
                 if (_chkMoveCall[i] != null) _chkMoveCall[i].Checked = Program.g_CallAuth[i].Move_Enable;
-                if (_chkAutoLinsten_InCall[i] != null) _chkAutoLinsten_InCall[i].Checked = Program.g_CallAuth[i].Listen_in_Enable;
+                if (_chkAutoListen_InCall[i] != null) _chkAutoListen_InCall[i].Checked = Program.g_CallAuth[i].Listen_in_Enable;
                 if (_chkFaultAlarmCall[i] != null) _chkFaultAlarmCall[i].Checked = Program.g_CallAuth[i].Fault_Alarm;
                 if (_chkDiagnosticCall[i] != null) _chkDiagnosticCall[i].Checked = Program.g_CallAuth[i].Diagnostic_Alarm;
                 if (_chkReadyStateCall[i] != null) _chkReadyStateCall[i].Checked = Program.g_CallAuth[i].Ready_State_Alarm;

@@ -168,8 +168,8 @@ namespace GPSLog
                     Program.g_CallAuth[i].Still_Enable = _chkStillCall[i].Checked;
                 if (_chkMoveCall[i] != null)
                     Program.g_CallAuth[i].Move_Enable = _chkMoveCall[i].Checked;
-                if (_chkAutoLinsten_InCall[i] != null)
-                    Program.g_CallAuth[i].Listen_in_Enable = _chkAutoLinsten_InCall[i].Checked;
+                if (_chkAutoListen_InCall[i] != null)
+                    Program.g_CallAuth[i].Listen_in_Enable = _chkAutoListen_InCall[i].Checked;
                 if (_chkFaultAlarmCall[i] != null)
                     Program.g_CallAuth[i].Fault_Alarm = _chkFaultAlarmCall[i].Checked;
                 if (_chkDiagnosticCall[i] != null)

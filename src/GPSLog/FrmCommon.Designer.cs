@@ -1575,7 +1575,7 @@ namespace GPSLog
         private CheckBox[] _chkArmCall = new CheckBox[3];
         private CheckBox[] _chkAutoAnswerCall = new CheckBox[3];
         private CheckBox[] _chkAutoAnswerCallCall = new CheckBox[3];
-        private CheckBox[] _chkAutoLinsten_InCall = new CheckBox[3];
+        private CheckBox[] _chkAutoListen_InCall = new CheckBox[3];
         private CheckBox[] _chkAutoListen_In = new CheckBox[3];
         private CheckBox _chkBuzzerArm;
         private CheckBox _chkBuzzerCoolantTemperature;

@@ -474,7 +474,7 @@ namespace GPSLog
                             break;
                         case EnumOffset.EEP2_SYSTEM_EVENT_MONITOR_RING:
                             addEventToPanel(eep2id, authEventStatus, AlarmResource.Listen_In,
-                            ref _chkAutoListen_In, ref _chkAutoLinsten_InCall);
+                            ref _chkAutoListen_In, ref _chkAutoListen_InCall);
                             break;
                         case EnumOffset.EEP2_SYSTEM_EVENT_CALL_TOUCH_ON_GPRS:
                             addEventToPanel(eep2id, authEventStatus, AlarmResource.OpenGPRS,
