@@ -1,9 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Data.SqlClient;
-using System.Net.Sockets;
-using System.Data.SqlTypes;
-using System.Security.Cryptography;
 using GPSLog.SerialPort;
 
 

@@ -5,7 +5,6 @@ using GPSLog.SerialPort;
 using System.Data;
 using GPSLog.Resources;
 using System.Text.RegularExpressions;
-using System.Media;
 using System.Text;
 
 namespace GPSLog

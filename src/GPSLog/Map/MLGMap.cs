@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using GPSLog.MMUpgradeService;
-using System.Windows.Forms;
-using System.Configuration.MyConfig;
 
 namespace GPSLog.Map
 {
