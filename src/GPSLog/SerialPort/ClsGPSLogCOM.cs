@@ -727,7 +727,7 @@ namespace GPSLog.SerialPort
         private bool m_bolReadIMEICommand = false;
 
         private bool isFirstSulayout = true;
-        private ushort lastCommandID = 0x3107;
+        private ushort lastRequestedID = 0x3107;
 
         private int m_intchecktimes = 0;
         private int m_intnocommandtimes = 0;
@@ -2683,7 +2683,7 @@ namespace GPSLog.SerialPort
                                                                         // The last requested ID marks the end of the first
                                                                         // pass. When its value arrives, isFirstAddControls
                                                                         // is cleared and event panels are no longer added.
-                                                                        lastCommandID = cs.EEP2ID;
+                                                                        lastRequestedID = cs.EEP2ID;
                                                                     }
 
                                                                     addCommandListToBuffer(providerList, EnumReadWrite.Read, FrmCommon.maxBufferSize);
@@ -2751,7 +2751,7 @@ namespace GPSLog.SerialPort
                                                                                          }
                                                                                      }
                                                                                 }
-                                                                                if (id == lastCommandID)
+                                                                                if (id == lastRequestedID)
                                                                                 {
                                                                                     isFirstAddControls = false;
                                                                                 }
