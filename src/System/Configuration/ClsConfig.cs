@@ -12,6 +12,8 @@ namespace System.Configuration
 		{
 			private	XmlDocument doc;
 			private	string xmlFileName;
+			// What a new or unreadable settings file starts from.
+			private const string EmptySettings = "<?xml version=\"1.0\" encoding=\"gb2312\"?><Settings></Settings>";
 			public bool FileLoaded =false ;			
 			public ClsConfig()
 			{
@@ -36,7 +38,7 @@ namespace System.Configuration
 						FileStream fs = File.Create(filename);
 						// The header text is pure ASCII, so ASCII bytes match what the declared
 						// gb2312 encoding expects.
-						byte[] buffer = Encoding.ASCII.GetBytes("<?xml version=\"1.0\" encoding=\"gb2312\"?><Settings></Settings>");
+						byte[] buffer = Encoding.ASCII.GetBytes(EmptySettings);
 						fs.Write(buffer,0,buffer.Length);
 						fs.Close();
 					}
@@ -49,7 +51,7 @@ namespace System.Configuration
 					// Any failure while creating or loading leaves an empty Settings document in
 					// memory and sets FileLoaded to false, so later reads return their defaults
 					// and do not throw.
-					doc.LoadXml("<?xml version=\"1.0\" encoding=\"gb2312\"?><Settings></Settings>");
+					doc.LoadXml(EmptySettings);
 					FileLoaded = false;
 				}
 
@@ -70,7 +72,7 @@ namespace System.Configuration
 				catch(Exception ex)
 				{
 					Debug.WriteLine (ex.Message);
-					doc.LoadXml("<?xml version=\"1.0\" encoding=\"gb2312\"?><Settings></Settings>");
+					doc.LoadXml(EmptySettings);
 				}
 			}
 
