@@ -44,12 +44,12 @@ namespace GPSLog
             hookFaultEvents(com);
             hookGPSLogEvents(com);
 
-            fillPortList();
             if (Program.g_Config != null && Program.g_Config.Read("COM/Mode", "Auto") == "Manual")
             {
                 radManualSetDevice.Checked = true;
-                cmbManaulCOM.Text = Program.g_Config.Read("COM/Port", "");
+                cmbManaulCOM.SelectedIndex = cmbManaulCOM.Items.Add(Program.g_Config.Read("COM/Port", ""));
             }
+            fillPortList();
             timConnect = new System.Windows.Forms.Timer(components);
             timConnect.Interval = 3000;
             timConnect.Tick += new EventHandler(timConnect_Tick);

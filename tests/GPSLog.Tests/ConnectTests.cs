@@ -91,6 +91,17 @@ namespace GPSLog.Tests
             }
         }
 
+        [Fact]
+        public void AStoredPortThatIsAbsentAtStartIsTriedUntilTheTrackerIsPluggedIn()
+        {
+            using (StandIn standIn = new StandIn("/dev/ttyUSB44", null))
+            {
+                Assert.Equal("/dev/ttyUSB44", Ui.Find<ComboBox>(standIn.Form, "cmbManaulCOM").Text);
+                standIn.Start("--model T1 --imei 358899050000044");
+                Assert.True(standIn.Connected("358899050000044"));
+            }
+        }
+
         /// <summary>
         /// The GPRS mode list and selection, no roaming interval shown, the engine-off Disable box
         /// and interval, and phone 1 on the Authorize tab, as a fresh start with the model has them.

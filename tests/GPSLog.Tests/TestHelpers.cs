@@ -78,14 +78,16 @@ namespace GPSLog.Tests
         public StandIn(string port, string arguments)
         {
             m_port = port;
-            Start(arguments);
+            // With no arguments the tracker is plugged in later, by Start.
+            if (arguments != null)
+                Start(arguments);
             Program.g_Config = new ClsConfig(m_settings);
             Program.g_Config.Write("COM/Mode", "Manual");
             Program.g_Config.Write("COM/Port", port);
             ClsComSettings settings = new ClsComSettings();
             settings.PortName = port;
             Program.g_ClsGPSLogCOM = new ClsGPSLogCOM(settings);
-            Ui.WaitFor(() => File.Exists(port), 10);
+            Ui.WaitFor(() => arguments == null || File.Exists(port), 10);
             Form = new FrmCommon();
             Form.Show();
         }
@@ -136,7 +138,7 @@ namespace GPSLog.Tests
         {
             Form.Close();
             Form.Dispose();
-            if (!Tracker.HasExited)
+            if (Tracker != null && !Tracker.HasExited)
                 Tracker.Kill();
             File.Delete(m_port);
             Program.g_ClsGPSLogCOM.CloseCOMPort();
