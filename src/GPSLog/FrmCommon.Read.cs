@@ -127,7 +127,7 @@ namespace GPSLog
         /// </summary>
         private void btnSyncParam_Click(object sender, EventArgs e)
         {
-            if (_readingdata)
+            if (_readingdata || Program.g_ClsGPSLogCOM.getCommandListCount() > 0)
                 return;
             ClsGPSLogCOM com = Program.g_ClsGPSLogCOM;
             _readingdata = true;

@@ -122,5 +122,25 @@ namespace GPSLog.Tests
                 Assert.Equal("apn.example", Ui.Find<TextBox>(form, "txtAPN").Text);
             }
         }
+
+        [Fact]
+        public void SynchronizePressedWhileAWriteIsQueuedDoesNothing()
+        {
+            using (StandIn standIn = new StandIn("/dev/ttyUSB45", "--model T1 --imei 358899050000045"))
+            {
+                Assert.True(standIn.Connected("358899050000045"));
+                FrmCommon form = standIn.Form;
+                ComboBox host = Ui.Find<ComboBox>(form, "cmbIPDomain");
+                host.Text = "gps.example.com";
+                int before = standIn.Log.Length;
+                Ui.Click(Ui.Find<Button>(form, "btnWriteGPRSBasic"));
+                Ui.Click(Ui.Find<Button>(form, "btnSyncParam"));
+                Assert.True(standIn.Idle());
+                string[] requests = Array.FindAll(standIn.Log.Substring(before).Split('\n'), line => line.StartsWith("<-"));
+                for (int i = 1; i < requests.Length; i++)
+                    Assert.NotEqual(requests[i - 1], requests[i]);
+                Assert.Equal("gps.example.com", host.Text);
+            }
+        }
     }
 }
